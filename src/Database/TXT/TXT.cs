@@ -1,0 +1,381 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Collections.Generic;
+
+namespace iDBFShow.Database.TXT
+{
+    /// <summary>
+    /// Table reader for delimited text files. Row starts are kept as byte offsets in a temp index
+    /// file, eight bytes per row, so rows can be fetched by seeking.
+    /// </summary>
+    class TXT : DB
+    {
+        public bool cheeter = false;
+
+        StreamReader fileStreamDBTXT = null;
+
+        byte[] tmp_buf = null;
+        private char separator = '\u0009';   //TAB
+        string[] tmp_lines = null;
+        string tmp_line = null;
+        StreamWriter debugFs = null;
+        string[] columns = null;
+        private TXT_COLUMN_FORMAT columnFormat = TXT_COLUMN_FORMAT.NONE;
+        public delegate void ReadingFile();
+        public event ReadingFile onReadingFile;
+        public TXT_CODEPAGE codepage = TXT_CODEPAGE.Win1251;
+
+        /// <summary>
+        /// Index file of row start offsets. Slot i holds the 64-bit offset where row i begins, and
+        /// the next slot marks where it ends.
+        /// </summary>
+        FileStream tmpfile = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\dbfileStreamDBShowtxt.tmp", System.IO.FileMode.Create);
+        private byte[] buf = new byte[7];
+
+        /// <summary>
+        /// Returns the start offset of row index from the temp index. An index past the end of that
+        /// file gives 0.
+        /// </summary>
+        public long GetRow(int index)
+        {
+            if ((8) * index > tmpfile.Length) { return 0; }
+            tmpfile.Seek(8 * index, SeekOrigin.Begin);
+            // Only the low four bytes are decoded, so offsets of 4 GB or more come back truncated.
+            tmpfile.Read(buf, 0, 7);
+            return BitConverter.ToUInt32(buf, 0);
+        }
+        public override string GetSupportMenu()
+        {
+            return GetSupportMenuStandart() + "comparestruct;structfile;fill;modify;crypt;codepage;encoding;export";
+        }
+
+        public TXT_COLUMN_FORMAT ColumnFormat { get { return this.columnFormat; } set { this.columnFormat = value; } }
+        public char Separator { get { return this.separator; } set { this.separator = value; } }
+
+        /// <summary>
+        /// The reader's encoding is chosen from codepage before ReadFile runs, so codepage must be
+        /// set before OpenFile. Anything other than UTF8 or KOI8 falls back to 1251.
+        /// </summary>
+        public override void OpenFile(string FileName)
+        {
+            InitFile(FileName);
+
+            //выяснить кодировку файла, по-умолчанию 1251
+            if (codepage == TXT_CODEPAGE.UTF8)
+                fileStreamDBTXT = new StreamReader(fileStreamDB, System.Text.Encoding.UTF8);
+            else if (codepage == TXT_CODEPAGE.KOI8)
+                fileStreamDBTXT = new StreamReader(fileStreamDB, Encoding.GetEncoding(866));
+            else
+                fileStreamDBTXT = new StreamReader(fileStreamDB, Encoding.GetEncoding(1251));
+            ReadFile();
+        }
+
+        /// <summary>
+        /// Splits the first line on the separator to fix the column count. Every later row is read
+        /// against that count.
+        /// </summary>
+        public void ReadFile()
+        {
+            string[] firstRow;
+            string tmpRow = "";
+            tmpRow = fileStreamDBTXT.ReadLine();
+            firstRow = tmpRow.Split(separator);
+            countColumns = firstRow.Length;
+            columns = new string[firstRow.Length];
+            for (int j = 0; j <= firstRow.Length - 1; j++)
+            {
+                // With NONE as the format, no branch runs and every column name stays null.
+                if (columnFormat == TXT_COLUMN_FORMAT.NoHeader)
+                {
+                    columns[j] = "N" + Convert.ToString(j);
+                }
+                else if (columnFormat == TXT_COLUMN_FORMAT.FirstRowIsHeader)
+                {
+                    columns[j] = firstRow[j];
+                }
+            }
+            FindAllNewRowsSeparator();
+        }
+
+        /// <summary>
+        /// Scans the whole file character by character and writes the offset after each line feed
+        /// that lies outside double quotes. This lets quoted fields hold line breaks.
+        /// </summary>
+        public void FindAllNewRowsSeparator()
+        {
+            bool doublequotes = false;
+            int tmpl = 0;
+            // Without a header, offset 0 is written first so that the first line becomes row 0.
+            if (columnFormat != TXT_COLUMN_FORMAT.FirstRowIsHeader)
+            {
+                buf = BitConverter.GetBytes((long)0);
+                tmpfile.Write(buf, 0, 8);
+                tmpl++;
+            }
+            fileStreamDB.Seek(0, SeekOrigin.Begin);
+            fileStreamDBTXT.DiscardBufferedData();
+            int rw = 0;
+
+            while (fileStreamDB.Position < fileStreamDB.Length)
+            {
+                if (fileStreamDB.ReadByte() == 10 || fileStreamDB.ReadByte() == 13)
+                {
+                    rw++; //с первым переходом строки
+                    if (fileStreamDB.ReadByte() == 10 || fileStreamDB.ReadByte() == 13) rw++;	//если есть еще
+                    break;
+                }
+            }
+
+            fileStreamDB.Seek(0, SeekOrigin.Begin);
+            fileStreamDBTXT.DiscardBufferedData();
+            long prevRow = 0;
+            while (fileStreamDBTXT.EndOfStream == false)
+            {
+                // prevRow counts characters, not bytes. The stored offsets match byte positions
+                // only for single-byte encodings.
+                int q = (int)fileStreamDBTXT.Read();
+                prevRow++;
+                if (q == 34 && doublequotes == false) doublequotes = true;
+                else if (q == 34 & doublequotes == true) doublequotes = false;
+                if (q == 10)
+                {
+                    if (doublequotes == false)
+                    {
+                        buf = BitConverter.GetBytes(prevRow);
+                        tmpfile.Write(buf, 0, 8);
+                        tmpl++;
+                    }
+                }
+            }
+            // Display is capped at 30,000,000 rows, while countRowsLow keeps the full count.
+            // Example: with 30,000,005 entries, countRows is 30,000,000 and countRowsLow is
+            // 30,000,004.
+            if (tmpl > 30000000)
+            {
+                System.Windows.Forms.MessageBox.Show("В файле обнаружено " + tmpl + " что слишком много. Будет отображено всего 30 000 000 записей.\nВсе манипулции проводимые с файлом (в т.ч. и экспорт) производятся над всеми записями в файле, а не только над теми что на экране");
+                countRowsLow = tmpl - 1;
+                countRows = 30000000;
+            }
+            else countRows = tmpl - 1;
+        }
+
+        public void FindAllNewRowsSeparatorOld()
+        {
+            int tmpl = 0;
+            if (columnFormat != TXT_COLUMN_FORMAT.FirstRowIsHeader)
+            {
+                buf = BitConverter.GetBytes((long)0);
+                tmpfile.Write(buf, 0, 8);
+                tmpl++;
+            }
+            fileStreamDB.Seek(0, SeekOrigin.Begin);
+            fileStreamDBTXT.DiscardBufferedData();
+            int br = 0;
+
+            while (fileStreamDB.Position < fileStreamDB.Length)
+            {
+                if (fileStreamDB.ReadByte() == 10 || fileStreamDB.ReadByte() == 13)
+                {
+                    br++; //с первым переходом строки
+                    if (fileStreamDB.ReadByte() == 10 || fileStreamDB.ReadByte() == 13) br++;	//если есть еще
+                    break;
+                }
+            }
+
+            fileStreamDB.Seek(0, SeekOrigin.Begin);
+            fileStreamDBTXT.DiscardBufferedData();
+            long prevRow = 0;
+            string tmpRow = "";
+            while (fileStreamDBTXT.EndOfStream == false)
+            {
+                tmpRow = fileStreamDBTXT.ReadLine();
+                prevRow += tmpRow.Length + br;
+                buf = BitConverter.GetBytes(prevRow);
+                tmpfile.Write(buf, 0, 8);
+                tmpl++;
+
+            }
+            if (tmpl > 30000000)
+            {
+                System.Windows.Forms.MessageBox.Show("В файле обнаружено " + tmpl + " что слишком много. Будет отображено всего 30 000 000 записей.\nВсе манипулции проводимые с файлом (в т.ч. и экспорт) производятся над всеми записями в файле, а не только над теми что на экране");
+                countRowsLow = tmpl - 1;
+                countRows = 30000000;
+            }
+            else countRows = tmpl - 1;
+        }
+        public void FindAllNewRowsSeparator2()
+        {
+            fileStreamDB.Seek(0, SeekOrigin.Begin);
+            int tmpl = 0;
+            bool flag = false;
+            if (columnFormat != TXT_COLUMN_FORMAT.FirstRowIsHeader)
+            {
+                buf = BitConverter.GetBytes((long)0);
+                tmpfile.Write(buf, 0, 8);
+                tmpl++;
+            }
+            while (fileStreamDB.Position < fileStreamDB.Length)
+            {
+                if (fileStreamDB.ReadByte() == 10)
+                {
+                    if ((columnFormat != TXT_COLUMN_FORMAT.FirstRowIsHeader) || ((columnFormat == TXT_COLUMN_FORMAT.FirstRowIsHeader) & (flag == true)))
+                    {
+                        buf = BitConverter.GetBytes((long)fileStreamDB.Position);
+                        tmpfile.Write(buf, 0, 8);
+                        tmpl++;
+                    }
+                    else if ((columnFormat == TXT_COLUMN_FORMAT.FirstRowIsHeader) && (flag == false))
+                    {
+                        buf = BitConverter.GetBytes((long)fileStreamDB.Position);
+                        tmpfile.Write(buf, tmpl * 8, 8);
+                        flag = true;
+                    }
+                }
+            }
+            if (tmpl > 30000000)
+            {
+                System.Windows.Forms.MessageBox.Show("В файле обнаружено " + tmpl + " что слишком много. Будет отображено всего 30 000 000 записей.\nВсе манипулции проводимые с файлом (в т.ч. и экспорт) производятся над всеми записями в файле, а не только над теми что на экране");
+                countRows = 30000000;
+            }
+            else countRows = tmpl - 1;
+        }
+
+        public override string GetColumnType(int ColumnPosition)
+        {
+            return "CHAR";
+        }
+        /// <summary>
+        /// The temp index is closed first, then the text reader, then the underlying file stream.
+        /// </summary>
+        public override void Close()
+        {
+            if (tmpfile != null)
+            {
+                tmpfile.Close();
+                tmpfile.Dispose();
+                tmpfile = null;
+            }
+            if (fileStreamDBTXT != null)
+            {
+                fileStreamDBTXT.Close();
+                try
+                {
+                    fileStreamDBTXT.DiscardBufferedData();
+                }
+                catch (Exception) { }
+                fileStreamDBTXT.Dispose();
+                fileStreamDBTXT = null;
+            }
+            if (fileStreamDB != null)
+            {
+                fileStreamDB.Close();
+                fileStreamDB.Dispose();
+                fileStreamDB = null;
+            }
+        }
+
+        public override int GetColumnIndexByName(string ColumnName)
+        {
+            for (int i = 0; i <= countColumns - 1; i++)
+            {
+                if (columns[i].ToUpper() == ColumnName.ToUpper())
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Overwrites one field in place. The new value is cut to the old field's length so the row
+        /// keeps its byte size and the stored offsets stay valid. A shorter value shrinks the row.
+        /// </summary>
+        public override void SetValue(int Row, int Column, string Value, string ColumnType)
+        {
+            long len = GetRow(Row + 1) - GetRow(Row);
+            tmp_buf = new byte[len];
+            fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
+            fileStreamDB.Read(tmp_buf, 0, Convert.ToInt32(len));
+            tmp_line = Encoding.GetEncoding(codePage_).GetString(tmp_buf);
+            int totalLen = 0;
+            // Walks to the separator that ends field Column-1. For column 0, totalLen stays 0.
+            for (int i = 1; i <= Column; i++)
+            {
+                totalLen = tmp_line.IndexOf(separator, totalLen + 1);
+            }
+            if (totalLen != 0) totalLen++;
+            int endPos = tmp_line.IndexOf(separator, totalLen);
+            // For the last field, the end is the line length with its CR and LF trimmed.
+            if (endPos < 0) endPos = tmp_line.TrimEnd('\r', '\n').Length;
+            int currLen = endPos - totalLen;
+            tmp_line = tmp_line.Remove(totalLen, currLen);
+            if (Value.Length > currLen)
+                Value = Value.Substring(0, Convert.ToInt32(currLen));
+            tmp_line = tmp_line.Insert(totalLen, Value);
+            fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
+            tmp_buf = Encoding.GetEncoding(codePage_).GetBytes(tmp_line);
+            fileStreamDB.Write(tmp_buf, 0, tmp_buf.Length);
+            fileStreamDB.Flush();
+        }
+
+        public override void SetColumnName(int ColumnPosition, string ColumnName)
+        {
+            //NoTXT
+        }
+
+        public override string GetColumnName(int ColumnPosition)
+        {
+            return columns[ColumnPosition];
+        }
+
+        /// <summary>
+        /// Reads the bytes between this row's start and the next row's start, drops line feeds and
+        /// splits on the separator. A missing column returns "ERR".
+        /// </summary>
+        public override string GetValue(int Row, int Column)
+        {
+            long len = GetRow(Row + 1) - GetRow(Row);
+            if (len < 0)
+                return "";
+            else
+            {
+                tmp_buf = new byte[len];
+                fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
+                fileStreamDB.Read(tmp_buf, 0, Convert.ToInt32(len));
+                tmp_line = Encoding.GetEncoding(codePage_).GetString(tmp_buf);
+                tmp_line = tmp_line.Replace("\n", "");
+                tmp_lines = tmp_line.Split(separator);
+                if ((tmp_lines.Length - 1) >= Column)
+                    return tmp_lines[Column];
+                else return "ERR";
+            }
+        }
+
+        public override string GetVersion()
+        {
+            return "Файл с разделителями";
+        }
+
+        /// <summary>
+        /// Shifts the rest of the file down over the removed span and truncates it, then rebuilds
+        /// the row index with a full rescan.
+        /// </summary>
+        public override void DeleteRow(int RowIndex, bool UnDelete)
+        {
+            if (RowIndex != countRows)
+            {
+                long l = fileStreamDB.Length - GetRow(RowIndex);
+                tmp_buf = new byte[l];
+                fileStreamDB.Seek(GetRow(RowIndex), SeekOrigin.Begin);
+                fileStreamDB.Read(tmp_buf, 0, Convert.ToInt32(l));
+                fileStreamDB.Seek(GetRow(RowIndex - 1), SeekOrigin.Begin);
+                fileStreamDB.Write(tmp_buf, 0, tmp_buf.Length);
+                fileStreamDB.SetLength(GetRow(RowIndex - 1) + l);
+            }
+            else fileStreamDB.SetLength(GetRow(RowIndex - 1));
+            fileStreamDB.Flush();
+            countRows--;
+            FindAllNewRowsSeparator();
+        }
+
+    }
+}

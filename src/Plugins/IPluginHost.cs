@@ -1,0 +1,9 @@
+namespace iDBFShow.Plugins
+{
+    /// <summary>
+    /// Declares no members; Form1 implements it.
+    /// </summary>
+    public interface IPluginHost
+    {
+    }
+}
