@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using iDBFShow.Helper;
 using iDBFShow.Properties;
-using iDBFShow.Integration;
 
 namespace iDBFShow
 {

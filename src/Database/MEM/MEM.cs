@@ -123,7 +123,7 @@ namespace iDBFShow.Database.MEM
 
                         if (tmp_column.tip == 'N')
                         {
-                            tmp_column.tip = 'O';
+                            tmp_column.tip = column_a.tip = 'O';
                             column_a.sizeBin = 8;
                         }
                         if (tmp_column.tip == 'A') column_a.sizeBin = 4;

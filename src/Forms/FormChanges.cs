@@ -1,0 +1,11 @@
+using System;
+using System.Windows.Forms;
+
+namespace iDBFShow.Forms
+{
+    // TODO(issue 11)
+    public class FormChanges : Form
+    {
+
+    }
+}
