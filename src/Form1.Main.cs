@@ -84,22 +84,18 @@ namespace iDBFShow
             }
             UndoRedo.Clear();
             openFileDialog1.FileName = fileName;
-            if (OptionsValue.fontFamily != "" && OptionsValue.fontSize != "")
-                grid.DefaultCellStyle.Font = new Font(OptionsValue.fontFamily, Convert.ToSingle(OptionsValue.fontSize));
             for (int i = 0; i <= dbShow.GetCountColumns - 1; i++)
             {
                 DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
                 column.Name = dbShow.GetColumnName(i);
                 column.HeaderText = column.Name;
                 column.SortMode = DataGridViewColumnSortMode.Programmatic;
-                column.DefaultCellStyle.ForeColor = Design.GetColorByTypeColumn(dbShow.GetColumnType(i));
-                if (OptionsValue.alignNumbersRight == "yes" && Design.IsNumeric(dbShow.GetColumnType(i)))
-                    column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 // ширина по размеру поля, либо по содержимому
                 if (OptionsValue.columnsWidthType != "auto")
                     column.Width = Math.Max(Math.Min(dbShow.GetColumnSize(i), 60), column.Name.Length) * 8 + 10;
                 grid.Columns.Add(column);
             }
+            ApplyGridOptions();
             grid.RowCount = dbShow.GetCurrentCountRows();
             if (OptionsValue.columnsWidthType == "auto") grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
             Text = VERSION + " - " + fileName;
@@ -107,6 +103,24 @@ namespace iDBFShow
             UpdateMenuOpenFile();
             ContexMenuCheck();
             UpdateStatus();
+        }
+
+        /// <summary>
+        /// Шрифт, цвета и выравнивание колонок из настроек
+        /// </summary>
+        public void ApplyGridOptions()
+        {
+            if (OptionsValue.fontSize != "")
+                grid.DefaultCellStyle.Font = new Font(OptionsValue.fontFamily != "" ? OptionsValue.fontFamily : grid.DefaultCellStyle.Font.FontFamily.Name, Convert.ToSingle(OptionsValue.fontSize));
+            grid.RowTemplate.Height = grid.DefaultCellStyle.Font.Height + 6;
+            for (int i = 0; dbShow != null && i <= grid.Columns.Count - 1; i++)
+            {
+                grid.Columns[i].DefaultCellStyle.ForeColor = Design.GetColorByTypeColumn(dbShow.GetColumnType(i));
+                if (OptionsValue.alignNumbersRight == "yes" && Design.IsNumeric(dbShow.GetColumnType(i)))
+                    grid.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                else grid.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            }
+            grid.Refresh();
         }
 
         /// <summary>
