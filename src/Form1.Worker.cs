@@ -55,7 +55,18 @@ namespace iDBFShow
                     break;
 
                 // инструменты
-                case NameWorkForBackroundThread.modify: // TODO(issue 9)
+                case NameWorkForBackroundThread.modify:
+                    dbShow.ModifyColumns(modifyFunction);
+                    break;
+                case NameWorkForBackroundThread.crypt:
+                    dbShow.Crypt(cryptKey);
+                    break;
+                case NameWorkForBackroundThread.convert:
+                    dbShow.ConvertCodePage();
+                    break;
+                case NameWorkForBackroundThread.deleteDuplicate:
+                case NameWorkForBackroundThread.deleteDuplicateFuzzy:
+                    duplicatesCount = dbShow.DeleteDuplicates(job == NameWorkForBackroundThread.deleteDuplicateFuzzy, fuzzyAlgoritm, fuzzyLimit);
                     break;
 
                 // математика, сравнение, связь таблиц
@@ -85,6 +96,10 @@ namespace iDBFShow
                 // импорт и экспорт
 
                 // инструменты
+                case NameWorkForBackroundThread.deleteDuplicate:
+                case NameWorkForBackroundThread.deleteDuplicateFuzzy:
+                    MessageBox.Show("Помечено на удаление дубликатов: " + duplicatesCount);
+                    break;
 
                 // математика, сравнение, связь таблиц
             }

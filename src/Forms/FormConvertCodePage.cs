@@ -1,15 +1,77 @@
 using System;
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
+using iDBFShow.Properties;
 
 namespace iDBFShow.Forms
 {
-    // TODO(issue 9)
+    /// <summary>
+    /// Конвертировать кодировки: из какой, в какую, поля CHAR, все записи или показанные
+    /// </summary>
     public class FormConvertCodePage : Form
     {
-        public ComboBox cbSelectCodePage = new ComboBox();
-        public ComboBox cbActiveCodePage = new ComboBox();
-        public ListView listFields = new ListView();
-        public CheckBox cboxAllRecords = new CheckBox();
+        public ComboBox cbSelectCodePage;
+        public ComboBox cbActiveCodePage;
+        public ListView listFields;
+        public CheckBox cboxAllRecords;
         public bool goConvert = false;
+
+        public FormConvertCodePage()
+        {
+            InitializeComponent();
+            // тот же список, что у списка "Кодировка" главного окна
+            ComponentResourceManager res = new ComponentResourceManager(typeof(Form1));
+            string s;
+            for (int i = 0; (s = res.GetString("toolStripMenuItem2.Items" + (i == 0 ? "" : i.ToString()))) != null; i++)
+            {
+                cbActiveCodePage.Items.Add(s);
+                cbSelectCodePage.Items.Add(s);
+            }
+        }
+
+        private void buttonOk_Click(object sender, EventArgs e)
+        {
+            goConvert = true;
+            Close();
+        }
+
+        private void FormConvertCodePage_Shown(object sender, EventArgs e)
+        {
+            Icon = Resources._0553;
+            cbActiveCodePage.Text = cbSelectCodePage.Text;
+        }
+
+        private void comboBox_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void InitializeComponent()
+        {
+            Label label1 = new Label { Text = "Из кодировки", Location = new Point(12, 15), AutoSize = true };
+            Label label2 = new Label { Text = "В кодировку", Location = new Point(12, 42), AutoSize = true };
+            cbActiveCodePage = new ComboBox { Location = new Point(110, 12), Size = new Size(230, 21) };
+            cbSelectCodePage = new ComboBox { Location = new Point(110, 39), Size = new Size(230, 21) };
+            cbActiveCodePage.KeyPress += new KeyPressEventHandler(comboBox_KeyPress);
+            cbSelectCodePage.KeyPress += new KeyPressEventHandler(comboBox_KeyPress);
+            listFields = new ListView { Location = new Point(12, 68), Size = new Size(328, 160), View = View.Details, CheckBoxes = true, FullRowSelect = true };
+            listFields.Columns.Add("Поле", 200);
+            listFields.Columns.Add("Тип", 100);
+            cboxAllRecords = new CheckBox { Text = "Все записи", Location = new Point(12, 236), AutoSize = true, Checked = true };
+            Button buttonOk = new Button { Text = "Ок", Image = Resources.apply, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(184, 262), Size = new Size(75, 23) };
+            Button buttonCancel = new Button { Text = "Отмена", Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleRight, Location = new Point(265, 262), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
+            buttonOk.Click += new EventHandler(buttonOk_Click);
+            Controls.AddRange(new Control[] { label1, label2, cbActiveCodePage, cbSelectCodePage, listFields, cboxAllRecords, buttonOk, buttonCancel });
+            AcceptButton = buttonOk;
+            CancelButton = buttonCancel;
+            ClientSize = new Size(352, 297);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = "Конвертировать кодировки";
+            Shown += new EventHandler(FormConvertCodePage_Shown);
+        }
     }
 }

@@ -1,0 +1,131 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.Cryptography;
+using iDBFShow.Database;
+using iDBFShow.Database.DBF;
+
+namespace iDBFShow
+{
+    public partial class DBShow
+    {
+        //номера колонок, отмеченных в диалоге
+        int[] CheckedColumns()
+        {
+            int[] c = new int[collectionColumnsForModify.Count];
+            for (int i = 0; i < c.Length; i++) c[i] = GetColumnIndexByName(collectionColumnsForModify[i].Text);
+            return c;
+        }
+
+        /// <summary>
+        /// Модификация данных отмеченных колонок
+        /// </summary>
+        public void ModifyColumns(FunctionForModify function)
+        {
+            foreach (int c in CheckedColumns()) ModifyColumnValues(c, function);
+        }
+
+        //функция ко всем показанным записям колонки
+        void ModifyColumnValues(int column, FunctionForModify function)
+        {
+            count_modify_record_now = 0;
+            for (int row = 0; row < GetCurrentCountRows(); row++, count_modify_record_now++)
+                SetValue(row, column, ModifyValue(GetValue(row, column), function, GetColumnSize(column)));
+        }
+
+        /// <summary>
+        /// Шифрование байтов отмеченных полей потоком из ключа; повтор с тем же ключом расшифровывает
+        /// </summary>
+        public void Crypt(string key)
+        {
+            DBF dbf = (DBF)db;
+            byte[] stream = new Rfc2898DeriveBytes(key, new byte[8], 1000).GetBytes(dbf.recordSize);
+            int[] cols = CheckedColumns();
+            count_modify_record_now = 0;
+            for (int row = 0; row < GetCurrentCountRows(); row++, count_modify_record_now++)
+            {
+                byte[] r = dbf.ReadRecord(GetRecordNumber(row));
+                foreach (int c in cols)
+                    for (int i = dbf.columns[c].pos; i < dbf.columns[c].pos + dbf.columns[c].sizeBin; i++) r[i] ^= stream[i];
+                dbf.WriteRecord(GetRecordNumber(row), r);
+            }
+        }
+
+        /// <summary>
+        /// Перекодировка отмеченных полей из ConvertOptions.ActiveCodePage в NewCodePage;
+        /// при ChangeFileEncode - все записи и новая кодовая страница в заголовке
+        /// </summary>
+        public void ConvertCodePage()
+        {
+            DBF dbf = (DBF)db;
+            Encoding from = Encoding.GetEncoding(ConvertOptions.ActiveCodePage), to = Encoding.GetEncoding(ConvertOptions.NewCodePage);
+            int[] cols = CheckedColumns();
+            bool all = ConvertOptions.ChangeFileEncode;
+            count_modify_record_now = 0;
+            for (int row = 0; row < (all ? db.countRows : GetCurrentCountRows()); row++, count_modify_record_now++)
+            {
+                int rec = all ? row : GetRecordNumber(row);
+                byte[] r = dbf.ReadRecord(rec);
+                foreach (int c in cols)
+                {
+                    Column col = dbf.columns[c];
+                    byte[] b = to.GetBytes(from.GetString(r, col.pos, col.sizeBin));
+                    for (int i = 0; i < col.sizeBin; i++) r[col.pos + i] = i < b.Length ? b[i] : (byte)0x20;
+                }
+                dbf.WriteRecord(rec, r);
+            }
+            // байт кодовой страницы; нет в таблице - байт прежний
+            int k = Array.LastIndexOf(DBF.codePages, ConvertOptions.NewCodePage);
+            if (all) SetCodePage(k > 0 ? DBF.codePages[k - 1] : dbf.header.codePage, ConvertOptions.NewCodePage);
+        }
+
+        /// <summary>
+        /// Пометить удалёнными дубликаты по отмеченным колонкам: точно или нечётко (алгоритм и порог).
+        /// Возвращает число помеченных записей
+        /// </summary>
+        public int DeleteDuplicates(bool fuzzy, FuzzyAlgoritm algoritm, double limit)
+        {
+            int[] cols = CheckedColumns();
+            HashSet<string> keys = new HashSet<string>();
+            List<string[]> kept = new List<string[]>();
+            int count = 0;
+            count_modify_record_now = 0;
+            for (int row = 0; row < GetCurrentCountRows(); row++, count_modify_record_now++)
+            {
+                if (IsDeleted(row)) continue;
+                string[] v = Array.ConvertAll(cols, c => GetValue(row, c));
+                if (fuzzy ? kept.Exists(k => Enumerable.Range(0, v.Length).All(i => Similar(k[i], v[i], algoritm, limit))) : !keys.Add(string.Join("\u0001", v)))
+                {
+                    DeleteRow(row, false);
+                    count++;
+                }
+                else kept.Add(v);
+            }
+            return count;
+        }
+
+        //похожи ли значения: расстояние Левенштейна не больше порога (пустое - никогда), коэффициент Дайса не меньше
+        static bool Similar(string a, string b, FuzzyAlgoritm algoritm, double limit)
+        {
+            if (algoritm == FuzzyAlgoritm.DiceCoefficient) return DiceCoefficient(a, b) >= limit;
+            int d = LevenshteinDistanceExtensions.LevenshteinDistance(a, b);
+            return d >= 0 && d <= limit;
+        }
+
+        /// <summary>
+        /// Коэффициент Дайса по парам соседних букв, без учёта регистра: 2 * общие пары / все пары
+        /// </summary>
+        public static double DiceCoefficient(string a, string b)
+        {
+            List<string> pairs = new List<string>();
+            a = a.ToLower();
+            b = b.ToLower();
+            for (int i = 0; i < b.Length - 1; i++) pairs.Add(b.Substring(i, 2));
+            int total = pairs.Count + Math.Max(a.Length - 1, 0), common = 0;
+            for (int i = 0; i < a.Length - 1; i++)
+                if (pairs.Remove(a.Substring(i, 2))) common++;
+            return total == 0 ? 0 : 2.0 * common / total;
+        }
+    }
+}
