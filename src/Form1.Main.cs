@@ -27,6 +27,8 @@ namespace iDBFShow
             worker = new Worker(this);
             grid.CellValueNeeded += new DataGridViewCellValueEventHandler(grid_CellValueNeeded);
             grid.CellFormatting += new DataGridViewCellFormattingEventHandler(grid_CellFormatting);
+            grid.CellPainting += new DataGridViewCellPaintingEventHandler(grid_HeaderPainting);
+            contextMenuGrid.Opening += new System.ComponentModel.CancelEventHandler(contextMenuGrid_Opening);
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -83,6 +85,7 @@ namespace iDBFShow
                 return;
             }
             UndoRedo.Clear();
+            SortingColumns.sortingColumns.Clear();
             openFileDialog1.FileName = fileName;
             if (OptionsValue.fontFamily != "" && OptionsValue.fontSize != "")
                 grid.DefaultCellStyle.Font = new Font(OptionsValue.fontFamily, Convert.ToSingle(OptionsValue.fontSize));

@@ -47,7 +47,8 @@ namespace iDBFShow
                     break;
 
                 // статистика
-                case NameWorkForBackroundThread.stat: // TODO(issue 6)
+                case NameWorkForBackroundThread.stat:
+                    recordStat = dbShow.Stat();
                     break;
 
                 // импорт и экспорт
@@ -81,6 +82,9 @@ namespace iDBFShow
                 // поиск и фильтры
 
                 // статистика
+                case NameWorkForBackroundThread.stat:
+                    if (recordStat != null) ShowStat();
+                    break;
 
                 // импорт и экспорт
 
