@@ -1,49 +1,164 @@
 using System;
 using System.Windows.Forms;
+using iDBFShow.Forms;
+using iDBFShow.Helper;
 using iDBFShow.Plugins;
 
 namespace iDBFShow
 {
     public partial class Form1 : Form, IPluginHost
     {
+        private int linkColumn, linkColumn2; // ключевые колонки первой и второй таблицы
+        private string linkValue, linkType; // ключ текущей записи, по которому отобраны записи grid2
+        private DBShow linkShow; // таблица, для которой выбраны ключи
+        private string sort2Name; // сортировка grid2
+        private SortingType sort2Type = SortingType.NONE;
+
+        /// <summary>
+        /// Связать таблицы: вторая таблица в grid2 под основной, её записи - по ключу текущей записи
+        /// </summary>
         private void связатьТаблицыToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 10)
+            if (openFileDialog2.ShowDialog() != DialogResult.OK) return;
+            button4_Click(this, null);
+            dbShow2 = new DBShow();
+            try
+            {
+                dbShow2.LoadFile(openFileDialog2.FileName);
+            }
+            catch (Exception ex)
+            {
+                dbShow2 = null;
+                MessageBox.Show("Не удалось открыть файл " + openFileDialog2.FileName + "\n" + ex.Message);
+                return;
+            }
+            button3_Click(this, null);
+            if (!splitContainer1.Visible) button4_Click(this, null);
+        }
+
+        //текущая запись сменилась: отбор связанных записей второй таблицы
+        private void grid_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (dbShow != linkShow)
+            {
+                //открыта другая таблица - связь закрывается
+                BeginInvoke(new MethodInvoker(delegate { button4_Click(this, null); }));
+                return;
+            }
+            if (grid.CurrentCell == null || worker.ThreadState == ThreadState.Busy) return;
+            string value = dbShow.GetValue(grid.CurrentCell.RowIndex, linkColumn);
+            if (value == linkValue) return;
+            linkValue = value;
+            linkType = dbShow.GetColumnType(linkColumn);
+            grid2.RowCount = 0;
+            worker.SetJobName = NameWorkForBackroundThread.filterTable2;
+            worker.Run();
+        }
+
+        private void grid2_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.RowIndex < dbShow2.GetCurrentCountRows()) e.Value = dbShow2.GetValue(e.RowIndex, e.ColumnIndex);
         }
 
         private void grid2_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            // TODO(issue 10)
+            if (dbShow2.GetFileAccesMode() == FileAccessMode.Read || dbShow2.FileType == FileType.MEM) e.Cancel = true;
         }
 
         private void grid2_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
-            // TODO(issue 10)
+            try
+            {
+                dbShow2.SetValue(e.RowIndex, e.ColumnIndex, Convert.ToString(e.Value));
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
+        /// <summary>
+        /// Сортировка grid2 по колонке: первый щелчок - по возрастанию, повторный - по убыванию
+        /// </summary>
         private void grid2_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // TODO(issue 10)
+            if (e.Button != MouseButtons.Left || worker.ThreadState == ThreadState.Busy) return;
+            DataGridViewColumn column = grid2.Columns[e.ColumnIndex];
+            sort2Type = sort2Name == column.Name && sort2Type == SortingType.ASC ? SortingType.DESC : SortingType.ASC;
+            sort2Name = column.Name;
+            foreach (DataGridViewColumn c in grid2.Columns) c.HeaderCell.SortGlyphDirection = SortOrder.None;
+            column.HeaderCell.SortGlyphDirection = sort2Type == SortingType.ASC ? SortOrder.Ascending : SortOrder.Descending;
+            dbShow2.SortValue(sort2Name, sort2Type);
+            grid2.Refresh();
         }
 
+        //поле ввода не длиннее поля таблицы
         private void grid2_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            // TODO(issue 10)
+            TextBox t = e.Control as TextBox;
+            string type = dbShow2.GetColumnType(grid2.CurrentCell.ColumnIndex);
+            if (t != null) t.MaxLength = type == "CHAR" || type == "NUMERIC" || type == "FLOAT" ? dbShow2.GetColumnSize(grid2.CurrentCell.ColumnIndex) : 32767;
         }
 
         private void grid2_KeyUp(object sender, KeyEventArgs e)
         {
-            // TODO(issue 10)
+            if (grid2.CurrentCell == null) return;
+            int col = grid2.CurrentCell.ColumnIndex;
+            toolStripFieldType.Text = dbShow2.GetColumnType(col) + " (" + dbShow2.GetColumnSize(col) + ")";
+            toolStripSelection.Text = "Выделено: " + grid2.SelectedCells.Count;
         }
 
+        /// <summary>
+        /// Связать: выбор ключевых колонок, показ второй таблицы под основной
+        /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
-            // TODO(issue 10)
+            FormLinkTables form = new FormLinkTables();
+            for (int i = 0; i < dbShow.GetCountColumns; i++) form.cbField1.Items.Add(dbShow.GetColumnName(i));
+            for (int i = 0; i < dbShow2.GetCountColumns; i++) form.cbField2.Items.Add(dbShow2.GetColumnName(i));
+            form.ShowDialog();
+            if (!form.goLink) return;
+            linkColumn = form.cbField1.SelectedIndex;
+            linkColumn2 = form.cbField2.SelectedIndex;
+            linkShow = dbShow;
+            linkValue = null;
+            if (!splitContainer1.Visible)
+            {
+                for (int i = 0; i < dbShow2.GetCountColumns; i++)
+                {
+                    DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                    column.Name = column.HeaderText = dbShow2.GetColumnName(i);
+                    column.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    column.DefaultCellStyle.ForeColor = Design.GetColorByTypeColumn(dbShow2.GetColumnType(i));
+                    grid2.Columns.Add(column);
+                }
+                splitContainer2.Panel1.Controls.Add(grid);
+                splitContainer1.Visible = true;
+                grid2.CellValueNeeded += grid2_CellValueNeeded;
+                grid.CurrentCellChanged += grid_CurrentCellChanged;
+            }
+            grid_CurrentCellChanged(this, null);
         }
 
+        /// <summary>
+        /// Закрыть вторую таблицу и спрятать панель связи
+        /// </summary>
         private void button4_Click(object sender, EventArgs e)
         {
-            // TODO(issue 10)
+            if (worker.ThreadState == ThreadState.Busy) return;
+            if (splitContainer1.Visible)
+            {
+                grid.CurrentCellChanged -= grid_CurrentCellChanged;
+                grid2.CellValueNeeded -= grid2_CellValueNeeded;
+                grid2.RowCount = 0;
+                grid2.Columns.Clear();
+                splitContainer1.Visible = false;
+                Controls.Add(grid);
+                grid.BringToFront();
+                sort2Type = SortingType.NONE;
+            }
+            if (dbShow2 != null) dbShow2.CloseDB();
+            dbShow2 = null;
         }
     }
 }

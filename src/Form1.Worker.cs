@@ -59,7 +59,15 @@ namespace iDBFShow
                     break;
 
                 // математика, сравнение, связь таблиц
-                case NameWorkForBackroundThread.mathematic: // TODO(issue 10)
+                case NameWorkForBackroundThread.mathematic:
+                    dbShow.Mathematic();
+                    break;
+                case NameWorkForBackroundThread.compareField:
+                    dbShow.CompareFieldRecords(dbShow2, compareField);
+                    break;
+                case NameWorkForBackroundThread.filterTable2:
+                    dbShow2.FilterTable2(linkColumn2, linkValue, linkType);
+                    if (sort2Type != SortingType.NONE) dbShow2.SortValue(sort2Name, sort2Type);
                     break;
             }
         }
@@ -87,6 +95,14 @@ namespace iDBFShow
                 // инструменты
 
                 // математика, сравнение, связь таблиц
+                case NameWorkForBackroundThread.compareField:
+                    button4_Click(this, null); // вторая таблица закрывается
+                    break;
+                case NameWorkForBackroundThread.filterTable2:
+                    grid2.RowCount = dbShow2.GetCurrentCountRows();
+                    grid2.Refresh();
+                    grid_CurrentCellChanged(this, null); // запись успела смениться
+                    break;
             }
         }
 

@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using iDBFShow.Helper;
+
+namespace iDBFShow
+{
+    public partial class DBShow
+    {
+        /// <summary>
+        /// Значение формулы: + - * /, скобки, числа, имена колонок (значение даёт value).
+        /// null - деление на ноль или переполнение; FormatException - ошибка в формуле
+        /// </summary>
+        public static decimal? Calculate(string formula, Func<string, decimal> value)
+        {
+            Formula f = new Formula { s = formula, value = value };
+            try
+            {
+                decimal r = f.Sum();
+                if (f.p < f.s.Length) throw new FormatException("Ошибка в формуле в позиции " + (f.p + 1));
+                return f.zero ? (decimal?)null : r;
+            }
+            catch (OverflowException)
+            {
+                return null;
+            }
+        }
+
+        //разбор формулы рекурсивным спуском
+        class Formula
+        {
+            public string s;
+            public int p;
+            public bool zero; // было деление на ноль
+            public Func<string, decimal> value;
+
+            bool Next(char c)
+            {
+                while (p < s.Length && s[p] == ' ') p++;
+                if (p >= s.Length || s[p] != c) return false;
+                p++;
+                return true;
+            }
+
+            public decimal Sum()
+            {
+                decimal r = Product();
+                while (true)
+                    if (Next('+')) r += Product();
+                    else if (Next('-')) r -= Product();
+                    else return r;
+            }
+
+            decimal Product()
+            {
+                decimal r = Factor();
+                while (true)
+                    if (Next('*')) r *= Factor();
+                    else if (Next('/'))
+                    {
+                        decimal d = Factor();
+                        if (d == 0) zero = true; else r /= d;
+                    }
+                    else return r;
+            }
+
+            decimal Factor()
+            {
+                if (Next('-')) return -Factor();
+                if (Next('('))
+                {
+                    decimal r = Sum();
+                    if (!Next(')')) throw new FormatException("Нет закрывающей скобки");
+                    return r;
+                }
+                int b = p;
+                if (p < s.Length && char.IsDigit(s[p]))
+                {
+                    while (p < s.Length && (char.IsDigit(s[p]) || s[p] == '.' || s[p] == ',')) p++;
+                    decimal n;
+                    if (!decimal.TryParse(s.Substring(b, p - b).Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out n))
+                        throw new FormatException("Неверное число: " + s.Substring(b, p - b));
+                    return n;
+                }
+                while (p < s.Length && (char.IsLetterOrDigit(s[p]) || s[p] == '_')) p++;
+                if (p == b) throw new FormatException("Ошибка в формуле в позиции " + (p + 1));
+                return value(s.Substring(b, p - b));
+            }
+        }
+
+        /// <summary>
+        /// Математика: формула mathematicsOperation в каждой записи, результат округляется до десятичных колонки.
+        /// Пустое значение колонки - 0; при делении на ноль результат пустой
+        /// </summary>
+        public void Mathematic()
+        {
+            count_modify_record_now = 0;
+            MathematicsOperation m = mathematicsOperation;
+            int target = GetColumnIndexByName(m.nameField), zpt = GetColumnZpt(target);
+            for (int row = 0; row < GetCurrentCountRows(); row++)
+            {
+                decimal? r = Calculate(m.formula, delegate (string name)
+                {
+                    decimal v;
+                    int i = Array.FindIndex(m.columnsName, x => string.Compare(x, name, true) == 0);
+                    decimal.TryParse(GetValue(row, m.columnsId[i]), NumberStyles.Float, CultureInfo.InvariantCulture, out v);
+                    return v;
+                });
+                SetValue(row, target, r == null ? "" : Math.Round(r.Value, zpt, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture));
+                count_modify_record_now++;
+            }
+        }
+
+        /// <summary>
+        /// Сравнение значений колонок: числа по величине, даты по дате, остальное как текст
+        /// </summary>
+        public static int CompareValues(string a, string typeA, string b, string typeB)
+        {
+            CultureInfo ci = CultureInfo.InvariantCulture;
+            decimal x, y;
+            DateTime d, t;
+            if (Design.IsNumeric(typeA) && Design.IsNumeric(typeB)
+                && decimal.TryParse(a, NumberStyles.Float, ci, out x) && decimal.TryParse(b, NumberStyles.Float, ci, out y))
+                return x.CompareTo(y);
+            if (typeA == "DATE" && typeB == "DATE" && DateTime.TryParseExact(a, "dd.MM.yyyy", ci, DateTimeStyles.None, out d)
+                && DateTime.TryParseExact(b, "dd.MM.yyyy", ci, DateTimeStyles.None, out t))
+                return d.CompareTo(t);
+            return string.CompareOrdinal(a.Trim(), b.Trim());
+        }
+
+        /// <summary>
+        /// Сравнение содержимого: записи, для которых во второй таблице есть записи, подходящие по всем условиям cf,
+        /// помечаются удалёнными (Delete), либо в колонку CompareFieldOptions.field пишется число таких записей (Count)
+        /// или значения их колонок CompareFieldOptions.columns через razd (Value)
+        /// </summary>
+        public void CompareFieldRecords(DBShow table2, CompareField cf)
+        {
+            count_modify_record_now = 0;
+            Type_CompareFiled type = CompareFieldOptions.type_compare;
+            int field = type == Type_CompareFiled.Delete ? -1 : GetColumnIndexByName(CompareFieldOptions.field);
+            //значения сравниваемых колонок второй таблицы читаются один раз
+            string[][] v2 = new string[table2.GetCurrentCountRows()][];
+            for (int j = 0; j < v2.Length; j++)
+            {
+                v2[j] = new string[cf.countFields];
+                for (int k = 0; k < cf.countFields; k++) v2[j][k] = table2.GetValue(j, cf.columnPosTable2[k]);
+            }
+            string[] v1 = new string[cf.countFields];
+            for (int i = 0; i < GetCurrentCountRows(); i++)
+            {
+                for (int k = 0; k < cf.countFields; k++) v1[k] = GetValue(i, cf.columnPos[k]);
+                List<string> values = new List<string>();
+                int count = 0;
+                for (int j = 0; j < v2.Length; j++)
+                {
+                    int k = 0;
+                    while (k < cf.countFields && IsTrue(CompareValues(v1[k], cf.columnType[k], v2[j][k], cf.columnTypeTable2[k]), cf.comparer[k])) k++;
+                    if (k < cf.countFields) continue;
+                    count++;
+                    if (type == Type_CompareFiled.Value)
+                        foreach (int c in CompareFieldOptions.columns) values.Add(table2.GetValue(j, c).Trim());
+                }
+                if (type == Type_CompareFiled.Delete)
+                {
+                    if (count > 0) DeleteRow(i, false);
+                }
+                else SetValue(i, field, type == Type_CompareFiled.Count ? count.ToString() : string.Join(CompareFieldOptions.razd, values));
+                count_modify_record_now++;
+            }
+        }
+
+        //результат сравнения по знаку =, <>, >, <
+        static bool IsTrue(int c, string comparer)
+        {
+            return comparer == "=" ? c == 0 : comparer == "<>" ? c != 0 : comparer == ">" ? c > 0 : c < 0;
+        }
+
+        /// <summary>
+        /// Связь таблиц: остаются записи, у которых значение колонки column равно value (колонки типа type другой таблицы)
+        /// </summary>
+        public void FilterTable2(int column, string value, string type)
+        {
+            count_modify_record_now = 0;
+            List<int> list = new List<int>();
+            string t = GetColumnType(column);
+            for (int i = 0; i < db.countRows; i++)
+            {
+                if (CompareValues(value, type, db.GetValue(i, column), t) == 0) list.Add(i);
+                count_modify_record_now++;
+            }
+            filteredRecords = list;
+        }
+    }
+}
