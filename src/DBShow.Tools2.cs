@@ -8,8 +8,7 @@ namespace iDBFShow
     public partial class DBShow
     {
         /// <summary>
-        /// Значение формулы: + - * /, скобки, числа, имена колонок (значение даёт value).
-        /// null - деление на ноль или переполнение; FormatException - ошибка в формуле
+        /// Формула: + - * /, скобки, числа, колонки (value). null - деление на ноль, переполнение
         /// </summary>
         public static decimal? Calculate(string formula, Func<string, decimal> value)
         {
@@ -17,7 +16,7 @@ namespace iDBFShow
             try
             {
                 decimal r = f.Sum();
-                if (f.p < f.s.Length) throw new FormatException("Ошибка в формуле в позиции " + (f.p + 1));
+                if (f.p < f.s.Length) throw f.Error();
                 return f.zero ? (decimal?)null : r;
             }
             catch (OverflowException)
@@ -64,33 +63,38 @@ namespace iDBFShow
                     else return r;
             }
 
+            //число, колонка, скобки, унарный минус
             decimal Factor()
             {
                 if (Next('-')) return -Factor();
+                int b = p;
+                decimal r;
                 if (Next('('))
                 {
-                    decimal r = Sum();
-                    if (!Next(')')) throw new FormatException("Нет закрывающей скобки");
-                    return r;
+                    r = Sum();
+                    if (Next(')')) return r;
                 }
-                int b = p;
-                if (p < s.Length && char.IsDigit(s[p]))
+                else if (p < s.Length && char.IsDigit(s[p]))
                 {
                     while (p < s.Length && (char.IsDigit(s[p]) || s[p] == '.' || s[p] == ',')) p++;
-                    decimal n;
-                    if (!decimal.TryParse(s.Substring(b, p - b).Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out n))
-                        throw new FormatException("Неверное число: " + s.Substring(b, p - b));
-                    return n;
+                    if (decimal.TryParse(s.Substring(b, p - b).Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out r)) return r;
                 }
-                while (p < s.Length && (char.IsLetterOrDigit(s[p]) || s[p] == '_')) p++;
-                if (p == b) throw new FormatException("Ошибка в формуле в позиции " + (p + 1));
-                return value(s.Substring(b, p - b));
+                else
+                {
+                    while (p < s.Length && (char.IsLetterOrDigit(s[p]) || s[p] == '_')) p++;
+                    if (p > b) return value(s.Substring(b, p - b));
+                }
+                throw Error();
+            }
+
+            public FormatException Error()
+            {
+                return new FormatException("Ошибка в формуле в позиции " + (p + 1));
             }
         }
 
         /// <summary>
-        /// Математика: формула mathematicsOperation в каждой записи, результат округляется до десятичных колонки.
-        /// Пустое значение колонки - 0; при делении на ноль результат пустой
+        /// Формула mathematicsOperation в каждой записи; деление на ноль - пустое значение
         /// </summary>
         public void Mathematic()
         {
@@ -111,9 +115,7 @@ namespace iDBFShow
             }
         }
 
-        /// <summary>
-        /// Сравнение значений колонок: числа по величине, даты по дате, остальное как текст
-        /// </summary>
+        //числа по величине, даты по дате, остальное как текст
         public static int CompareValues(string a, string typeA, string b, string typeB)
         {
             CultureInfo ci = CultureInfo.InvariantCulture;
@@ -129,16 +131,13 @@ namespace iDBFShow
         }
 
         /// <summary>
-        /// Сравнение содержимого: записи, для которых во второй таблице есть записи, подходящие по всем условиям cf,
-        /// помечаются удалёнными (Delete), либо в колонку CompareFieldOptions.field пишется число таких записей (Count)
-        /// или значения их колонок CompareFieldOptions.columns через razd (Value)
+        /// Сравнение содержимого с table2 по условиям cf, действие - CompareFieldOptions
         /// </summary>
         public void CompareFieldRecords(DBShow table2, CompareField cf)
         {
             count_modify_record_now = 0;
             Type_CompareFiled type = CompareFieldOptions.type_compare;
             int field = type == Type_CompareFiled.Delete ? -1 : GetColumnIndexByName(CompareFieldOptions.field);
-            //значения сравниваемых колонок второй таблицы читаются один раз
             string[][] v2 = new string[table2.GetCurrentCountRows()][];
             for (int j = 0; j < v2.Length; j++)
             {
@@ -175,9 +174,7 @@ namespace iDBFShow
             return comparer == "=" ? c == 0 : comparer == "<>" ? c != 0 : comparer == ">" ? c > 0 : c < 0;
         }
 
-        /// <summary>
-        /// Связь таблиц: остаются записи, у которых значение колонки column равно value (колонки типа type другой таблицы)
-        /// </summary>
+        //связь таблиц: записи, где колонка column равна value
         public void FilterTable2(int column, string value, string type)
         {
             count_modify_record_now = 0;

@@ -8,14 +8,14 @@ namespace iDBFShow
 {
     public partial class Form1 : Form, IPluginHost
     {
-        private int linkColumn, linkColumn2; // ключевые колонки первой и второй таблицы
-        private string linkValue, linkType; // ключ текущей записи, по которому отобраны записи grid2
-        private DBShow linkShow; // таблица, для которой выбраны ключи
-        private string sort2Name; // сортировка grid2
+        private int linkColumn, linkColumn2; // ключи таблиц
+        private string linkValue, linkType; // ключ, по которому отобран grid2
+        private DBShow linkShow;
+        private string sort2Name;
         private SortingType sort2Type = SortingType.NONE;
 
         /// <summary>
-        /// Связать таблицы: вторая таблица в grid2 под основной, её записи - по ключу текущей записи
+        /// Связать таблицы: вторая таблица в grid2, записи по ключу текущей записи
         /// </summary>
         private void связатьТаблицыToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -29,14 +29,14 @@ namespace iDBFShow
             catch (Exception ex)
             {
                 dbShow2 = null;
-                MessageBox.Show("Не удалось открыть файл " + openFileDialog2.FileName + "\n" + ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             button3_Click(this, null);
             if (!splitContainer1.Visible) button4_Click(this, null);
         }
 
-        //текущая запись сменилась: отбор связанных записей второй таблицы
+        //смена записи: отбор записей второй таблицы
         private void grid_CurrentCellChanged(object sender, EventArgs e)
         {
             if (dbShow != linkShow)
@@ -77,9 +77,7 @@ namespace iDBFShow
             }
         }
 
-        /// <summary>
-        /// Сортировка grid2 по колонке: первый щелчок - по возрастанию, повторный - по убыванию
-        /// </summary>
+        //сортировка grid2: по возрастанию, повторный щелчок - по убыванию
         private void grid2_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left || worker.ThreadState == ThreadState.Busy) return;
@@ -108,9 +106,7 @@ namespace iDBFShow
             toolStripSelection.Text = "Выделено: " + grid2.SelectedCells.Count;
         }
 
-        /// <summary>
-        /// Связать: выбор ключевых колонок, показ второй таблицы под основной
-        /// </summary>
+        //Связать: выбор ключей, grid2 под основным гридом
         private void button3_Click(object sender, EventArgs e)
         {
             FormLinkTables form = new FormLinkTables();
@@ -140,9 +136,7 @@ namespace iDBFShow
             grid_CurrentCellChanged(this, null);
         }
 
-        /// <summary>
-        /// Закрыть вторую таблицу и спрятать панель связи
-        /// </summary>
+        //Закрыть вторую таблицу и панель связи
         private void button4_Click(object sender, EventArgs e)
         {
             if (worker.ThreadState == ThreadState.Busy) return;

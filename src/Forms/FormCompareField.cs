@@ -8,7 +8,7 @@ using iDBFShow.Properties;
 namespace iDBFShow.Forms
 {
     /// <summary>
-    /// Сравнение содержимого: вторая таблица, условия "ПОЛЕ1 знак ПОЛЕ2" и действие (CompareFieldOptions)
+    /// Сравнение содержимого: условия "ПОЛЕ1 знак ПОЛЕ2" и действие (CompareFieldOptions)
     /// </summary>
     public class FormCompareField : Form
     {
@@ -30,9 +30,7 @@ namespace iDBFShow.Forms
             InitializeComponent();
         }
 
-        /// <summary>
-        /// Выбор второй таблицы: её колонки в список, прежние условия убираются
-        /// </summary>
+        //вторая таблица: её колонки в список
         private void bFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog dialog = new OpenFileDialog();
@@ -79,8 +77,7 @@ namespace iDBFShow.Forms
             if (compareList.Items.Count == 0 || (type != Type_CompareFiled.Delete && field.SelectedIndex < 0)
                 || (type == Type_CompareFiled.Value && listFields2.CheckedIndices.Count == 0))
             {
-                MessageBox.Show("Выберите вторую таблицу, добавьте условия сравнения, укажите колонку для результата"
-                    + (type == Type_CompareFiled.Value ? " и отметьте колонки второй таблицы" : ""));
+                MessageBox.Show("Не заданы условия, колонка результата или колонки значений");
                 return;
             }
             CompareFieldOptions.type_compare = type;
@@ -109,14 +106,13 @@ namespace iDBFShow.Forms
                 Controls.Add(c);
             }
             Put(labelFileName, 12, 9, 280, "");
-            Put(bFile, 310, 4, 110, "Вторая таблица…");
-            Put(labelFileName2, 426, 9, 166, "");
+            Put(bFile, 310, 4, 140, "Вторая таблица…");
+            Put(labelFileName2, 456, 9, 136, "");
             Put(listFields, 12, 32, 280, "");
             Put(listFields2, 310, 32, 282, "");
             Put(cbComparer, 12, 190, 60, "");
             Put(bAdd, 80, 188, 140, "Добавить условие");
             Put(bRemove, 226, 188, 140, "Удалить условие");
-            Put(new Label(), 372, 192, 220, "(отмеченные - для значений)");
             Put(compareList, 12, 218, 580, "");
             Put(rDelete, 12, 292, 400, "Пометить удалёнными записи, для которых есть совпадения");
             Put(rCount, 12, 318, 235, "Число совпадений в колонку:");
@@ -132,7 +128,6 @@ namespace iDBFShow.Forms
                 list.Height = 150;
                 list.View = View.Details;
                 list.FullRowSelect = true;
-                list.MultiSelect = false;
                 list.HideSelection = false;
                 list.Columns.Add("Колонка", 150);
                 list.Columns.Add("Тип", 90);
@@ -151,7 +146,6 @@ namespace iDBFShow.Forms
             CancelButton = bCancel;
             ClientSize = new Size(604, 407);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "Сравнить содержимое";
             Shown += new EventHandler(FormCompareField_Shown);

@@ -61,7 +61,6 @@ namespace iDBFShow.Forms
             CancelButton = button2;
             ClientSize = new Size(322, 107);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "Связать таблицы";
             Shown += new EventHandler(FormLinkTables_Shown);

@@ -8,7 +8,7 @@ using iDBFShow.Properties;
 namespace iDBFShow.Forms
 {
     /// <summary>
-    /// Математические операции: формула над числовыми колонками и колонка для результата (имеющаяся или новая)
+    /// Математические операции: формула и колонка результата
     /// </summary>
     public class FormMathematic : Form
     {
@@ -32,9 +32,7 @@ namespace iDBFShow.Forms
             InitializeComponent();
         }
 
-        /// <summary>
-        /// Проверка формулы (разбор, колонки есть в списке) и колонки результата
-        /// </summary>
+        //формула разбирается, её колонки есть в списке
         private void button1_Click(object sender, EventArgs e)
         {
             List<string> names = new List<string>();
@@ -60,11 +58,6 @@ namespace iDBFShow.Forms
                 MessageBox.Show("Не выбрана колонка для результата");
                 return;
             }
-            if (radioButton1.Checked && nSize.Enabled && nPrec.Value > 0 && nPrec.Value > nSize.Value - 2)
-            {
-                MessageBox.Show("Десятичных знаков должно быть меньше размера хотя бы на 2");
-                return;
-            }
             countColumns = names.Count;
             columnsName = names.ToArray();
             goMath = true;
@@ -77,7 +70,6 @@ namespace iDBFShow.Forms
             if (listFields.SelectedItems.Count > 0) tFormula.SelectedText = listFields.SelectedItems[0].Text;
         }
 
-        //доступность полей по выбору колонки результата и типу новой колонки
         private void UpdateControls(object sender, EventArgs e)
         {
             bool n = radioButton1.Checked;
@@ -131,7 +123,6 @@ namespace iDBFShow.Forms
             listFields.Height = 218;
             listFields.View = View.Details;
             listFields.FullRowSelect = true;
-            listFields.MultiSelect = false;
             listFields.Columns.Add("Колонка", 100);
             listFields.Columns.Add("Тип", 70);
             listFields.DoubleClick += new EventHandler(listFields_DoubleClick);
@@ -152,7 +143,6 @@ namespace iDBFShow.Forms
             CancelButton = button2;
             ClientSize = new Size(472, 257);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             Shown += new EventHandler(FormMathematic_Shown);
         }
