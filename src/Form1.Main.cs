@@ -85,6 +85,7 @@ namespace iDBFShow
                 return;
             }
             UndoRedo.Clear();
+            formCompareField = null;
             SortingColumns.sortingColumns.Clear();
             openFileDialog1.FileName = fileName;
             for (int i = 0; i <= dbShow.GetCountColumns - 1; i++)
