@@ -43,7 +43,21 @@ namespace iDBFShow
                     break;
 
                 // поиск и фильтры
-                case NameWorkForBackroundThread.find: // TODO(issue 5)
+                case NameWorkForBackroundThread.find:
+                case NameWorkForBackroundThread.findnext:
+                    dbShow.Find();
+                    break;
+                case NameWorkForBackroundThread.replace:
+                    dbShow.Replace();
+                    break;
+                case NameWorkForBackroundThread.filter:
+                    dbShow.SimplyFilter();
+                    break;
+                case NameWorkForBackroundThread.big_filter:
+                    dbShow.Filter(filterConditions);
+                    break;
+                case NameWorkForBackroundThread.globalFilter:
+                    dbShow.GlobalFilter();
                     break;
 
                 // статистика
@@ -79,6 +93,14 @@ namespace iDBFShow
                 // записи
 
                 // поиск и фильтры
+                case NameWorkForBackroundThread.find:
+                case NameWorkForBackroundThread.findnext:
+                    if (dbShow.findRow < 0) MessageBox.Show("Значение не найдено", "Поиск");
+                    else grid.CurrentCell = grid[dbShow.findColumn, dbShow.findRow];
+                    break;
+                case NameWorkForBackroundThread.replace:
+                    MessageBox.Show("Заменено значений: " + dbShow.replaced, "Замена");
+                    break;
 
                 // статистика
 
