@@ -3,6 +3,9 @@ using System.IO;
 using System.Text;
 using iDBFShow;
 
+// формы Mono нельзя создавать из нескольких потоков сразу
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DbfEditor.Tests
 {
     /// <summary>
