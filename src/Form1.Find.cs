@@ -16,6 +16,7 @@ namespace iDBFShow
         /// </summary>
         private void RunFindJob(NameWorkForBackroundThread job)
         {
+            grid.EndEdit(); // правка ячейки - до смены строк
             dbShow.count_modify_record_now = 0;
             worker.SetJobName = job;
             ShowPanelWithProgressBar();
@@ -134,6 +135,7 @@ namespace iDBFShow
 
         private void убратьФильтрToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            grid.EndEdit();
             dbShow.filteredRecords = null;
             WorkDone(NameWorkForBackroundThread.none);
         }
