@@ -11,6 +11,7 @@ namespace iDBFShow
         /// </summary>
         public void ShowPanelWithProgressBar()
         {
+            grid.EndEdit();
             progress.Value = 0;
             procent.Text = "0%";
             operationName.Text = "Выполняется: " + worker.SetJobName;
