@@ -29,7 +29,7 @@ namespace iDBFShow
             }
             else
             {
-                for (int i = 0; i <= grid.Columns.Count - 2; i++) grid.Columns[i].Visible = true; 
+                for (int i = 0; i <= grid.Columns.Count - 1; i++) grid.Columns[i].Visible = true; 
                 useVisibleColumns = false;
             }
             

@@ -105,6 +105,7 @@ namespace iDBFShow
             Text = VERSION + " - " + fileName;
             CheckSupportedMenu();
             UpdateMenuOpenFile();
+            CheckVisibleColumns();
             ContexMenuCheck();
             UpdateStatus();
         }

@@ -152,7 +152,7 @@ namespace iDBFShow
                             byte1 = 0x03,
                             dd = Convert.ToByte(DateTime.Now.Day),
                             mm = Convert.ToByte(DateTime.Now.Month),
-                            yy = Convert.ToByte(Convert.ToString(DateTime.Now.Year).Substring(1, 2))
+                            yy = Convert.ToByte(DateTime.Now.Year - 1900)
                         });
                     else
                     {
@@ -164,7 +164,7 @@ namespace iDBFShow
                                 crypt = 0,
                                 dd = Convert.ToByte(DateTime.Now.Day),
                                 mm = Convert.ToByte(DateTime.Now.Month),
-                                yy = Convert.ToByte(Convert.ToString(DateTime.Now.Year).Substring(1, 2)),
+                                yy = Convert.ToByte(DateTime.Now.Year - 1900),
                                 byte1 = 0x30,
                             });
                     }
@@ -244,6 +244,7 @@ namespace iDBFShow
 
                     fileStreamDB.Close();
                 }
+                else return;
                 //если файл создан, то загружаем его
                 закрытьToolStripMenuItem_Click_1(this, null);
                 dbShow = new DBShow();
@@ -931,11 +932,23 @@ namespace iDBFShow
         private void новаяКолонкаToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FormNewField formNewField = new FormNewField();
-            formNewField.Text = "Изменить формат...";
+            formNewField.Text = "Новая колонка...";
             if (dbShow.GetVersion().IndexOf("Visual") >= 0) formNewField.typeDBF = TypeDbf.VisualFoxPro;
+            formNewField.ShowDialog();
             if (formNewField.goAddRecord)
             {
-                
+                if (dbShow.GetColumnIndexByName(formNewField.tbNameField.Text) >= 0)
+                {
+                    MessageBox.Show("Колонка " + formNewField.tbNameField.Text + " уже есть");
+                    return;
+                }
+                columnsDescription[] columnsDescription = new columnsDescription[1];
+                columnsDescription[0].name = formNewField.tbNameField.Text;
+                columnsDescription[0].type = formNewField.cbTypeField.Text;
+                columnsDescription[0].size = Convert.ToByte(formNewField.nSizeField.Value);
+                columnsDescription[0].zpt = Convert.ToByte(formNewField.nPrecField.Value);
+                dbShow.AddColumns(columnsDescription);
+                LoadFile(openFileDialog1.FileName);
             }
         }
 

@@ -1,12 +1,107 @@
 using System;
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
+using iDBFShow.Properties;
 
 namespace iDBFShow.Forms
 {
-    // TODO(issue 7)
+    /// <summary>
+    /// Заголовок DBF: версия, число записей, дата изменения, размеры, кодовая страница, флаги
+    /// </summary>
     public class FormModifyHeader : Form
     {
         public iDBFShow.Database.Header header;
         public bool goChange = false;
+        private NumericUpDown[] n = new NumericUpDown[8];
+        private DateTimePicker date;
+        private IContainer components = null;
+
+        public FormModifyHeader()
+        {
+            InitializeComponent();
+        }
+
+        private void FormModifyHeader_Shown(object sender, EventArgs e)
+        {
+            Icon = Resources._0553;
+            int[] v = { header.byte1, header.recordsCount, (ushort)header.headerSize, (ushort)header.recordSize, header.codePage, header.haveIndex, header.crypt, header.openTransaction };
+            for (int i = 0; i < 8; i++) n[i].Value = v[i];
+            // год - от 1900
+            try
+            {
+                date.Value = new DateTime(1900 + header.yy, header.mm, header.dd);
+            }
+            catch (ArgumentException) { }
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            header.byte1 = (byte)n[0].Value;
+            header.recordsCount = (int)n[1].Value;
+            header.headerSize = (short)(ushort)n[2].Value;
+            header.recordSize = (short)(ushort)n[3].Value;
+            header.codePage = (byte)n[4].Value;
+            header.haveIndex = (byte)n[5].Value;
+            header.crypt = (byte)n[6].Value;
+            header.openTransaction = (byte)n[7].Value;
+            header.yy = (byte)(date.Value.Year - 1900);
+            header.mm = (byte)date.Value.Month;
+            header.dd = (byte)date.Value.Day;
+            goChange = true;
+            Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            string[] labels = { "Версия (байт 0)", "Количество записей", "Размер заголовка", "Размер записи", "Кодовая страница (байт 29)",
+                "Флаги таблицы (байт 28)", "Шифрование (байт 15)", "Транзакция (байт 14)", "Дата изменения" };
+            int[] max = { 255, int.MaxValue, 65535, 65535, 255, 255, 255, 255 };
+            date = new DateTimePicker();
+            date.Format = DateTimePickerFormat.Short;
+            for (int i = 0; i < 9; i++)
+            {
+                Controls.Add(new Label { Text = labels[i], Location = new Point(12, 15 + 28 * i), AutoSize = true });
+                Control c = i < 8 ? n[i] = new NumericUpDown { Maximum = max[i] } : (Control)date;
+                c.Location = new Point(180, 12 + 28 * i);
+                c.Size = new Size(120, 20);
+                Controls.Add(c);
+            }
+            Button button1 = new Button();
+            Button button2 = new Button();
+            button1.Image = Resources.save;
+            button1.ImageAlign = ContentAlignment.MiddleLeft;
+            button1.Location = new Point(80, 265);
+            button1.Size = new Size(90, 23);
+            button1.Text = "Сохранить";
+            button1.TextAlign = ContentAlignment.MiddleRight;
+            button1.Click += new EventHandler(button1_Click);
+            button2.Image = Resources.cancel;
+            button2.ImageAlign = ContentAlignment.MiddleLeft;
+            button2.Location = new Point(180, 265);
+            button2.Size = new Size(75, 23);
+            button2.Text = "Отмена";
+            button2.TextAlign = ContentAlignment.MiddleRight;
+            button2.Click += (s, e) => Close();
+            Controls.Add(button1);
+            Controls.Add(button2);
+            ClientSize = new Size(315, 300);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = false;
+            AcceptButton = button1;
+            CancelButton = button2;
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "Заголовок файла";
+            Shown += new EventHandler(FormModifyHeader_Shown);
+        }
     }
 }

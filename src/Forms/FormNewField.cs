@@ -1,20 +1,128 @@
 using System;
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
+using iDBFShow.Database.DBF;
+using iDBFShow.Properties;
 
 namespace iDBFShow.Forms
 {
-    // TODO(issue 7)
+    /// <summary>
+    /// Новая колонка или её новый формат: имя, тип, размер, знаки после запятой
+    /// </summary>
     public class FormNewField : Form
     {
-        public TextBox tbNameField = new TextBox();
-        public ComboBox cbTypeField = new ComboBox();
-        public NumericUpDown nSizeField = new NumericUpDown();
-        public NumericUpDown nPrecField = new NumericUpDown();
+        public TextBox tbNameField;
+        public ComboBox cbTypeField;
+        public NumericUpDown nSizeField;
+        public NumericUpDown nPrecField;
         public TypeDbf typeDBF = TypeDbf.DbaseIII;
         public bool goAddRecord = false;
+        private IContainer components = null;
 
+        public FormNewField()
+        {
+            InitializeComponent();
+        }
+
+        int[] Limits()
+        {
+            return DBF.Limits(DBF.TypeChar(cbTypeField.Text), typeDBF == TypeDbf.VisualFoxPro);
+        }
+
+        //размер по типу; постоянный размер и знаки не правятся
         public void cbTypeField_SelectedIndexChanged(object sender, EventArgs e)
         {
+            int[] l = Limits();
+            nSizeField.Value = l[0] == l[1] ? l[0] : 10;
+            nSizeField.Enabled = l[0] != l[1];
+            nPrecField.Value = 0;
+            nPrecField.Enabled = l[2] > 0;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            int[] l = Limits();
+            if (tbNameField.Text.Trim() == "")
+            {
+                MessageBox.Show("Укажите имя колонки");
+                return;
+            }
+            if (nSizeField.Value < l[0] || nSizeField.Value > l[1] || nPrecField.Value > l[2] || nPrecField.Value > 0 && nPrecField.Value > nSizeField.Value - 2)
+            {
+                MessageBox.Show("Размер колонки " + cbTypeField.Text + ": от " + l[0] + " до " + l[1] + ", знаков после запятой до " + l[2] + " и меньше размера на 2");
+                return;
+            }
+            goAddRecord = true;
+            Close();
+        }
+
+        private void FormNewField_Shown(object sender, EventArgs e)
+        {
+            Icon = Resources._0553;
+            string t = cbTypeField.Text;
+            if (typeDBF == TypeDbf.VisualFoxPro) cbTypeField.Items.AddRange(new object[] { "INTEGER", "DOUBLE", "CURRENCY", "DATETIME" });
+            cbTypeField.Text = t == "" ? "CHAR" : t;
+            if (t == "") cbTypeField_SelectedIndexChanged(this, null);
+            // выбор типа меняет размер только после показа: изменение формата уже задало прежний
+            cbTypeField.SelectedIndexChanged += new EventHandler(cbTypeField_SelectedIndexChanged);
+            tbNameField.Focus();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            tbNameField = new TextBox();
+            cbTypeField = new ComboBox();
+            nSizeField = new NumericUpDown();
+            nPrecField = new NumericUpDown();
+            Button button1 = new Button();
+            Button button2 = new Button();
+            string[] labels = { "Имя", "Тип", "Размер", "Знаков после запятой" };
+            Control[] edits = { tbNameField, cbTypeField, nSizeField, nPrecField };
+            for (int i = 0; i < 4; i++)
+            {
+                Controls.Add(new Label { Text = labels[i], Location = new Point(12, 15 + 28 * i), AutoSize = true });
+                edits[i].Location = new Point(150, 12 + 28 * i);
+                edits[i].Size = new Size(120, 20);
+                Controls.Add(edits[i]);
+            }
+            tbNameField.MaxLength = 10;
+            cbTypeField.Items.AddRange(new object[] { "CHAR", "NUMERIC", "FLOAT", "DATE", "LOGICAL", "MEMO" });
+            cbTypeField.KeyPress += (s, e) => e.Handled = true;
+            nSizeField.Maximum = nPrecField.Maximum = 255;
+            nPrecField.Enabled = false;
+            button1.Image = Resources.apply;
+            button1.ImageAlign = ContentAlignment.MiddleLeft;
+            button1.Location = new Point(66, 130);
+            button1.Size = new Size(75, 23);
+            button1.Text = "Ок";
+            button1.Click += new EventHandler(button1_Click);
+            button2.Image = Resources.cancel;
+            button2.ImageAlign = ContentAlignment.MiddleLeft;
+            button2.Location = new Point(150, 130);
+            button2.Size = new Size(75, 23);
+            button2.Text = "Отмена";
+            button2.TextAlign = ContentAlignment.MiddleRight;
+            button2.Click += (s, e) => Close();
+            Controls.Add(button1);
+            Controls.Add(button2);
+            ClientSize = new Size(290, 165);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = false;
+            AcceptButton = button1;
+            CancelButton = button2;
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "Новая колонка";
+            Shown += new EventHandler(FormNewField_Shown);
         }
     }
 }
