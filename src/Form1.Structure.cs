@@ -16,7 +16,7 @@ namespace iDBFShow
         {
             FormStructure f = new FormStructure();
             f.Text = title;
-            foreach (string h in headers) f.listView1.Columns.Add(h, h == "Различие" ? 120 : 75);
+            foreach (string h in headers) f.listView1.Columns.Add(h, h == "Различие" || h == "Колонка" ? 120 : h.StartsWith("Имя") ? 75 : 55);
             return f;
         }
 
@@ -90,7 +90,7 @@ namespace iDBFShow
 
         private void колонкиToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormStructure f = NewFormStructure("Колонки", "Показывать колонку");
+            FormStructure f = NewFormStructure("Колонки", "Колонка");
             f.listView1.CheckBoxes = true;
             string[] hidden = File.Exists(VisibleColumnsFile()) ? File.ReadAllLines(VisibleColumnsFile()) : new string[0];
             foreach (DataGridViewColumn c in grid.Columns) f.listView1.Items.Add(c.Name).Checked = !hidden.Contains(c.Name);

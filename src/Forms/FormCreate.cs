@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using iDBFShow.Database.DBF;
@@ -16,7 +15,6 @@ namespace iDBFShow.Forms
         public TypeDbf typeDBF = TypeDbf.DbaseIII;
         public bool goCreateDBF = false;
         private ComboBox cbType;
-        private IContainer components = null;
 
         public FormCreate()
         {
@@ -73,15 +71,6 @@ namespace iDBFShow.Forms
         private void FormCreate_Shown(object sender, EventArgs e)
         {
             Icon = Resources._0553;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using iDBFShow.Properties;
@@ -13,7 +12,6 @@ namespace iDBFShow.Forms
     {
         public TextBox textBox1;
         public bool goFindColumn = false;
-        private IContainer components = null;
 
         public FormFindColumn()
         {
@@ -32,36 +30,15 @@ namespace iDBFShow.Forms
             textBox1.Focus();
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             textBox1 = new TextBox();
-            Button button1 = new Button();
-            Button button2 = new Button();
+            Button button1 = new Button { Image = Resources.find, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(60, 45), Size = new Size(75, 23), Text = "Найти", TextAlign = ContentAlignment.MiddleRight };
+            Button button2 = new Button { Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(145, 45), Size = new Size(75, 23), Text = "Отмена", TextAlign = ContentAlignment.MiddleRight };
             Controls.Add(new Label { Text = "Имя колонки", Location = new Point(12, 15), AutoSize = true });
             textBox1.Location = new Point(100, 12);
             textBox1.Size = new Size(160, 20);
-            button1.Image = Resources.find;
-            button1.ImageAlign = ContentAlignment.MiddleLeft;
-            button1.Location = new Point(60, 45);
-            button1.Size = new Size(75, 23);
-            button1.Text = "Найти";
-            button1.TextAlign = ContentAlignment.MiddleRight;
             button1.Click += new EventHandler(button1_Click);
-            button2.Image = Resources.cancel;
-            button2.ImageAlign = ContentAlignment.MiddleLeft;
-            button2.Location = new Point(145, 45);
-            button2.Size = new Size(75, 23);
-            button2.Text = "Отмена";
-            button2.TextAlign = ContentAlignment.MiddleRight;
             button2.Click += (s, e) => Close();
             Controls.Add(textBox1);
             Controls.Add(button1);

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using iDBFShow.Properties;
@@ -15,7 +14,6 @@ namespace iDBFShow.Forms
         public bool goChange = false;
         private NumericUpDown[] n = new NumericUpDown[8];
         private DateTimePicker date;
-        private IContainer components = null;
 
         public FormModifyHeader()
         {
@@ -52,15 +50,6 @@ namespace iDBFShow.Forms
             Close();
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             string[] labels = { "Версия (байт 0)", "Количество записей", "Размер заголовка", "Размер записи", "Кодовая страница (байт 29)",
@@ -76,21 +65,9 @@ namespace iDBFShow.Forms
                 c.Size = new Size(120, 20);
                 Controls.Add(c);
             }
-            Button button1 = new Button();
-            Button button2 = new Button();
-            button1.Image = Resources.save;
-            button1.ImageAlign = ContentAlignment.MiddleLeft;
-            button1.Location = new Point(80, 265);
-            button1.Size = new Size(90, 23);
-            button1.Text = "Сохранить";
-            button1.TextAlign = ContentAlignment.MiddleRight;
+            Button button1 = new Button { Image = Resources.save, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(80, 265), Size = new Size(90, 23), Text = "Сохранить", TextAlign = ContentAlignment.MiddleRight };
+            Button button2 = new Button { Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(180, 265), Size = new Size(75, 23), Text = "Отмена", TextAlign = ContentAlignment.MiddleRight };
             button1.Click += new EventHandler(button1_Click);
-            button2.Image = Resources.cancel;
-            button2.ImageAlign = ContentAlignment.MiddleLeft;
-            button2.Location = new Point(180, 265);
-            button2.Size = new Size(75, 23);
-            button2.Text = "Отмена";
-            button2.TextAlign = ContentAlignment.MiddleRight;
             button2.Click += (s, e) => Close();
             Controls.Add(button1);
             Controls.Add(button2);

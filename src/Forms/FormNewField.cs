@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using iDBFShow.Database.DBF;
@@ -18,7 +17,6 @@ namespace iDBFShow.Forms
         public NumericUpDown nPrecField;
         public TypeDbf typeDBF = TypeDbf.DbaseIII;
         public bool goAddRecord = false;
-        private IContainer components = null;
 
         public FormNewField()
         {
@@ -50,7 +48,7 @@ namespace iDBFShow.Forms
             }
             if (nSizeField.Value < l[0] || nSizeField.Value > l[1] || nPrecField.Value > l[2] || nPrecField.Value > 0 && nPrecField.Value > nSizeField.Value - 2)
             {
-                MessageBox.Show("Размер колонки " + cbTypeField.Text + ": от " + l[0] + " до " + l[1] + ", знаков после запятой до " + l[2] + " и меньше размера на 2");
+                MessageBox.Show("Размер колонки " + cbTypeField.Text + ": от " + l[0] + " до " + l[1] + (l[2] > 0 ? ", знаков после запятой до " + l[2] + ", не больше размера без двух" : ""));
                 return;
             }
             goAddRecord = true;
@@ -69,23 +67,14 @@ namespace iDBFShow.Forms
             tbNameField.Focus();
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             tbNameField = new TextBox();
             cbTypeField = new ComboBox();
             nSizeField = new NumericUpDown();
             nPrecField = new NumericUpDown();
-            Button button1 = new Button();
-            Button button2 = new Button();
+            Button button1 = new Button { Image = Resources.apply, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(66, 130), Size = new Size(75, 23), Text = "Ок" };
+            Button button2 = new Button { Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(150, 130), Size = new Size(75, 23), Text = "Отмена", TextAlign = ContentAlignment.MiddleRight };
             string[] labels = { "Имя", "Тип", "Размер", "Знаков после запятой" };
             Control[] edits = { tbNameField, cbTypeField, nSizeField, nPrecField };
             for (int i = 0; i < 4; i++)
@@ -100,18 +89,7 @@ namespace iDBFShow.Forms
             cbTypeField.KeyPress += (s, e) => e.Handled = true;
             nSizeField.Maximum = nPrecField.Maximum = 255;
             nPrecField.Enabled = false;
-            button1.Image = Resources.apply;
-            button1.ImageAlign = ContentAlignment.MiddleLeft;
-            button1.Location = new Point(66, 130);
-            button1.Size = new Size(75, 23);
-            button1.Text = "Ок";
             button1.Click += new EventHandler(button1_Click);
-            button2.Image = Resources.cancel;
-            button2.ImageAlign = ContentAlignment.MiddleLeft;
-            button2.Location = new Point(150, 130);
-            button2.Size = new Size(75, 23);
-            button2.Text = "Отмена";
-            button2.TextAlign = ContentAlignment.MiddleRight;
             button2.Click += (s, e) => Close();
             Controls.Add(button1);
             Controls.Add(button2);
