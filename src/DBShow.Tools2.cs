@@ -115,21 +115,6 @@ namespace iDBFShow
             }
         }
 
-        //числа по величине, даты по дате, остальное как текст
-        public static int CompareValues(string a, string typeA, string b, string typeB)
-        {
-            CultureInfo ci = CultureInfo.InvariantCulture;
-            decimal x, y;
-            DateTime d, t;
-            if (Design.IsNumeric(typeA) && Design.IsNumeric(typeB)
-                && decimal.TryParse(a, NumberStyles.Float, ci, out x) && decimal.TryParse(b, NumberStyles.Float, ci, out y))
-                return x.CompareTo(y);
-            if (typeA == "DATE" && typeB == "DATE" && DateTime.TryParseExact(a, "dd.MM.yyyy", ci, DateTimeStyles.None, out d)
-                && DateTime.TryParseExact(b, "dd.MM.yyyy", ci, DateTimeStyles.None, out t))
-                return d.CompareTo(t);
-            return string.CompareOrdinal(a.Trim(), b.Trim());
-        }
-
         /// <summary>
         /// Сравнение содержимого с table2 по условиям cf, действие - CompareFieldOptions
         /// </summary>
@@ -153,7 +138,7 @@ namespace iDBFShow
                 for (int j = 0; j < v2.Length; j++)
                 {
                     int k = 0;
-                    while (k < cf.countFields && IsTrue(CompareValues(v1[k], cf.columnType[k], v2[j][k], cf.columnTypeTable2[k]), cf.comparer[k])) k++;
+                    while (k < cf.countFields && IsTrue(CompareValue(v1[k].Trim(), v2[j][k].Trim(), cf.columnType[k]), cf.comparer[k])) k++;
                     if (k < cf.countFields) continue;
                     count++;
                     if (type == Type_CompareFiled.Value)
@@ -182,7 +167,7 @@ namespace iDBFShow
             string t = GetColumnType(column);
             for (int i = 0; i < db.countRows; i++)
             {
-                if (CompareValues(value, type, db.GetValue(i, column), t) == 0) list.Add(i);
+                if (CompareValue(value, db.GetValue(i, column), t) == 0) list.Add(i);
                 count_modify_record_now++;
             }
             filteredRecords = list;

@@ -82,16 +82,6 @@ namespace DbfEditor.Tests
             db2.CloseDB();
         }
 
-        [Theory]
-        [InlineData("10", "NUMERIC", "9.5", "FLOAT", 1)]
-        [InlineData("10", "CHAR", "9", "CHAR", -1)]
-        [InlineData("02.01.2020", "DATE", "31.12.2019", "DATE", 1)]
-        [InlineData("1.00", "NUMERIC", " 1", "NUMERIC", 0)]
-        public void CompareValuesByType(string a, string typeA, string b, string typeB, int sign)
-        {
-            Assert.Equal(sign, Math.Sign(DBShow.CompareValues(a, typeA, b, typeB)));
-        }
-
         [Fact]
         public void FilterTable2KeepsRecordsWithTheKey()
         {
