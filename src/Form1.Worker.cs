@@ -51,7 +51,26 @@ namespace iDBFShow
                     break;
 
                 // импорт и экспорт
-                case NameWorkForBackroundThread.append: // TODO(issue 8)
+                case NameWorkForBackroundThread.append:
+                    dbShow.Append();
+                    break;
+                case NameWorkForBackroundThread.appendTo:
+                    dbShow.AppendTo();
+                    break;
+                case NameWorkForBackroundThread.exportHTML:
+                    dbShow.ExportHTML();
+                    break;
+                case NameWorkForBackroundThread.exportSQL:
+                    dbShow.ExportSQL();
+                    break;
+                case NameWorkForBackroundThread.exportXLS:
+                    dbShow.ExportXLS();
+                    break;
+                case NameWorkForBackroundThread.exportXLSX:
+                    dbShow.ExportXLSX();
+                    break;
+                case NameWorkForBackroundThread.exportDBF:
+                    dbShow.ExportDBF();
                     break;
 
                 // инструменты
@@ -83,6 +102,13 @@ namespace iDBFShow
                 // статистика
 
                 // импорт и экспорт
+                case NameWorkForBackroundThread.exportHTML:
+                case NameWorkForBackroundThread.exportSQL:
+                case NameWorkForBackroundThread.exportXLS:
+                case NameWorkForBackroundThread.exportXLSX:
+                case NameWorkForBackroundThread.exportDBF:
+                    OpenExported();
+                    break;
 
                 // инструменты
 

@@ -707,7 +707,7 @@ namespace iDBFShow
             if (grid.SelectedCells == null) return;
             if (grid.SelectedCells.Count <= 0) return;
             if (MessageBox.Show("В папке " + 
-                dbShow.GetDBFileName().Substring(0,dbShow.GetDBFileName().LastIndexOf('\\')) +
+                dbShow.GetDBFileName().Substring(0,dbShow.GetDBFileName().LastIndexOf(Path.DirectorySeparatorChar)) +
                 "будут созданы файлы xls с именами значений из выделенной колонки\n Продолжать?","Внимание", MessageBoxButtons.YesNo)==DialogResult.Yes)
             {
 
@@ -730,8 +730,8 @@ namespace iDBFShow
                 string path = "";
                 // With no backslash in the table path, files are created relative to the working
                 // directory.
-                if (dbShow.GetDBFileName().IndexOf('\\') >= 0)
-                    path = dbShow.GetDBFileName().Substring(0, dbShow.GetDBFileName().LastIndexOf('\\')) + "\\";
+                if (dbShow.GetDBFileName().IndexOf(Path.DirectorySeparatorChar) >= 0)
+                    path = dbShow.GetDBFileName().Substring(0, dbShow.GetDBFileName().LastIndexOf(Path.DirectorySeparatorChar)) + Path.DirectorySeparatorChar;
                 // Row 0 of each file holds the column names, and data rows start at 1.
                 fs = new FileStream(path+ name+ ".xls", FileMode.Create);
                 excel = new ExcelWriter(fs, Convert.ToInt32(dbShow.CodePageID));
@@ -946,7 +946,7 @@ namespace iDBFShow
         {
             if (dbShow.GetFileAccesMode() == FileAccessMode.Read) return;
             //берем директорию последнего файла
-            int pos = dbShow.GetDBFileName().LastIndexOf('\\');
+            int pos = dbShow.GetDBFileName().LastIndexOf(Path.DirectorySeparatorChar);
             // The dialog starts in the current table's folder. A path without a backslash leaves
             // it as it is.
             if (pos > 0) openFileDialog2.InitialDirectory = dbShow.GetDBFileName().Substring(0, pos);

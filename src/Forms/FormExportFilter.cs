@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using iDBFShow.Properties;
 
@@ -88,6 +89,10 @@ namespace iDBFShow.Forms
         {
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                // имена колонок по одному в строке
+                string[] names = new string[listFields.Items.Count];
+                for (int i = 0; i < names.Length; i++) names[i] = listFields.Items[i].Text;
+                File.WriteAllLines(saveFileDialog1.FileName, names);
             }
         }
 

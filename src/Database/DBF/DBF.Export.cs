@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Text;
+
+namespace iDBFShow.Database.DBF
+{
+    partial class DBF
+    {
+        //байт заголовка для кодовой страницы, 0 - нет в списке
+        public static byte CodePageByte(int codePage)
+        {
+            for (int i = 0; i < codePages.Length; i += 2)
+                if (codePages[i + 1] == codePage) return (byte)codePages[i];
+            return 0;
+        }
+
+        /// <summary>
+        /// Новый пустой DBF с полями names (типы tips, размеры sizes, знаки после запятой zpts)
+        /// </summary>
+        public static void Create(string fileName, TypeDbf type, int codePage, string[] names, char[] tips, int[] sizes, int[] zpts)
+        {
+            bool fox = type == TypeDbf.VisualFoxPro, memo = Array.IndexOf(tips, 'M') >= 0;
+            Header h = new Header();
+            h.byte1 = fox ? (byte)0x30 : type == TypeDbf.DbaseIV ? (memo ? (byte)0x8B : (byte)0x04) : memo ? (byte)0x83 : (byte)0x03;
+            h.yy = (byte)(DateTime.Now.Year - 1900);
+            h.mm = (byte)DateTime.Now.Month;
+            h.dd = (byte)DateTime.Now.Day;
+            h.headerSize = (short)(32 + 32 * names.Length + 1 + (fox ? 263 : 0));
+            h.codePage = CodePageByte(codePage);
+            MemoryStream ms = new MemoryStream();
+            Encoding e = Encoding.GetEncoding(CodePageFromName(OptionsValue.codePageHeaderName, 866));
+            int pos = 1;
+            for (int i = 0; i < names.Length; i++)
+            {
+                byte[] f = new byte[32];
+                byte[] n = e.GetBytes(names[i]);
+                Array.Copy(n, f, Math.Min(n.Length, 10));
+                f[11] = (byte)tips[i];
+                BitConverter.GetBytes(pos).CopyTo(f, 12);
+                f[16] = (byte)sizes[i];
+                f[17] = (byte)zpts[i];
+                pos += sizes[i];
+                ms.Write(f, 0, 32);
+            }
+            h.recordSize = (short)pos;
+            ms.WriteByte(0x0D);
+            if (fox) ms.Write(new byte[263], 0, 263);
+            ms.WriteByte(0x1A);
+            // прежний memo-файл с тем же именем не нужен
+            File.Delete(Path.ChangeExtension(fileName, "dbt"));
+            File.Delete(Path.ChangeExtension(fileName, "fpt"));
+            using (FileStream fs = new FileStream(fileName, FileMode.Create))
+            {
+                fs.Write(ToBytes(h), 0, 32);
+                ms.WriteTo(fs);
+            }
+        }
+    }
+}
