@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Text;
 using iDBFShow.Database.DBF;
 using iDBFShow.Helper;
@@ -109,15 +108,21 @@ namespace iDBFShow
                 foreach (string[] line in ExportLines()) w.WriteLine(string.Join(ExportOptions.separator.ToString(), line));
         }
 
+        //текст для HTML: спецсимволы заменяются, остальное как есть в кодировке файла
+        static string Html(string value)
+        {
+            return value.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
+        }
+
         public void ExportHTML()
         {
             Encoding e = Encoding.GetEncoding(ExportOptions.codePage);
             using (StreamWriter w = new StreamWriter(ExportOptions.FileName, false, e))
             {
-                w.WriteLine("<html><head><meta charset=\"" + e.WebName + "\"><title>" + WebUtility.HtmlEncode(Path.GetFileName(currentFileName)) +
+                w.WriteLine("<html><head><meta charset=\"" + e.WebName + "\"><title>" + Html(Path.GetFileName(currentFileName)) +
                     "</title></head><body><table border=\"1\">");
                 foreach (string[] line in ExportLines())
-                    w.WriteLine("<tr><td>" + string.Join("</td><td>", Array.ConvertAll(line, WebUtility.HtmlEncode)) + "</td></tr>");
+                    w.WriteLine("<tr><td>" + string.Join("</td><td>", Array.ConvertAll(line, Html)) + "</td></tr>");
                 w.WriteLine("</table></body></html>");
             }
         }
