@@ -38,41 +38,22 @@ namespace iDBFShow
         }
 
         /// <summary>
-        /// Импорт: записи файлов appendFiles добавляются в эту таблицу
+        /// Записи файлов appendFiles добавляются в эту таблицу, при toOthers - показанные записи этой таблицы в них
         /// </summary>
-        public void Append()
+        public void AppendFiles(bool toOthers)
         {
             foreach (string file in appendFiles)
             {
-                DBShow src = new DBShow();
-                src.LoadFile(file);
+                DBShow other = new DBShow();
+                other.LoadFile(file);
                 try
                 {
-                    CopyRows(src, this, AllRows(src));
+                    if (toOthers) CopyRows(this, other, AllRows(this));
+                    else CopyRows(other, this, AllRows(other));
                 }
                 finally
                 {
-                    src.CloseDB();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Показанные записи этой таблицы добавляются в каждый из файлов appendFiles
-        /// </summary>
-        public void AppendTo()
-        {
-            foreach (string file in appendFiles)
-            {
-                DBShow dst = new DBShow();
-                dst.LoadFile(file);
-                try
-                {
-                    CopyRows(this, dst, AllRows(this));
-                }
-                finally
-                {
-                    dst.CloseDB();
+                    other.CloseDB();
                 }
             }
         }

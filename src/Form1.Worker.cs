@@ -52,10 +52,10 @@ namespace iDBFShow
 
                 // импорт и экспорт
                 case NameWorkForBackroundThread.append:
-                    dbShow.Append();
+                    dbShow.AppendFiles(false);
                     break;
                 case NameWorkForBackroundThread.appendTo:
-                    dbShow.AppendTo();
+                    dbShow.AppendFiles(true);
                     break;
                 case NameWorkForBackroundThread.exportHTML:
                     dbShow.ExportHTML();
