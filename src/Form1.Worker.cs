@@ -67,7 +67,26 @@ namespace iDBFShow
                     break;
 
                 // импорт и экспорт
-                case NameWorkForBackroundThread.append: // TODO(issue 8)
+                case NameWorkForBackroundThread.append:
+                    dbShow.AppendFiles(false);
+                    break;
+                case NameWorkForBackroundThread.appendTo:
+                    dbShow.AppendFiles(true);
+                    break;
+                case NameWorkForBackroundThread.exportHTML:
+                    dbShow.ExportHTML();
+                    break;
+                case NameWorkForBackroundThread.exportSQL:
+                    dbShow.ExportSQL();
+                    break;
+                case NameWorkForBackroundThread.exportXLS:
+                    dbShow.ExportXLS();
+                    break;
+                case NameWorkForBackroundThread.exportXLSX:
+                    dbShow.ExportXLSX();
+                    break;
+                case NameWorkForBackroundThread.exportDBF:
+                    dbShow.ExportDBF();
                     break;
 
                 // инструменты
@@ -129,6 +148,13 @@ namespace iDBFShow
                     break;
 
                 // импорт и экспорт
+                case NameWorkForBackroundThread.exportHTML:
+                case NameWorkForBackroundThread.exportSQL:
+                case NameWorkForBackroundThread.exportXLS:
+                case NameWorkForBackroundThread.exportXLSX:
+                case NameWorkForBackroundThread.exportDBF:
+                    OpenExported();
+                    break;
 
                 // инструменты
                 case NameWorkForBackroundThread.deleteDuplicate:
