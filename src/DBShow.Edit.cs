@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using iDBFShow.Database.DBF;
 
 namespace iDBFShow
 {
@@ -47,6 +48,17 @@ namespace iDBFShow
         public void Translit_(int row, int column)
         {
             SetValue(row, column, ModifyValue(GetValue(row, column), FunctionForModify.Translit, GetColumnSize(column)));
+        }
+
+        /// <summary>
+        /// Копия записи в конец файла
+        /// </summary>
+        public void DuplicateRow(int row)
+        {
+            DBF dbf = (DBF)db;
+            byte[] r = dbf.ReadRecord(GetRecordNumber(row));
+            AddRow();
+            dbf.WriteRecord(dbf.countRows - 1, r);
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using iDBFShow.Forms;
 using iDBFShow.Plugins;
 
 namespace iDBFShow
@@ -8,92 +10,180 @@ namespace iDBFShow
     {
         private void grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            // TODO(issue 4)
+            // только чтение и MEM не правятся
+            if (dbShow.GetFileAccesMode() == FileAccessMode.Read || dbShow.FileType == FileType.MEM) e.Cancel = true;
         }
 
         private void grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            // TODO(issue 4)
+            TextBox textBox = e.Control as TextBox;
+            if (textBox == null) return;
+            // размер поля ограничивает ввод там, где текст хранится как есть
+            int column = grid.CurrentCell.ColumnIndex, size = dbShow.GetColumnSize(column);
+            string type = dbShow.GetColumnType(column);
+            textBox.MaxLength = size > 0 && (type == "CHAR" || type == "NUMERIC" || type == "FLOAT" || type == "BOOL") ? size : 32767;
         }
 
+        /// <summary>
+        /// Запись значения ячейки в файл; старое значение - в отмену или повтор
+        /// </summary>
         private void grid_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
-            // TODO(issue 4)
+            string old = dbShow.GetValue(e.RowIndex, e.ColumnIndex);
+            try
+            {
+                dbShow.SetValue(e.RowIndex, e.ColumnIndex, Convert.ToString(e.Value));
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show(ex.Message + ": " + e.Value, grid.Columns[e.ColumnIndex].Name);
+                return;
+            }
+            UndoRedo.Add(typeUndoRedo, e.RowIndex, e.ColumnIndex, old);
+            UpdateUndoRedo();
+        }
+
+        // доступность кнопок и пунктов Отмена / Повторить
+        private void UpdateUndoRedo()
+        {
+            toolStripButtonUndo.Enabled = отменаToolStripMenuItem.Enabled = UndoRedo.undo;
+            toolStripButtonRedo.Enabled = повторитьToolStripMenuItem.Enabled = UndoRedo.redo;
+        }
+
+        private void GoToRow(int row)
+        {
+            grid.CurrentCell = grid[grid.CurrentCell == null ? 0 : grid.CurrentCell.ColumnIndex, row];
         }
 
         private void добавитьЗаписьToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            dbShow.AddRow();
+            grid.RowCount = dbShow.GetCurrentCountRows();
+            GoToRow(grid.RowCount - 1);
         }
 
         private void дублироватьЗаписьToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            if (grid.CurrentCell == null) return;
+            dbShow.DuplicateRow(grid.CurrentCell.RowIndex);
+            grid.RowCount = dbShow.GetCurrentCountRows();
+            GoToRow(grid.RowCount - 1);
         }
 
         private void перейтиКЗаписиToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            FormAddRecords formGoTo = new FormAddRecords();
+            formGoTo.Text = "Перейти к записи";
+            formGoTo.label.Text = "Номер записи:";
+            formGoTo.ShowDialog();
+            if (!formGoTo.goGo) return;
+            if (formGoTo.value < 1 || formGoTo.value > grid.RowCount) MessageBox.Show("Нет записи с номером " + formGoTo.value + ", всего записей: " + grid.RowCount);
+            else GoToRow(formGoTo.value - 1);
         }
 
         private void toolStripMenuItem7_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            перейтиКЗаписиToolStripMenuItem_Click(sender, e);
         }
 
         private void копироватьToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            if (grid.SelectedCells.Count > 0) Clipboard.SetDataObject(CopyCells(), true);
+        }
+
+        // выделенные ячейки текстом: TAB между колонками, строка на запись
+        private string CopyCells()
+        {
+            return string.Join("\r\n", grid.SelectedCells.Cast<DataGridViewCell>().GroupBy(c => c.RowIndex).OrderBy(g => g.Key)
+                .Select(g => string.Join("\t", g.OrderBy(c => c.ColumnIndex).Select(c => Convert.ToString(c.Value)))));
         }
 
         private void вставитьToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            if (grid.CurrentCell != null && Clipboard.ContainsText()) PasteCells(Clipboard.GetText());
+        }
+
+        // текст вправо и вниз от текущей ячейки, в пределах таблицы
+        private void PasteCells(string text)
+        {
+            string[] lines = text.Replace("\r", "").TrimEnd('\n').Split('\n');
+            int row = grid.CurrentCell.RowIndex, column = grid.CurrentCell.ColumnIndex;
+            for (int i = 0; i < lines.Length && row + i < grid.RowCount; i++)
+            {
+                string[] values = lines[i].Split('\t');
+                for (int j = 0; j < values.Length && column + j < grid.ColumnCount; j++) grid[column + j, row + i].Value = values[j];
+            }
+            grid.Refresh();
         }
 
         private void очиститьToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            foreach (DataGridViewCell c in grid.SelectedCells) c.Value = "";
+            grid.Refresh();
+        }
+
+        /// <summary>
+        /// Функция модификации к выделенным ячейкам
+        /// </summary>
+        private void ModifyCells(FunctionForModify function)
+        {
+            foreach (DataGridViewCell c in grid.SelectedCells)
+                c.Value = DBShow.ModifyValue(Convert.ToString(c.Value), function, dbShow.GetColumnSize(c.ColumnIndex));
+            grid.Refresh();
         }
 
         private void выровнятьПоПравомуКраюToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            ModifyCells(FunctionForModify.RightAlign);
         }
 
         private void удалитьПробелыСлеваToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            ModifyCells(FunctionForModify.TrimStart);
         }
 
         private void удалитьВсепробелыToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            ModifyCells(FunctionForModify.Trim);
         }
 
         private void вВерхнийРегистрToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            ModifyCells(FunctionForModify.Upper);
         }
 
         private void вНижнийРегистрToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            ModifyCells(FunctionForModify.Lower);
         }
 
         private void перевернутьToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            ModifyCells(FunctionForModify.Reverse);
         }
 
         private void properCaseToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // TODO(issue 4)
+            ModifyCells(FunctionForModify.ProperCase);
         }
 
+        /// <summary>
+        /// Форма с полями текущей записи; ОК пишет изменённые значения
+        /// </summary>
         public void prepareEditForm()
         {
-            // TODO(issue 4)
+            if (grid.CurrentCell == null) return;
+            int row = grid.CurrentCell.RowIndex;
+            FormEditRecord formEditRecord = new FormEditRecord();
+            for (int i = 0; i < dbShow.GetCountColumns; i++) formEditRecord.gridRecord.Rows.Add(dbShow.GetColumnName(i), dbShow.GetValue(row, i));
+            formEditRecord.ShowDialog();
+            if (!formEditRecord.goEdit) return;
+            for (int i = 0; i < dbShow.GetCountColumns; i++)
+            {
+                string value = Convert.ToString(formEditRecord.gridRecord[1, i].Value);
+                if (value != dbShow.GetValue(row, i)) grid[i, row].Value = value;
+            }
+            grid.Refresh();
         }
     }
 }

@@ -39,6 +39,7 @@ namespace iDBFShow
             if (Convert.ToInt32(OptionsValue.width) > 0) Width = Convert.ToInt32(OptionsValue.width);
             if (Convert.ToInt32(OptionsValue.height) > 0) Height = Convert.ToInt32(OptionsValue.height);
             UpdateMenuCloseFile();
+            UpdateUndoRedo();
             Text = VERSION;
         }
 
@@ -116,6 +117,8 @@ namespace iDBFShow
         {
             grid.RowCount = 0;
             grid.Columns.Clear();
+            UndoRedo.Clear();
+            UpdateUndoRedo();
         }
 
         /// <summary>

@@ -3,6 +3,9 @@ using System.IO;
 using System.Text;
 using iDBFShow;
 
+// формы и статические поля (UndoRedo, txtColumnFormat) не терпят параллельных тестов
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DbfEditor.Tests
 {
     /// <summary>

@@ -311,10 +311,18 @@ namespace iDBFShow.Database.TXT
             if (Value.Length > currLen)
                 Value = Value.Substring(0, Convert.ToInt32(currLen));
             tmp_line = tmp_line.Insert(totalLen, Value);
+            // хвост файла за строкой сдвигается к укороченной строке
+            byte[] rest = new byte[fileStreamDB.Length - GetRow(Row) - len];
+            fileStreamDB.Read(rest, 0, rest.Length);
             fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
             tmp_buf = Encoding.GetEncoding(codePage_).GetBytes(tmp_line);
             fileStreamDB.Write(tmp_buf, 0, tmp_buf.Length);
+            fileStreamDB.Write(rest, 0, rest.Length);
+            fileStreamDB.SetLength(fileStreamDB.Position);
             fileStreamDB.Flush();
+            if (tmp_buf.Length == len) return;
+            tmpfile.SetLength(0);
+            FindAllNewRowsSeparator();
         }
 
         public override void SetColumnName(int ColumnPosition, string ColumnName)
