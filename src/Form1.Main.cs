@@ -210,7 +210,8 @@ namespace iDBFShow
         {
             if (e.Button != MouseButtons.Right) return;
             DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
-            if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0) grid.CurrentCell = grid[hit.ColumnIndex, hit.RowIndex];
+            // выделение сохраняется для Копировать и Модификация
+            if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0 && !grid[hit.ColumnIndex, hit.RowIndex].Selected) grid.CurrentCell = grid[hit.ColumnIndex, hit.RowIndex];
         }
 
         private void grid_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
