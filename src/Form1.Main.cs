@@ -41,6 +41,7 @@ namespace iDBFShow
             if (Convert.ToInt32(OptionsValue.width) > 0) Width = Convert.ToInt32(OptionsValue.width);
             if (Convert.ToInt32(OptionsValue.height) > 0) Height = Convert.ToInt32(OptionsValue.height);
             UpdateMenuCloseFile();
+            UpdateUndoRedo();
             Text = VERSION;
         }
 
@@ -135,6 +136,8 @@ namespace iDBFShow
         {
             grid.RowCount = 0;
             grid.Columns.Clear();
+            UndoRedo.Clear();
+            UpdateUndoRedo();
         }
 
         /// <summary>
@@ -226,7 +229,8 @@ namespace iDBFShow
         {
             if (e.Button != MouseButtons.Right) return;
             DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
-            if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0) grid.CurrentCell = grid[hit.ColumnIndex, hit.RowIndex];
+            // выделение сохраняется для Копировать и Модификация
+            if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0 && !grid[hit.ColumnIndex, hit.RowIndex].Selected) grid.CurrentCell = grid[hit.ColumnIndex, hit.RowIndex];
         }
 
         private void grid_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)

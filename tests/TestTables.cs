@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using iDBFShow;
 
-// формы Mono нельзя создавать из нескольких потоков сразу
+// формы Mono и статические поля (UndoRedo, txtColumnFormat) не терпят параллельных тестов
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DbfEditor.Tests
