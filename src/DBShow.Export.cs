@@ -12,7 +12,6 @@ namespace iDBFShow
 {
     public partial class DBShow
     {
-        static readonly string[] typeNames = { "CHAR", "NUMERIC", "FLOAT", "DATE", "BOOL", "MEMO", "INTEGER", "DOUBLE", "CURRENCY", "DATETIME" };
 
         static IEnumerable<int> AllRows(DBShow table)
         {
@@ -206,7 +205,7 @@ namespace iDBFShow
         {
             // неизвестный тип становится символьным
             ExportDbf(ExportOptions.FileName, (TypeDbf)Enum.Parse(typeof(TypeDbf), ExportOptions.typeDBF, true), ExportOptions.columnsList,
-                Array.ConvertAll(ExportOptions.columnsType, t => "CCNFDLMIBYT"[Array.IndexOf(typeNames, t) + 1]), ExportOptions.columnsSize, ExportRows());
+                Array.ConvertAll(ExportOptions.columnsType, DBF.TypeChar), ExportOptions.columnsSize, ExportRows());
         }
 
         /// <summary>

@@ -15,13 +15,15 @@ namespace iDBFShow.Database.DBF
         }
 
         /// <summary>
-        /// Новый пустой DBF с полями names (типы tips, размеры sizes, знаки после запятой zpts)
+        /// Новый пустой DBF с полями names (типы tips, размеры sizes, знаки после запятой zpts);
+        /// в dBase нет типов Visual FoxPro: числа пишутся в N, дата-время - в D
         /// </summary>
         public static void Create(string fileName, TypeDbf type, int codePage, string[] names, char[] tips, int[] sizes, int[] zpts)
         {
             bool fox = type == TypeDbf.VisualFoxPro, memo = Array.IndexOf(tips, 'M') >= 0;
             Header h = new Header();
             h.byte1 = fox ? (byte)0x30 : type == TypeDbf.DbaseIV ? (memo ? (byte)0x8B : (byte)0x04) : memo ? (byte)0x83 : (byte)0x03;
+            h.haveIndex = (byte)(fox && memo ? 2 : 0);
             h.yy = (byte)(DateTime.Now.Year - 1900);
             h.mm = (byte)DateTime.Now.Month;
             h.dd = (byte)DateTime.Now.Day;
@@ -32,6 +34,14 @@ namespace iDBFShow.Database.DBF
             int pos = 1;
             for (int i = 0; i < names.Length; i++)
             {
+                int k = fox ? -1 : "IBOYT".IndexOf(tips[i]);
+                if (k >= 0)
+                {
+                    tips[i] = k == 4 ? 'D' : 'N';
+                    sizes[i] = k == 4 ? 8 : k == 0 ? 11 : 20;
+                    zpts[i] = k == 0 || k == 4 ? 0 : 4;
+                }
+                if (tips[i] == 'M') sizes[i] = fox ? 4 : 10;
                 byte[] f = new byte[32];
                 byte[] n = e.GetBytes(names[i]);
                 Array.Copy(n, f, Math.Min(n.Length, 10));

@@ -28,49 +28,9 @@ namespace iDBFShow.Database.DBF
         /// </summary>
         public void Rewrite(string file, TypeDbf type, Column[] fields, int[] src)
         {
-            bool vfp = type == TypeDbf.VisualFoxPro, memo = false;
             string tmp = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), Guid.NewGuid().ToString("N") + ".dbf");
-            Encoding e = Encoding.GetEncoding(CodePageFromName(OptionsValue.codePageHeaderName, 866));
-            MemoryStream ms = new MemoryStream();
-            ms.Write(new byte[32], 0, 32);
-            int size = 1;
-            for (int i = 0; i < fields.Length; i++)
-            {
-                Column c = fields[i];
-                // в dBase нет типов Visual FoxPro: числа - в N, дата-время - в D
-                int k = vfp ? -1 : "IBOYT".IndexOf(c.tip);
-                if (k >= 0)
-                {
-                    c.tip = k == 4 ? 'D' : 'N';
-                    c.sizeBin = (byte)(k == 4 ? 8 : k == 0 ? 11 : 20);
-                    c.zpt = (byte)(k == 0 || k == 4 ? 0 : 4);
-                }
-                if (c.tip == 'M') c.sizeBin = (byte)(vfp ? 4 : 10);
-                memo |= c.tip == 'M';
-                byte[] n = e.GetBytes(new string(c.name).TrimEnd('\0'));
-                c.name = new char[11];
-                c.displacement = size;
-                c.pos = 0;
-                size += c.sizeBin;
-                byte[] b = ToBytes(c);
-                Array.Copy(n, b, Math.Min(n.Length, 10));
-                ms.Write(b, 0, 32);
-            }
-            ms.WriteByte(0x0D);
-            if (vfp) ms.Write(new byte[263], 0, 263);
-            Header h = header;
-            h.byte1 = (byte)(vfp ? 0x30 : type == TypeDbf.DbaseIV ? (memo ? 0x8B : 0x04) : memo ? 0x83 : 0x03);
-            h.haveIndex = (byte)(vfp && memo ? 2 : 0);
-            h.yy = (byte)(DateTime.Now.Year - 1900);
-            h.mm = (byte)DateTime.Now.Month;
-            h.dd = (byte)DateTime.Now.Day;
-            h.recordsCount = countRows;
-            h.headerSize = (short)ms.Length;
-            h.recordSize = (short)size;
-            ms.Position = 0;
-            ms.Write(ToBytes(h), 0, 32);
-            File.WriteAllBytes(tmp, ms.ToArray());
-
+            Create(tmp, type, codePage_, Array.ConvertAll(fields, c => new string(c.name).TrimEnd('\0')), Array.ConvertAll(fields, c => c.tip),
+                Array.ConvertAll(fields, c => (int)c.sizeBin), Array.ConvertAll(fields, c => (int)c.zpt));
             DBF d = new DBF();
             d.OpenFile(tmp);
             d.OpenMemo(true);
@@ -78,13 +38,16 @@ namespace iDBFShow.Database.DBF
             d.fileStreamDB.Seek(d.headerSize, SeekOrigin.Begin);
             for (int r = 0; r < countRows; r++)
             {
-                byte[] rec = new byte[size];
+                byte[] rec = new byte[d.recordSize];
                 rec[0] = IsDeleted(r) ? (byte)'*' : (byte)' ';
                 for (int j = 0; j < fields.Length; j++)
                     d.ConvertBytes(j, src[j] < 0 ? "" : GetValue(r, src[j])).CopyTo(rec, d.columns[j].pos);
-                d.fileStreamDB.Write(rec, 0, size);
+                d.fileStreamDB.Write(rec, 0, rec.Length);
             }
             d.fileStreamDB.WriteByte(0x1A);
+            d.header.recordsCount = countRows;
+            d.fileStreamDB.Seek(0, SeekOrigin.Begin);
+            d.fileStreamDB.Write(ToBytes(d.header), 0, 32);
             d.Close();
 
             bool self = string.Compare(Path.GetFullPath(file), Path.GetFullPath(fileName), true) == 0;
