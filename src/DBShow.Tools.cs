@@ -76,8 +76,8 @@ namespace iDBFShow
                 dbf.WriteRecord(rec, r);
             }
             // байт кодовой страницы; нет в таблице - байт прежний
-            int k = Array.LastIndexOf(DBF.codePages, ConvertOptions.NewCodePage);
-            if (all) SetCodePage(k > 0 ? DBF.codePages[k - 1] : dbf.header.codePage, ConvertOptions.NewCodePage);
+            byte k = DBF.CodePageByte(ConvertOptions.NewCodePage);
+            if (all) SetCodePage(k != 0 ? k : dbf.header.codePage, ConvertOptions.NewCodePage);
         }
 
         /// <summary>

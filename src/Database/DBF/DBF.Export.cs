@@ -6,10 +6,10 @@ namespace iDBFShow.Database.DBF
 {
     partial class DBF
     {
-        //байт заголовка для кодовой страницы, 0 - нет в списке
+        //байт заголовка для кодовой страницы (последний в списке: 0x65 для 866, 0xC9 для 1251), 0 - нет в списке
         public static byte CodePageByte(int codePage)
         {
-            for (int i = 0; i < codePages.Length; i += 2)
+            for (int i = codePages.Length - 2; i >= 0; i -= 2)
                 if (codePages[i + 1] == codePage) return (byte)codePages[i];
             return 0;
         }
