@@ -97,7 +97,7 @@ namespace iDBFShow
                 column.SortMode = DataGridViewColumnSortMode.Programmatic;
                 // ширина по размеру поля, либо по содержимому
                 if (OptionsValue.columnsWidthType != "auto")
-                    column.Width = Math.Max(Math.Min(dbShow.GetColumnSize(i), 60), column.Name.Length) * 8 + 10;
+                    column.Width = Math.Max(dbShow.GetColumnSize(i) > 0 ? Math.Min(dbShow.GetColumnSize(i), 60) : 20, column.Name.Length) * 8 + 10; // TXT: размер 0
                 grid.Columns.Add(column);
             }
             ApplyGridOptions();
