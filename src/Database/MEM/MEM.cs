@@ -55,7 +55,7 @@ namespace iDBFShow.Database.MEM
         }
         /// <summary>
         /// Reads 32-byte variable headers and their values until the end of the file or a 0x1A
-        /// byte. countRows becomes the largest array length minus one, with a minimum of 1.
+        /// byte. countRows becomes the largest array length, with a minimum of 1.
         /// </summary>
         public void ReadFile()
         {
@@ -137,7 +137,7 @@ namespace iDBFShow.Database.MEM
                         column.array.Add(column_a);
 
                     }
-                    if (maxi < Convert.ToInt32(column.value) - 1) maxi = Convert.ToInt32(column.value) - 1;
+                    if (maxi < Convert.ToInt32(column.value)) maxi = Convert.ToInt32(column.value);
 
                 }
                 columns.Add(column);
