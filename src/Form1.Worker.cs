@@ -13,7 +13,7 @@ namespace iDBFShow
         {
             progress.Value = 0;
             procent.Text = "0%";
-            operationName.Text = "Выполняется: " + worker.SetJobName;
+            if (dbShow != null) dbShow.count_modify_record_now = 0;
             panelWork.Visible = true;
             panelWork.BringToFront();
             Application.DoEvents();
@@ -25,6 +25,7 @@ namespace iDBFShow
         public void ShowProgress()
         {
             if (dbShow == null) return;
+            operationName.Text = "Выполняется: " + worker.SetJobName;
             int count = Math.Max(dbShow.GetCurrentCountRows(), 1);
             int value = Math.Min(dbShow.count_modify_record_now * 100 / count, 100);
             progress.Value = Math.Max(value, 0);
@@ -39,7 +40,24 @@ namespace iDBFShow
             switch (job)
             {
                 // записи
-                case NameWorkForBackroundThread.delete: // TODO(issue 3)
+                case NameWorkForBackroundThread.delete:
+                case NameWorkForBackroundThread.recall:
+                    dbShow.DeleteRows(dbShow.DeleteRecallCondition(), job == NameWorkForBackroundThread.recall, false);
+                    break;
+                case NameWorkForBackroundThread.deleteAll:
+                case NameWorkForBackroundThread.recallAll:
+                case NameWorkForBackroundThread.invertDelete:
+                    dbShow.DeleteRows(null, job == NameWorkForBackroundThread.recallAll, job == NameWorkForBackroundThread.invertDelete);
+                    break;
+                case NameWorkForBackroundThread.only_deleted:
+                case NameWorkForBackroundThread.hide_deleted:
+                    dbShow.ShowDeleted(job == NameWorkForBackroundThread.only_deleted);
+                    break;
+                case NameWorkForBackroundThread.mix:
+                    dbShow.Mix();
+                    break;
+                case NameWorkForBackroundThread.modify_column:
+                    dbShow.ModifyColumn(modifyColumn, modifyFunction);
                     break;
 
                 // поиск и фильтры

@@ -374,6 +374,7 @@ namespace iDBFShow.Database.TXT
             else fileStreamDB.SetLength(GetRow(RowIndex - 1));
             fileStreamDB.Flush();
             countRows--;
+            tmpfile.SetLength(0); // индекс строк пишется заново
             FindAllNewRowsSeparator();
         }
 
