@@ -135,13 +135,13 @@ namespace iDBFShow
 
         private void grid_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (dbShow == null || e.RowIndex >= dbShow.GetCurrentCountRows()) return;
+            if (dbShow == null || worker.ThreadState == ThreadState.Busy || e.RowIndex >= dbShow.GetCurrentCountRows()) return;
             e.Value = dbShow.GetValue(e.RowIndex, e.ColumnIndex);
         }
 
         private void grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (dbShow == null || e.RowIndex < 0 || e.RowIndex >= dbShow.GetCurrentCountRows()) return;
+            if (dbShow == null || worker.ThreadState == ThreadState.Busy || e.RowIndex < 0 || e.RowIndex >= dbShow.GetCurrentCountRows()) return;
             if (dbShow.IsDeleted(e.RowIndex)) e.CellStyle.ForeColor = OptionsValue.colorDeletedRecords;
             if (grid.CurrentCell != null && grid.CurrentCell.RowIndex == e.RowIndex) e.CellStyle.BackColor = OptionsValue.colorActiveRow;
         }

@@ -16,6 +16,7 @@ namespace iDBFShow
             if (dbShow != null) dbShow.count_modify_record_now = 0;
             panelWork.Visible = true;
             panelWork.BringToFront();
+            grid.Enabled = false; // грид не читает и не пишет таблицу, пока работает фоновый поток
             Application.DoEvents();
         }
 
@@ -88,6 +89,7 @@ namespace iDBFShow
         public void WorkDone(NameWorkForBackroundThread job)
         {
             panelWork.Visible = false;
+            grid.Enabled = true;
             if (dbShow == null) return;
             grid.RowCount = dbShow.GetCurrentCountRows();
             grid.Refresh();

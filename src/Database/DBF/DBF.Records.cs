@@ -44,9 +44,16 @@ namespace iDBFShow.Database.DBF
             for (int i = countRows - 1; i > 0; i--, step())
             {
                 int j = rnd.Next(i + 1);
-                byte[] r = ReadRecord(i);
-                WriteRecord(i, ReadRecord(j));
-                WriteRecord(j, r);
+                // обмен в finally: отмена (Thread.Abort) не прерывает его на середине
+                try
+                {
+                }
+                finally
+                {
+                    byte[] r = ReadRecord(i);
+                    WriteRecord(i, ReadRecord(j));
+                    WriteRecord(j, r);
+                }
             }
         }
     }
