@@ -23,15 +23,11 @@ namespace iDBFShow
         /// </summary>
         public void ModifyColumns(FunctionForModify function)
         {
-            foreach (int c in CheckedColumns()) ModifyColumnValues(c, function);
-        }
-
-        //функция ко всем показанным записям колонки
-        void ModifyColumnValues(int column, FunctionForModify function)
-        {
-            count_modify_record_now = 0;
-            for (int row = 0; row < GetCurrentCountRows(); row++, count_modify_record_now++)
-                SetValue(row, column, ModifyValue(GetValue(row, column), function, GetColumnSize(column)));
+            foreach (int c in CheckedColumns())
+            {
+                count_modify_record_now = 0;
+                ModifyColumn(c, function);
+            }
         }
 
         /// <summary>

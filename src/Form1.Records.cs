@@ -9,7 +9,7 @@ namespace iDBFShow
     public partial class Form1 : Form, IPluginHost
     {
         private int modifyColumn; // колонка и функция для 'modify_column'
-        private FunctionForModify modifyFunction;
+        private FunctionForModify modifyFunction; // и для 'modify'
 
         private void RunJob(NameWorkForBackroundThread job)
         {

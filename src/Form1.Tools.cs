@@ -8,7 +8,6 @@ namespace iDBFShow
 {
     public partial class Form1 : Form, IPluginHost
     {
-        private FunctionForModify modifyFunction; // функция для 'modify'
         private string cryptKey; // ключ для 'crypt'
         private FuzzyAlgoritm fuzzyAlgoritm; // алгоритм и порог для 'deleteDuplicateFuzzy'
         private double fuzzyLimit;
