@@ -93,11 +93,12 @@ namespace iDBFShow
 
         private void усечениеФайлаToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormTruncate f = new FormTruncate();
-            f.numericCount.Maximum = f.numericCount.Value = dbShow.GetCurrentCountRows();
+            FormAddRecords f = new FormAddRecords();
+            f.Text = "Усечение файла";
+            f.label.Text = "Оставить записей:";
             f.ShowDialog();
-            if (!f.ok) return;
-            dbShow.Truncate((int)f.numericCount.Value);
+            if (!f.goGo) return;
+            dbShow.Truncate(Math.Min(f.value, dbShow.GetCurrentCountRows()));
             WorkDone(NameWorkForBackroundThread.none);
         }
 

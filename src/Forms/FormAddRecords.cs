@@ -7,7 +7,7 @@ using iDBFShow.Properties;
 namespace iDBFShow.Forms
 {
     /// <summary>
-    /// Число: сколько записей добавить (или номер записи для перехода). value и goGo меняет только ОК
+    /// Число: сколько записей добавить (номер записи для перехода, число записей при усечении). value и goGo меняет только ОК
     /// </summary>
     public class FormAddRecords : Form
     {
