@@ -16,10 +16,7 @@ namespace iDBFShow
             if (dbShow.GetFileAccesMode() == FileAccessMode.Read) return;
             if (openFileDialog2.ShowDialog() != DialogResult.OK) return;
             dbShow.appendFiles = openFileDialog2.FileNames;
-            dbShow.count_modify_record_now = 0;
-            ShowPanelWithProgressBar();
-            worker.SetJobName = NameWorkForBackroundThread.append;
-            worker.Run();
+            RunJob(NameWorkForBackroundThread.append);
         }
 
         private void экспортToolStripMenuItem_Click(object sender, EventArgs e)
@@ -31,17 +28,13 @@ namespace iDBFShow
             formExport.countRows = dbShow.GetCurrentCountRows();
             formExport.ShowDialog();
             if (!formExport.goExport) return;
-            dbShow.count_modify_record_now = 0;
             // для текста с разделителем нет фоновой работы
-            if (formExport.job == NameWorkForBackroundThread.none)
+            if (formExport.job != NameWorkForBackroundThread.none) RunJob(formExport.job);
+            else
             {
                 dbShow.ExportText();
                 OpenExported();
-                return;
             }
-            ShowPanelWithProgressBar();
-            worker.SetJobName = formExport.job;
-            worker.Run();
         }
 
         //открыть результат экспорта его программой, если она есть

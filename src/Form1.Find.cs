@@ -11,18 +11,6 @@ namespace iDBFShow
         private FormFind formFind; // последний поиск, для Найти далее
         private FilterOneRecord[] filterConditions; // условия для big_filter
 
-        /// <summary>
-        /// Запуск задачи поиска или фильтра в фоновом потоке
-        /// </summary>
-        private void RunFindJob(NameWorkForBackroundThread job)
-        {
-            grid.EndEdit(); // правка ячейки - до смены строк
-            dbShow.count_modify_record_now = 0;
-            worker.SetJobName = job;
-            ShowPanelWithProgressBar();
-            worker.Run();
-        }
-
         //поиск с выбором из формы поиска, начиная после ячейки findRow, findColumn
         private void RunFind(NameWorkForBackroundThread job)
         {
@@ -31,7 +19,7 @@ namespace iDBFShow
             SimplyFilterRecord.useLike = formFind.useLike.Checked;
             SimplyFilterRecord.useStrict = formFind.cbUseStrict.Checked;
             SimplyFilterRecord.ignoreCase = formFind.DontUseRegister.Checked;
-            RunFindJob(job);
+            RunJob(job);
         }
 
         private void найтиToolStripMenuItem_Click(object sender, EventArgs e)
@@ -87,12 +75,12 @@ namespace iDBFShow
                 }
             }
             dbShow.filteredRecords = null;
-            RunFindJob(NameWorkForBackroundThread.big_filter);
+            RunJob(NameWorkForBackroundThread.big_filter);
         }
 
         private void toolStripButtonFilter_Click(object sender, EventArgs e)
         {
-            фильтрToolStripMenuItem_Click(this, null);
+            if (dbShow != null) фильтрToolStripMenuItem_Click(this, null);
         }
 
         /// <summary>
@@ -105,7 +93,7 @@ namespace iDBFShow
             SimplyFilterRecord.type = dbShow.GetColumnType(cell.ColumnIndex);
             SimplyFilterRecord.value = dbShow.GetValue(cell.RowIndex, cell.ColumnIndex);
             SimplyFilterRecord.uslovie = uslovie;
-            RunFindJob(NameWorkForBackroundThread.filter);
+            RunJob(NameWorkForBackroundThread.filter);
         }
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)

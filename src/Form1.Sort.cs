@@ -122,9 +122,7 @@ namespace iDBFShow
         {
             if (dbShow == null) return;
             recordStat = null;
-            ShowPanelWithProgressBar();
-            worker.SetJobName = NameWorkForBackroundThread.stat;
-            worker.Run();
+            RunJob(NameWorkForBackroundThread.stat);
         }
 
         //окно статистики: у чисел мин, макс, среднее, сумма, у дат - самая ранняя и поздняя

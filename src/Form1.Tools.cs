@@ -69,9 +69,7 @@ namespace iDBFShow
                 return;
             }
             dbShow.collectionColumnsForModify = list.CheckedItems;
-            ShowPanelWithProgressBar();
-            worker.SetJobName = job;
-            worker.Run();
+            RunJob(job);
         }
     }
 }

@@ -55,21 +55,11 @@ namespace iDBFShow.Forms
             cbSelectCodePage = new ComboBox { Location = new Point(110, 39), Size = new Size(230, 21) };
             cbActiveCodePage.KeyPress += new KeyPressEventHandler(comboBox_KeyPress);
             cbSelectCodePage.KeyPress += new KeyPressEventHandler(comboBox_KeyPress);
-            listFields = new ListView { Location = new Point(12, 68), Size = new Size(328, 160), View = View.Details, CheckBoxes = true, FullRowSelect = true };
-            listFields.Columns.Add("Поле", 200);
-            listFields.Columns.Add("Тип", 100);
+            listFields = FormFind.AddFieldList(this, 68, 160);
             cboxAllRecords = new CheckBox { Text = "Все записи", Location = new Point(12, 236), AutoSize = true, Checked = true };
-            Button buttonOk = new Button { Text = "Ок", Image = Resources.apply, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(184, 262), Size = new Size(75, 23) };
-            Button buttonCancel = new Button { Text = "Отмена", Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleRight, Location = new Point(265, 262), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
-            buttonOk.Click += new EventHandler(buttonOk_Click);
-            Controls.AddRange(new Control[] { label1, label2, cbActiveCodePage, cbSelectCodePage, listFields, cboxAllRecords, buttonOk, buttonCancel });
-            AcceptButton = buttonOk;
-            CancelButton = buttonCancel;
+            FormFind.AddButtons(this, "Ок", Resources.apply, 262).Click += new EventHandler(buttonOk_Click);
+            Controls.AddRange(new Control[] { label1, label2, cbActiveCodePage, cbSelectCodePage, cboxAllRecords });
             ClientSize = new Size(352, 297);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
             Text = "Конвертировать кодировки";
             Shown += new EventHandler(FormConvertCodePage_Shown);
         }

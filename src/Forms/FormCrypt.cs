@@ -40,20 +40,10 @@ namespace iDBFShow.Forms
         {
             Label label1 = new Label { Text = "Ключ", Location = new Point(12, 15), AutoSize = true };
             textKey = new TextBox { Location = new Point(60, 12), Size = new Size(280, 20) };
-            listFields = new ListView { Location = new Point(12, 40), Size = new Size(328, 160), View = View.Details, CheckBoxes = true, FullRowSelect = true };
-            listFields.Columns.Add("Поле", 200);
-            listFields.Columns.Add("Тип", 100);
-            Button buttonOk = new Button { Text = "Ок", Image = Resources.apply, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(184, 210), Size = new Size(75, 23) };
-            Button buttonCancel = new Button { Text = "Отмена", Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleRight, Location = new Point(265, 210), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
-            buttonOk.Click += new EventHandler(buttonOk_Click);
-            Controls.AddRange(new Control[] { label1, textKey, listFields, buttonOk, buttonCancel });
-            AcceptButton = buttonOk;
-            CancelButton = buttonCancel;
+            listFields = FormFind.AddFieldList(this, 40, 160);
+            FormFind.AddButtons(this, "Ок", Resources.apply, 210).Click += new EventHandler(buttonOk_Click);
+            Controls.AddRange(new Control[] { label1, textKey });
             ClientSize = new Size(352, 245);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
             Text = "Шифрование данных";
             Shown += new EventHandler(FormCrypt_Shown);
         }

@@ -57,9 +57,7 @@ namespace iDBFShow.Forms
 
         private void InitializeComponent()
         {
-            listFields = new ListView { Location = new Point(12, 12), Size = new Size(328, 160), View = View.Details, CheckBoxes = true, FullRowSelect = true };
-            listFields.Columns.Add("Поле", 200);
-            listFields.Columns.Add("Тип", 100);
+            listFields = FormFind.AddFieldList(this, 12, 160);
             RadioButton radioExact = new RadioButton { Text = "Точное совпадение", Location = new Point(12, 180), AutoSize = true, Checked = true };
             radioFuzzy = new RadioButton { Text = "Нечёткое совпадение", Location = new Point(180, 180), AutoSize = true };
             radioFuzzy.CheckedChanged += new EventHandler(radioFuzzy_CheckedChanged);
@@ -69,17 +67,9 @@ namespace iDBFShow.Forms
             numericLimit = new NumericUpDown { Location = new Point(180, 235), Size = new Size(80, 20), Enabled = false };
             comboAlgoritm.SelectedIndexChanged += new EventHandler(comboAlgoritm_SelectedIndexChanged);
             comboAlgoritm.SelectedIndex = 0;
-            Button buttonOk = new Button { Text = "Ок", Image = Resources.apply, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(184, 266), Size = new Size(75, 23) };
-            Button buttonCancel = new Button { Text = "Отмена", Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleRight, Location = new Point(265, 266), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
-            buttonOk.Click += new EventHandler(buttonOk_Click);
-            Controls.AddRange(new Control[] { listFields, radioExact, radioFuzzy, comboAlgoritm, labelLimit, numericLimit, buttonOk, buttonCancel });
-            AcceptButton = buttonOk;
-            CancelButton = buttonCancel;
+            FormFind.AddButtons(this, "Ок", Resources.apply, 266).Click += new EventHandler(buttonOk_Click);
+            Controls.AddRange(new Control[] { radioExact, radioFuzzy, comboAlgoritm, labelLimit, numericLimit });
             ClientSize = new Size(352, 301);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
             Text = "Удалить дубликаты";
             Shown += new EventHandler(FormDuplicates_Shown);
         }

@@ -78,6 +78,18 @@ namespace iDBFShow.Forms
             return ok;
         }
 
+        /// <summary>
+        /// Список полей с флажками (поле, тип) на высоте y
+        /// </summary>
+        internal static ListView AddFieldList(Form form, int y, int height)
+        {
+            ListView list = new ListView { Location = new Point(12, y), Size = new Size(328, height), View = View.Details, CheckBoxes = true, FullRowSelect = true };
+            list.Columns.Add("Поле", 200);
+            list.Columns.Add("Тип", 100);
+            form.Controls.Add(list);
+            return list;
+        }
+
         private void InitializeComponent()
         {
             columnsComboBox.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -36,24 +36,14 @@ namespace iDBFShow.Forms
 
         private void InitializeComponent()
         {
-            listFields = new ListView { Location = new Point(12, 12), Size = new Size(328, 160), View = View.Details, CheckBoxes = true, FullRowSelect = true };
-            listFields.Columns.Add("Поле", 200);
-            listFields.Columns.Add("Тип", 100);
+            listFields = FormFind.AddFieldList(this, 12, 160);
             comboFunction = new ComboBox { Location = new Point(12, 180), Size = new Size(328, 21), DropDownStyle = ComboBoxStyle.DropDownList };
             comboFunction.Items.AddRange(new object[] { "Выровнять по правому краю", "В верхний регистр", "В нижний регистр", "Удалить пробелы по краям",
                 "Удалить пробелы справа", "Удалить пробелы слева", "Перевернуть", "Каждое слово с заглавной", "Транслитерация" });
             comboFunction.SelectedIndex = 1;
-            Button buttonOk = new Button { Text = "Ок", Image = Resources.apply, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(184, 210), Size = new Size(75, 23) };
-            Button buttonCancel = new Button { Text = "Отмена", Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleRight, Location = new Point(265, 210), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
-            buttonOk.Click += new EventHandler(buttonOk_Click);
-            Controls.AddRange(new Control[] { listFields, comboFunction, buttonOk, buttonCancel });
-            AcceptButton = buttonOk;
-            CancelButton = buttonCancel;
+            FormFind.AddButtons(this, "Ок", Resources.apply, 210).Click += new EventHandler(buttonOk_Click);
+            Controls.Add(comboFunction);
             ClientSize = new Size(352, 245);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
             Text = "Модификация данных";
             Shown += new EventHandler(FormModifyData_Shown);
         }

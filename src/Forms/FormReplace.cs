@@ -10,7 +10,7 @@ namespace iDBFShow.Forms
     /// </summary>
     public class FormReplace : Form
     {
-        public ListView listFields = new ListView();
+        public ListView listFields;
         public ListView.CheckedListViewItemCollection checkedColumns;
         public string findValue = "";
         public string replaceValue = "";
@@ -42,14 +42,7 @@ namespace iDBFShow.Forms
 
         private void InitializeComponent()
         {
-            listFields.View = View.Details;
-            listFields.CheckBoxes = true;
-            listFields.FullRowSelect = true;
-            listFields.Columns.Add("Поле", 200);
-            listFields.Columns.Add("Тип", 100);
-            listFields.Location = new Point(12, 12);
-            listFields.Size = new Size(325, 150);
-            Controls.Add(listFields);
+            listFields = FormFind.AddFieldList(this, 12, 150);
             Controls.Add(new Label { Text = "Найти:", Location = new Point(12, 171), AutoSize = true });
             Controls.Add(new Label { Text = "Заменить на:", Location = new Point(12, 197), AutoSize = true });
             findTextBox.Location = new Point(95, 168);
