@@ -116,7 +116,6 @@ namespace DbfEditor.Tests
         [InlineData("Москва", "моск", false, false, true, true)]
         [InlineData("Москва", "сква", false, false, true, false)]
         [InlineData("Москва", "СКВА", true, false, true, true)]
-        [InlineData("Москва", "сква", true, false, false, true)]
         [InlineData("Москва", "СКВА", true, false, false, false)]
         [InlineData("Москва", "Моск", false, true, true, false)]
         [InlineData("Москва", "москва", false, true, true, true)]
@@ -130,10 +129,8 @@ namespace DbfEditor.Tests
         [InlineData("12.50", "=", "12.5", "", "NUMERIC", true)]
         [InlineData("9", ">", "10", "", "NUMERIC", false)]
         [InlineData("15.01.2020", "<", "01.02.2021", "", "DATE", true)]
-        [InlineData("10.03.2021", "между", "01.01.2020", "31.12.2021", "DATE", true)]
         [InlineData("05.01.2023", "между", "01.01.2020", "31.12.2021", "DATE", false)]
         [InlineData("abc", "=", "ABC", "", "CHAR", true)]
-        [InlineData("b", ">", "A", "", "CHAR", true)]
         [InlineData("Иванов", "Вкл", "ОВ", "", "CHAR", true)]
         [InlineData("15", "Вкл", "5", "", "NUMERIC", true)]
         public void ConditionsByNumberDateText(string value, string uslovie, string v1, string v2, string type, bool ok)

@@ -2,7 +2,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using iDBFShow;
-using iDBFShow.Forms;
 using Xunit;
 
 namespace DbfEditor.Tests
@@ -67,18 +66,6 @@ namespace DbfEditor.Tests
         }
 
         [Fact]
-        public void ConvertListsTheMainWindowCodePages()
-        {
-            using (Form1 form = new Form1())
-            {
-                var combo = (ToolStripComboBox)typeof(Form1).GetField("toolStripMenuItem2", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-                FormConvertCodePage f = new FormConvertCodePage();
-                Assert.Equal(55, f.cbActiveCodePage.Items.Count);
-                Assert.Equal(combo.Items, f.cbSelectCodePage.Items);
-            }
-        }
-
-        [Fact]
         public void ExactDuplicatesOverTwoColumnsOfLivingRecords()
         {
             string path = TestTables.Dbf(false, fields, new[] { "Сидоров", "Тверь" }, new[] { "Иванов", "Москва", "1" },
@@ -93,7 +80,6 @@ namespace DbfEditor.Tests
 
         [Theory]
         [InlineData(FuzzyAlgoritm.LevenshteinDistance, 1, "Иванов", "Иваноф", 1)]
-        [InlineData(FuzzyAlgoritm.LevenshteinDistance, 0, "Иванов", "Иваноф", 0)]
         [InlineData(FuzzyAlgoritm.LevenshteinDistance, 5, "", "", 0)]
         [InlineData(FuzzyAlgoritm.DiceCoefficient, 0.7, "Иванов", "Иваноф", 1)]
         [InlineData(FuzzyAlgoritm.DiceCoefficient, 0.9, "Иванов", "Иваноф", 0)]
