@@ -18,26 +18,13 @@ namespace DbfEditor.Tests
             return m.Invoke(form, m.GetParameters().Length == 0 ? null : args.Length > 0 ? args : new object[] { null, null });
         }
 
-        static DataGridView Grid(Form1 form)
-        {
-            return (DataGridView)typeof(Form1).GetField("grid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        static Form1 Open(string path)
-        {
-            Form1 form = new Form1();
-            form.InitMenuItems();
-            form.LoadFile(path);
-            return form;
-        }
-
         [Fact]
         public void CellEditsWriteFileAndUndoRedo()
         {
             string path = TestTables.Dbf(false, fields, new[] { "A", "1", "01.01.2020", "F", "" });
-            using (Form1 form = Open(path))
+            using (Form1 form = TestTables.Form(path))
             {
-                DataGridView grid = Grid(form);
+                DataGridView grid = TestTables.Get<DataGridView>(form, "grid");
                 string[] typed = { "Петров", "12,5", "2.3.2021", "t", "заметка" };
                 for (int c = 0; c < 5; c++) grid[c, 0].Value = typed[c];
                 Assert.True(UndoRedo.undo);
@@ -92,9 +79,9 @@ namespace DbfEditor.Tests
         public void CopyPasteClearAndCellFunctions()
         {
             string path = TestTables.Dbf(false, fields, new[] { "ab", "1" }, new[] { "cd", "2" }, new[] { "иван" });
-            using (Form1 form = Open(path))
+            using (Form1 form = TestTables.Form(path))
             {
-                DataGridView grid = Grid(form);
+                DataGridView grid = TestTables.Get<DataGridView>(form, "grid");
                 grid[1, 0].Selected = grid[0, 0].Selected = true;
                 string text = (string)Call(form, "CopyCells");
                 Assert.Equal("ab\t1.00", text);
@@ -118,9 +105,9 @@ namespace DbfEditor.Tests
         public void AddAndDuplicateRecordsGrowFile()
         {
             string path = TestTables.Dbf(false, fields, new[] { "A", "1" }, new[] { "B", "2" });
-            using (Form1 form = Open(path))
+            using (Form1 form = TestTables.Form(path))
             {
-                DataGridView grid = Grid(form);
+                DataGridView grid = TestTables.Get<DataGridView>(form, "grid");
                 grid.CurrentCell = grid[1, 1];
                 Call(form, "дублироватьЗаписьToolStripMenuItem_Click");
                 Call(form, "добавитьЗаписьToolStripMenuItem_Click");

@@ -21,10 +21,8 @@ namespace DbfEditor.Tests
         {
             string path = TestTables.Dbf(false, fields, new[] { "Иванов", "1.5", "01.02.2020" }, new[] { "O'Neil", "2", "03.04.2021" },
                 new[] { "Петров", "3", "05.06.2022" }, new[] { "Сидоров", "4", "" });
-            Form1 form = new Form1();
-            form.InitMenuItems();
-            form.LoadFile(path);
-            db = (DBShow)typeof(Form1).GetField("dbShow", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Form1 form = TestTables.Form(path);
+            db = TestTables.Get<DBShow>(form, "dbShow");
             db.DeleteRow(2, false);
             return form;
         }
@@ -136,10 +134,8 @@ namespace DbfEditor.Tests
         public void SplitMakesOneDbfPerValueIgnoringCase()
         {
             string path = TestTables.Dbf(false, fields, new[] { "Aa" }, new[] { "b" }, new[] { "AA" }, new[] { "c" });
-            using (Form1 form = new Form1())
+            using (Form1 form = TestTables.Form(path))
             {
-                form.InitMenuItems();
-                form.LoadFile(path);
                 typeof(Form1).GetMethod("SplitDbf", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 0 });
             }
             string dir = Path.GetDirectoryName(path);

@@ -17,10 +17,8 @@ namespace DbfEditor.Tests
             string path = TestTables.Dbf(false, new[] { "NAME C 10 0", "N N 5 0", "DAY D 8 0" },
                 new[] { "Иванов", "5", "15.01.2020" }, new[] { "Петров", "12", "10.03.2021" },
                 new[] { "Smith", "30", "01.07.2019" }, new[] { "Белова", "11", "05.01.2023" });
-            Form1 form = new Form1();
-            form.InitMenuItems();
-            form.LoadFile(path);
-            db = (DBShow)Field("dbShow").GetValue(form);
+            Form1 form = TestTables.Form(path);
+            db = TestTables.Get<DBShow>(form, "dbShow");
             return form;
         }
 
@@ -82,7 +80,7 @@ namespace DbfEditor.Tests
                 Assert.Equal(new[] { 1 }, db.filteredRecords);
                 typeof(Form1).GetMethod("убратьФильтрToolStripMenuItem2_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
                 Assert.Null(db.filteredRecords);
-                Assert.Equal(4, ((DataGridView)Field("grid").GetValue(form)).RowCount);
+                Assert.Equal(4, TestTables.Get<DataGridView>(form, "grid").RowCount);
             }
         }
 

@@ -11,11 +11,6 @@ namespace DbfEditor.Tests
 {
     public class RecordsTests
     {
-        static T Get<T>(Form1 f, string name)
-        {
-            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
         static void Call(Form1 f, string name)
         {
             typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
@@ -35,11 +30,9 @@ namespace DbfEditor.Tests
         [Fact]
         public void DeleteRecallInvertAndViewsThroughDoWork()
         {
-            using (Form1 form = new Form1())
+            using (Form1 form = TestTables.Form(Ten()))
             {
-                form.InitMenuItems();
-                form.LoadFile(Ten());
-                DBShow db = Get<DBShow>(form, "dbShow");
+                DBShow db = TestTables.Get<DBShow>(form, "dbShow");
                 DeleteRecallRecord.diapason = true;
                 DeleteRecallRecord.start = 2;
                 DeleteRecallRecord.end = 4;
@@ -99,11 +92,9 @@ namespace DbfEditor.Tests
         [Fact]
         public void FillAndModifyColumn()
         {
-            using (Form1 form = new Form1())
+            using (Form1 form = TestTables.Form(Ten()))
             {
-                form.InitMenuItems();
-                form.LoadFile(Ten());
-                DBShow db = Get<DBShow>(form, "dbShow");
+                DBShow db = TestTables.Get<DBShow>(form, "dbShow");
                 db.Fill(0, "ok", 1, 10, db.Condition(1, ">=", "9", false));
                 db.Fill(1, null, 3, 5, null);
                 typeof(Form1).GetField("modifyFunction", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, FunctionForModify.Upper);
@@ -121,12 +112,10 @@ namespace DbfEditor.Tests
             string path = text == null ? Ten() : TestTables.NewPath(ext);
             if (text != null) File.WriteAllText(path, text);
             DBShow.txtColumnFormat = TXT_COLUMN_FORMAT.FirstRowIsHeader;
-            using (Form1 form = new Form1())
+            using (Form1 form = TestTables.Form(path))
             {
-                form.InitMenuItems();
-                form.LoadFile(path);
-                DataGridView grid = Get<DataGridView>(form, "grid");
-                DBShow db = Get<DBShow>(form, "dbShow");
+                DataGridView grid = TestTables.Get<DataGridView>(form, "grid");
+                DBShow db = TestTables.Get<DBShow>(form, "dbShow");
                 grid[0, 0].Selected = grid[1, 2].Selected = grid[0, 2].Selected = true;
                 Call(form, "toolStripButtonDelete_Click");
                 Assert.Equal(grid.RowCount, db.GetCurrentCountRows());

@@ -47,10 +47,8 @@ namespace DbfEditor.Tests
         public void HeaderClickSortsThenDescendsAndSaveOrderRewritesFile()
         {
             string path = Table();
-            using (Form1 form = new Form1())
+            using (Form1 form = TestTables.Form(path))
             {
-                form.InitMenuItems();
-                form.LoadFile(path);
                 DBShow db = (DBShow)Call(form, "dbShow");
                 DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Call(form, "grid_ColumnHeaderMouseClick", null, e);
@@ -95,10 +93,8 @@ namespace DbfEditor.Tests
         [Fact]
         public void StatJobGivesNumbersAndDates()
         {
-            using (Form1 form = new Form1())
+            using (Form1 form = TestTables.Form(Table()))
             {
-                form.InitMenuItems();
-                form.LoadFile(Table());
                 form.DoWork(NameWorkForBackroundThread.stat);
                 List<RecordStat> s = (List<RecordStat>)Call(form, "recordStat");
                 Assert.Equal(new object[] { "AMOUNT", 9.5, 100.0, 58.625, 234.5, "DAY", "31.12.2018", "05.03.2021" },

@@ -131,12 +131,10 @@ namespace DbfEditor.Tests
         {
             string path = Table(false);
             File.WriteAllLines(Path.ChangeExtension(path, "dbfshowv"), new[] { "NOTE" });
-            using (Form1 form = new Form1())
+            using (Form1 form = TestTables.Form(path))
             {
-                form.InitMenuItems();
-                form.LoadFile(path);
                 Assert.True(form.canVisibleColumns);
-                var grid = (DataGridView)typeof(Form1).GetField("grid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var grid = TestTables.Get<DataGridView>(form, "grid");
                 MethodInfo eye = typeof(Form1).GetMethod("toolStripVisibleColumns_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                 eye.Invoke(form, new object[] { null, null });
                 Assert.False(grid.Columns["NOTE"].Visible);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using iDBFShow;
 
@@ -67,6 +68,21 @@ namespace DbfEditor.Tests
             DBShow db = new DBShow();
             db.LoadFile(path);
             return db;
+        }
+
+        // окно программы с открытой таблицей
+        public static Form1 Form(string path)
+        {
+            Form1 form = new Form1();
+            form.InitMenuItems();
+            form.LoadFile(path);
+            return form;
+        }
+
+        // закрытое поле окна
+        public static T Get<T>(Form1 form, string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
     }
 }
