@@ -8,20 +8,30 @@ namespace iDBFShow
 {
     public partial class Form1 : Form, IPluginHost
     {
+        // только чтение и MEM не правятся
+        static bool NotEditable(DBShow d)
+        {
+            return d.GetFileAccesMode() == FileAccessMode.Read || d.FileType == FileType.MEM;
+        }
+
+        // размер поля ограничивает ввод там, где текст хранится как есть
+        static void LimitInput(DBShow d, int column, Control control)
+        {
+            TextBox textBox = control as TextBox;
+            if (textBox == null) return;
+            int size = d.GetColumnSize(column);
+            string type = d.GetColumnType(column);
+            textBox.MaxLength = size > 0 && (type == "CHAR" || type == "NUMERIC" || type == "FLOAT" || type == "BOOL") ? size : 32767;
+        }
+
         private void grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            // только чтение и MEM не правятся
-            if (dbShow.GetFileAccesMode() == FileAccessMode.Read || dbShow.FileType == FileType.MEM) e.Cancel = true;
+            e.Cancel = NotEditable(dbShow);
         }
 
         private void grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            TextBox textBox = e.Control as TextBox;
-            if (textBox == null) return;
-            // размер поля ограничивает ввод там, где текст хранится как есть
-            int column = grid.CurrentCell.ColumnIndex, size = dbShow.GetColumnSize(column);
-            string type = dbShow.GetColumnType(column);
-            textBox.MaxLength = size > 0 && (type == "CHAR" || type == "NUMERIC" || type == "FLOAT" || type == "BOOL") ? size : 32767;
+            LimitInput(dbShow, grid.CurrentCell.ColumnIndex, e.Control);
         }
 
         /// <summary>

@@ -214,10 +214,16 @@ namespace iDBFShow
         private void grid_SelectionChanged(object sender, EventArgs e)
         {
             if (dbShow == null || grid.CurrentCell == null) return;
-            int col = grid.CurrentCell.ColumnIndex;
-            toolStripFieldType.Text = dbShow.GetColumnType(col) + " (" + dbShow.GetColumnSize(col) + ")";
-            toolStripSelection.Text = "Выделено: " + grid.SelectedCells.Count;
+            ShowCellStatus(dbShow, grid);
             grid.Invalidate();
+        }
+
+        // тип и размер колонки текущей ячейки, число выделенных
+        private void ShowCellStatus(DBShow d, DataGridView g)
+        {
+            int col = g.CurrentCell.ColumnIndex;
+            toolStripFieldType.Text = d.GetColumnType(col) + " (" + d.GetColumnSize(col) + ")";
+            toolStripSelection.Text = "Выделено: " + g.SelectedCells.Count;
         }
 
         private void grid_KeyUp(object sender, KeyEventArgs e)

@@ -62,7 +62,7 @@ namespace iDBFShow
 
         private void grid2_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            if (dbShow2.GetFileAccesMode() == FileAccessMode.Read || dbShow2.FileType == FileType.MEM) e.Cancel = true;
+            e.Cancel = NotEditable(dbShow2);
         }
 
         private void grid2_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
@@ -90,20 +90,14 @@ namespace iDBFShow
             grid2.Refresh();
         }
 
-        //поле ввода не длиннее поля таблицы
         private void grid2_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            TextBox t = e.Control as TextBox;
-            string type = dbShow2.GetColumnType(grid2.CurrentCell.ColumnIndex);
-            if (t != null) t.MaxLength = type == "CHAR" || type == "NUMERIC" || type == "FLOAT" ? dbShow2.GetColumnSize(grid2.CurrentCell.ColumnIndex) : 32767;
+            LimitInput(dbShow2, grid2.CurrentCell.ColumnIndex, e.Control);
         }
 
         private void grid2_KeyUp(object sender, KeyEventArgs e)
         {
-            if (grid2.CurrentCell == null) return;
-            int col = grid2.CurrentCell.ColumnIndex;
-            toolStripFieldType.Text = dbShow2.GetColumnType(col) + " (" + dbShow2.GetColumnSize(col) + ")";
-            toolStripSelection.Text = "Выделено: " + grid2.SelectedCells.Count;
+            if (grid2.CurrentCell != null) ShowCellStatus(dbShow2, grid2);
         }
 
         //Связать: выбор ключей, grid2 под основным гридом

@@ -15,8 +15,6 @@ namespace iDBFShow.Forms
         public bool goGo = false;
         public Label label;
         private NumericUpDown numericValue;
-        private Button button1;
-        private Button button2;
 
         public FormAddRecords()
         {
@@ -40,8 +38,6 @@ namespace iDBFShow.Forms
         {
             label = new Label();
             numericValue = new NumericUpDown();
-            button1 = new Button();
-            button2 = new Button();
             ((ISupportInitialize)numericValue).BeginInit();
             SuspendLayout();
             label.AutoSize = true;
@@ -51,27 +47,9 @@ namespace iDBFShow.Forms
             numericValue.Maximum = 100000000;
             numericValue.Size = new Size(100, 20);
             numericValue.Value = 1;
-            button1.Image = Resources.apply;
-            button1.ImageAlign = ContentAlignment.MiddleLeft;
-            button1.Location = new Point(48, 50);
-            button1.Size = new Size(75, 23);
-            button1.Text = "Ок";
-            button1.Click += new EventHandler(button1_Click);
-            button2.DialogResult = DialogResult.Cancel;
-            button2.Image = Resources.cancel;
-            button2.ImageAlign = ContentAlignment.MiddleLeft;
-            button2.Location = new Point(136, 50);
-            button2.Size = new Size(75, 23);
-            button2.Text = "Отмена";
-            button2.TextAlign = ContentAlignment.MiddleRight;
-            AcceptButton = button1;
-            CancelButton = button2;
-            ClientSize = new Size(256, 86);
-            Controls.AddRange(new Control[] { label, numericValue, button1, button2 });
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
+            Controls.AddRange(new Control[] { label, numericValue });
+            FormFind.AddButtons(this, "Ок", Resources.apply, 50).Click += new EventHandler(button1_Click);
+            ClientSize = new Size(270, 86);
             Text = "Добавить записи";
             Shown += new EventHandler(FormAddRecords_Shown);
             ((ISupportInitialize)numericValue).EndInit();

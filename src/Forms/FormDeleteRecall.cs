@@ -19,8 +19,6 @@ namespace iDBFShow.Forms
         public ComboBox comboBoxColumns;
         private ComboBox comboBoxUslovie;
         private TextBox textValue;
-        private Button button1;
-        private Button button2;
 
         public FormDeleteRecall()
         {
@@ -39,11 +37,6 @@ namespace iDBFShow.Forms
             Close();
         }
 
-        private void button2_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void FormDeleteRecall_Shown(object sender, EventArgs e)
         {
             Icon = Resources._0553;
@@ -59,8 +52,6 @@ namespace iDBFShow.Forms
             comboBoxColumns = new ComboBox();
             comboBoxUslovie = new ComboBox();
             textValue = new TextBox();
-            button1 = new Button();
-            button2 = new Button();
             radioDiapason.Checked = true;
             radioDiapason.Location = new Point(12, 12);
             radioDiapason.Size = new Size(85, 20);
@@ -86,26 +77,9 @@ namespace iDBFShow.Forms
             comboBoxUslovie.Size = new Size(50, 21);
             textValue.Location = new Point(270, 44);
             textValue.Size = new Size(110, 20);
-            button1.Image = Resources.apply;
-            button1.ImageAlign = ContentAlignment.MiddleLeft;
-            button1.Location = new Point(110, 80);
-            button1.Size = new Size(75, 23);
-            button1.Text = "Ок";
-            button1.Click += new EventHandler(button1_Click);
-            button2.Image = Resources.cancel;
-            button2.ImageAlign = ContentAlignment.MiddleLeft;
-            button2.Location = new Point(205, 80);
-            button2.Size = new Size(75, 23);
-            button2.Text = "Отмена";
-            button2.TextAlign = ContentAlignment.MiddleRight;
-            button2.Click += new EventHandler(button2_Click);
-            AcceptButton = button1;
-            CancelButton = button2;
             ClientSize = new Size(392, 115);
-            Controls.AddRange(new Control[] { radioDiapason, numericStart, label1, numericEnd, radioUslovie, comboBoxColumns, comboBoxUslovie, textValue, button1, button2 });
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
+            Controls.AddRange(new Control[] { radioDiapason, numericStart, label1, numericEnd, radioUslovie, comboBoxColumns, comboBoxUslovie, textValue });
+            FormFind.AddButtons(this, "Ок", Resources.apply, 80).Click += new EventHandler(button1_Click);
             Shown += new EventHandler(FormDeleteRecall_Shown);
         }
     }

@@ -33,22 +33,12 @@ namespace iDBFShow.Forms
         private void InitializeComponent()
         {
             textBox1 = new TextBox();
-            Button button1 = new Button { Image = Resources.find, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(60, 45), Size = new Size(75, 23), Text = "Найти", TextAlign = ContentAlignment.MiddleRight };
-            Button button2 = new Button { Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(145, 45), Size = new Size(75, 23), Text = "Отмена", TextAlign = ContentAlignment.MiddleRight };
             Controls.Add(new Label { Text = "Имя колонки", Location = new Point(12, 15), AutoSize = true });
             textBox1.Location = new Point(100, 12);
             textBox1.Size = new Size(160, 20);
-            button1.Click += new EventHandler(button1_Click);
-            button2.Click += (s, e) => Close();
             Controls.Add(textBox1);
-            Controls.Add(button1);
-            Controls.Add(button2);
+            FormFind.AddButtons(this, "Найти", Resources.find, 45).Click += new EventHandler(button1_Click);
             ClientSize = new Size(275, 80);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            AcceptButton = button1;
-            CancelButton = button2;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "Найти колонку";
             Shown += new EventHandler(FormFindColumn_Shown);
         }

@@ -39,7 +39,6 @@ namespace iDBFShow.Forms
 
         private void InitializeComponent()
         {
-            Button button1 = new Button(), button2 = new Button();
             void Put(Control c, int x, int y, int w, string text)
             {
                 c.Location = new Point(x, y);
@@ -51,17 +50,10 @@ namespace iDBFShow.Forms
             Put(new Label(), 12, 42, 145, "Ключ второй таблицы:");
             Put(cbField1, 160, 12, 150, "");
             Put(cbField2, 160, 39, 150, "");
-            Put(button1, 154, 72, 75, "Связать");
-            Put(button2, 235, 72, 75, "Отмена");
             cbField1.DropDownStyle = cbField2.DropDownStyle = ComboBoxStyle.DropDownList;
             cbField1.SelectedIndexChanged += new EventHandler(cbField1_SelectedIndexChanged);
-            button1.Click += new EventHandler(button1_Click);
-            button2.Click += delegate { Close(); };
-            AcceptButton = button1;
-            CancelButton = button2;
+            FormFind.AddButtons(this, "Связать", Resources.apply, 72).Click += new EventHandler(button1_Click);
             ClientSize = new Size(322, 107);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "Связать таблицы";
             Shown += new EventHandler(FormLinkTables_Shown);
         }

@@ -65,18 +65,8 @@ namespace iDBFShow.Forms
                 c.Size = new Size(120, 20);
                 Controls.Add(c);
             }
-            Button button1 = new Button { Image = Resources.save, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(80, 265), Size = new Size(90, 23), Text = "Сохранить", TextAlign = ContentAlignment.MiddleRight };
-            Button button2 = new Button { Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(180, 265), Size = new Size(75, 23), Text = "Отмена", TextAlign = ContentAlignment.MiddleRight };
-            button1.Click += new EventHandler(button1_Click);
-            button2.Click += (s, e) => Close();
-            Controls.Add(button1);
-            Controls.Add(button2);
+            FormFind.AddButtons(this, "Сохранить", Resources.save, 265).Click += new EventHandler(button1_Click);
             ClientSize = new Size(315, 300);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            AcceptButton = button1;
-            CancelButton = button2;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "Заголовок файла";
             Shown += new EventHandler(FormModifyHeader_Shown);
         }

@@ -73,8 +73,6 @@ namespace iDBFShow.Forms
             cbTypeField = new ComboBox();
             nSizeField = new NumericUpDown();
             nPrecField = new NumericUpDown();
-            Button button1 = new Button { Image = Resources.apply, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(66, 130), Size = new Size(75, 23), Text = "Ок" };
-            Button button2 = new Button { Image = Resources.cancel, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(150, 130), Size = new Size(75, 23), Text = "Отмена", TextAlign = ContentAlignment.MiddleRight };
             string[] labels = { "Имя", "Тип", "Размер", "Знаков после запятой" };
             Control[] edits = { tbNameField, cbTypeField, nSizeField, nPrecField };
             for (int i = 0; i < 4; i++)
@@ -89,16 +87,8 @@ namespace iDBFShow.Forms
             cbTypeField.KeyPress += (s, e) => e.Handled = true;
             nSizeField.Maximum = nPrecField.Maximum = 255;
             nPrecField.Enabled = false;
-            button1.Click += new EventHandler(button1_Click);
-            button2.Click += (s, e) => Close();
-            Controls.Add(button1);
-            Controls.Add(button2);
+            FormFind.AddButtons(this, "Ок", Resources.apply, 130).Click += new EventHandler(button1_Click);
             ClientSize = new Size(290, 165);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            AcceptButton = button1;
-            CancelButton = button2;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "Новая колонка";
             Shown += new EventHandler(FormNewField_Shown);
         }
