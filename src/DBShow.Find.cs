@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using iDBFShow.Database;
 using iDBFShow.Helper;
 
 namespace iDBFShow
@@ -22,18 +23,26 @@ namespace iDBFShow
                 ignoreCase ? RegexOptions.IgnoreCase : RegexOptions.None);
         }
 
-        //сравнение значений: числа и даты по значению, остальное как текст без учёта регистра
-        public static int CompareValue(string a, string b, string type)
+        //дата или дата-время из текста поля
+        static bool TryDate(string value, out DateTime d)
         {
-            CultureInfo ci = CultureInfo.InvariantCulture;
-            string[] formats = { "dd.MM.yyyy", "dd.MM.yyyy HH:mm:ss", "d.M.yyyy" };
+            return DateTime.TryParseExact(value.Trim(), new[] { "dd.MM.yyyy", "dd.MM.yyyy HH:mm:ss", "d.M.yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d);
+        }
+
+        //сравнение значений: числа и даты по значению, остальное как текст (noCase - без учёта регистра)
+        public static int CompareValue(string a, string b, string type, bool noCase = true)
+        {
             decimal x, y;
             DateTime d, e;
-            if (Design.IsNumeric(type) && decimal.TryParse(a.Trim().Replace(',', '.'), NumberStyles.Float, ci, out x)
-                && decimal.TryParse(b.Trim().Replace(',', '.'), NumberStyles.Float, ci, out y)) return x.CompareTo(y);
-            if ((type == "DATE" || type == "DATETIME") && DateTime.TryParseExact(a.Trim(), formats, ci, DateTimeStyles.None, out d)
-                && DateTime.TryParseExact(b.Trim(), formats, ci, DateTimeStyles.None, out e)) return d.CompareTo(e);
-            return string.Compare(a, b, true);
+            if (Design.IsNumeric(type) && DB.TryNumber(a, out x) && DB.TryNumber(b, out y)) return x.CompareTo(y);
+            if ((type == "DATE" || type == "DATETIME") && TryDate(a, out d) && TryDate(b, out e)) return d.CompareTo(e);
+            return string.Compare(a, b, noCase);
+        }
+
+        //результат сравнения c по знаку =, <>, >, <, >=, <=
+        static bool IsTrue(int c, string uslovie)
+        {
+            return c == 0 ? uslovie.Contains("=") : uslovie.Contains(c < 0 ? "<" : ">");
         }
 
         /// <summary>
@@ -44,16 +53,7 @@ namespace iDBFShow
             if (f.uslovie == "Вкл") return TextRule(f.colValue, true, false, true).IsMatch(value);
             int c = CompareValue(value, f.colValue, f.typeColumn);
             if (f.have2value) return c >= 0 && CompareValue(value, f.colValue2, f.typeColumn) <= 0;
-            switch (f.uslovie)
-            {
-                case "=": return c == 0;
-                case "<>": return c != 0;
-                case ">=": return c >= 0;
-                case "<=": return c <= 0;
-                case ">": return c > 0;
-                case "<": return c < 0;
-            }
-            return false;
+            return IsTrue(c, f.uslovie);
         }
 
         //оставить показанные строки, для которых keep верно

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
+using System.Text.RegularExpressions;
 using iDBFShow.Database.DBF;
 using iDBFShow.Database.TXT;
 
@@ -14,29 +14,8 @@ namespace iDBFShow
         public Predicate<int> Condition(int column, string uslovie, string value, bool noCase)
         {
             string type = GetColumnType(column);
-            CultureInfo ci = CultureInfo.InvariantCulture;
-            return delegate (int row)
-            {
-                string v = GetValue(row, column).Trim();
-                decimal a, b;
-                DateTime d, e;
-                int c;
-                if (uslovie == "Вкл") return v.IndexOf(value, noCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) >= 0;
-                if (Helper.Design.IsNumeric(type) && decimal.TryParse(v, NumberStyles.Float, ci, out a) && decimal.TryParse(value.Replace(',', '.'), NumberStyles.Float, ci, out b))
-                    c = a.CompareTo(b);
-                else if (type == "DATE" && DateTime.TryParseExact(v, "dd.MM.yyyy", ci, DateTimeStyles.None, out d) && DateTime.TryParseExact(value.Trim(), "dd.MM.yyyy", ci, DateTimeStyles.None, out e))
-                    c = d.CompareTo(e);
-                else c = string.Compare(v, value.Trim(), noCase);
-                switch (uslovie)
-                {
-                    case "=": return c == 0;
-                    case "<>": return c != 0;
-                    case ">": return c > 0;
-                    case "<": return c < 0;
-                    case ">=": return c >= 0;
-                    default: return c <= 0;
-                }
-            };
+            Regex rule = TextRule(value, true, false, noCase);
+            return row => uslovie == "Вкл" ? rule.IsMatch(GetValue(row, column).Trim()) : IsTrue(CompareValue(GetValue(row, column).Trim(), value.Trim(), type, noCase), uslovie);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
+using iDBFShow.Database;
 using iDBFShow.Database.DBF;
 using iDBFShow.Forms;
 using iDBFShow.Helper;
@@ -44,20 +44,13 @@ namespace iDBFShow
             return idx.Select(i => recs[i]).ToList();
         }
 
-        //число из текста поля, с точкой или запятой
-        static bool TryNumber(string value, out double d)
-        {
-            return double.TryParse(value.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out d);
-        }
-
         //пустые числа и даты - меньше любых
         static IComparable SortKey(string value, string type)
         {
             double d;
             DateTime t;
-            if (Design.IsNumeric(type)) return TryNumber(value, out d) ? d : double.MinValue;
-            if (type == "DATE" || type == "DATETIME")
-                return DateTime.TryParseExact(value, new[] { "dd.MM.yyyy", "dd.MM.yyyy HH:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out t) ? t : DateTime.MinValue;
+            if (Design.IsNumeric(type)) return DB.TryNumber(value, out d) ? d : double.MinValue;
+            if (type == "DATE" || type == "DATETIME") return TryDate(value, out t) ? t : DateTime.MinValue;
             return value;
         }
 
@@ -78,7 +71,7 @@ namespace iDBFShow
         {
             double d;
             for (int i = 0; i < GetCurrentCountRows(); i++)
-                if (TryNumber(GetValue(i, column), out d)) yield return d;
+                if (DB.TryNumber(GetValue(i, column), out d)) yield return d;
         }
 
         public double Sum(int column)
@@ -168,7 +161,7 @@ namespace iDBFShow
                 for (int k = 0; k < sumColumns.Length; k++)
                 {
                     double d;
-                    if (TryNumber(db.GetValue(r, sumColumns[k]), out d)) g.summ[k] += d;
+                    if (DB.TryNumber(db.GetValue(r, sumColumns[k]), out d)) g.summ[k] += d;
                 }
                 list[list.Count - 1] = g;
             }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using iDBFShow.Helper;
+using iDBFShow.Database;
 
 namespace iDBFShow
 {
@@ -77,7 +77,7 @@ namespace iDBFShow
                 else if (p < s.Length && char.IsDigit(s[p]))
                 {
                     while (p < s.Length && (char.IsDigit(s[p]) || s[p] == '.' || s[p] == ',')) p++;
-                    if (decimal.TryParse(s.Substring(b, p - b).Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out r)) return r;
+                    if (DB.TryNumber(s.Substring(b, p - b), out r)) return r;
                 }
                 else
                 {
@@ -107,7 +107,7 @@ namespace iDBFShow
                 {
                     decimal v;
                     int i = Array.FindIndex(m.columnsName, x => string.Compare(x, name, true) == 0);
-                    decimal.TryParse(GetValue(row, m.columnsId[i]), NumberStyles.Float, CultureInfo.InvariantCulture, out v);
+                    DB.TryNumber(GetValue(row, m.columnsId[i]), out v);
                     return v;
                 });
                 SetValue(row, target, r == null ? "" : Math.Round(r.Value, zpt, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture));
@@ -151,12 +151,6 @@ namespace iDBFShow
                 else SetValue(i, field, type == Type_CompareFiled.Count ? count.ToString() : string.Join(CompareFieldOptions.razd, values));
                 count_modify_record_now++;
             }
-        }
-
-        //результат сравнения по знаку =, <>, >, <
-        static bool IsTrue(int c, string comparer)
-        {
-            return comparer == "=" ? c == 0 : comparer == "<>" ? c != 0 : comparer == ">" ? c > 0 : c < 0;
         }
 
         //связь таблиц: записи, где колонка column равна value

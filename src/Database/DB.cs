@@ -67,6 +67,17 @@ namespace iDBFShow.Database
             return int.TryParse(name.Split('-')[0].Trim(), out n) ? n : def;
         }
 
+        //число из текста поля, с точкой или запятой
+        public static bool TryNumber(string value, out decimal m)
+        {
+            return decimal.TryParse(value.Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out m);
+        }
+
+        public static bool TryNumber(string value, out double d)
+        {
+            return double.TryParse(value.Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out d);
+        }
+
         public static DateTime JulianToDate(double jd)
         {
             return new DateTime(1970, 1, 1).AddDays(jd - 2440588);

@@ -68,7 +68,7 @@ namespace iDBFShow.Database.DBF
             char t = columns[column].tip;
             decimal m;
             if (t == 'D' && value.Length > 10) value = value.Substring(0, 10);
-            if (t == 'I' && decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out m)) value = Math.Round(m).ToString(CultureInfo.InvariantCulture);
+            if (t == 'I' && TryNumber(value, out m)) value = Math.Round(m).ToString(CultureInfo.InvariantCulture);
             try
             {
                 return FieldBytes(column, value);

@@ -334,7 +334,7 @@ namespace iDBFShow.Database.DBF
             int n = 0;
             DateTime dt = DateTime.MinValue;
             bool empty = t == "";
-            bool isNum = decimal.TryParse(t.Replace(',', '.'), NumberStyles.Float, ci, out m);
+            bool isNum = TryNumber(t, out m);
             switch (c.tip)
             {
                 case 'N':
@@ -361,7 +361,7 @@ namespace iDBFShow.Database.DBF
                     break;
                 case 'B':
                 case 'O':
-                    if (!empty && !double.TryParse(t.Replace(',', '.'), NumberStyles.Float, ci, out d)) throw new FormatException("Значение не является числом");
+                    if (!empty && !TryNumber(t, out d)) throw new FormatException("Значение не является числом");
                     b = BitConverter.GetBytes(d);
                     break;
                 case 'Y':
