@@ -66,13 +66,12 @@ namespace iDBFShow
                 foreach (int c in cols)
                 {
                     Column col = dbf.columns[c];
-                    byte[] b = to.GetBytes(from.GetString(r, col.pos, col.sizeBin));
-                    for (int i = 0; i < col.sizeBin; i++) r[col.pos + i] = i < b.Length ? b[i] : (byte)0x20;
+                    DBF.Padded(to.GetBytes(from.GetString(r, col.pos, col.sizeBin)), col.sizeBin).CopyTo(r, col.pos);
                 }
                 dbf.WriteRecord(rec, r);
             }
             // байт кодовой страницы; нет в таблице - байт прежний
-            byte k = DBF.CodePageByte(ConvertOptions.NewCodePage);
+            int k = DBF.CodePageLookup(ConvertOptions.NewCodePage, false);
             if (all) SetCodePage(k != 0 ? k : dbf.header.codePage, ConvertOptions.NewCodePage);
         }
 

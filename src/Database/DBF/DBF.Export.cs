@@ -6,14 +6,6 @@ namespace iDBFShow.Database.DBF
 {
     partial class DBF
     {
-        //байт заголовка для кодовой страницы (последний в списке: 0x65 для 866, 0xC9 для 1251), 0 - нет в списке
-        public static byte CodePageByte(int codePage)
-        {
-            for (int i = codePages.Length - 2; i >= 0; i -= 2)
-                if (codePages[i + 1] == codePage) return (byte)codePages[i];
-            return 0;
-        }
-
         /// <summary>
         /// Новый пустой DBF с полями names (типы tips, размеры sizes, знаки после запятой zpts);
         /// в dBase нет типов Visual FoxPro: числа пишутся в N, дата-время - в D
@@ -27,10 +19,9 @@ namespace iDBFShow.Database.DBF
             h.yy = (byte)(DateTime.Now.Year - 1900);
             h.mm = (byte)DateTime.Now.Month;
             h.dd = (byte)DateTime.Now.Day;
-            h.headerSize = (short)(32 + 32 * names.Length + 1 + (fox ? 263 : 0));
-            h.codePage = CodePageByte(codePage);
+            h.headerSize = (short)HeaderSize(names.Length, fox);
+            h.codePage = (byte)CodePageLookup(codePage, false);
             MemoryStream ms = new MemoryStream();
-            Encoding e = Encoding.GetEncoding(CodePageFromName(OptionsValue.codePageHeaderName, 866));
             int pos = 1;
             for (int i = 0; i < names.Length; i++)
             {
@@ -42,9 +33,7 @@ namespace iDBFShow.Database.DBF
                     zpts[i] = k == 0 || k == 4 ? 0 : 4;
                 }
                 if (tips[i] == 'M') sizes[i] = fox ? 4 : 10;
-                byte[] f = new byte[32];
-                byte[] n = e.GetBytes(names[i]);
-                Array.Copy(n, f, Math.Min(n.Length, 10));
+                byte[] f = NameBytes(names[i]);
                 f[11] = (byte)tips[i];
                 BitConverter.GetBytes(pos).CopyTo(f, 12);
                 f[16] = (byte)sizes[i];

@@ -10,14 +10,14 @@ namespace iDBFShow.Database.DBF
         //буква типа поля по имени из диалогов и GetColumnType
         public static char TypeChar(string type)
         {
-            int i = Array.IndexOf(new[] { "CHAR", "NUMERIC", "FLOAT", "DATE", "LOGICAL", "BOOL", "MEMO", "INTEGER", "DOUBLE", "CURRENCY", "DATETIME" }, type);
-            return i < 0 ? 'C' : "CNFDLLMIOYT"[i];
+            int i = Array.IndexOf(typeNames, type == "LOGICAL" ? "BOOL" : type);
+            return i < 0 ? 'C' : tips[i];
         }
 
         //наименьший и наибольший размер поля, наибольшее число знаков после запятой
         public static int[] Limits(char tip, bool vfp)
         {
-            int i = Math.Max("CNFDLMIOBYT".IndexOf(tip), 0);
+            int i = Math.Max(tips.IndexOf(tip), 0);
             int size = new[] { 1, 1, 1, 8, 1, vfp ? 4 : 10, 4, 8, 8, 8, 8 }[i];
             return new[] { size, i == 0 ? 254 : i < 3 ? 20 : size, i == 1 || i == 2 || i == 7 || i == 8 ? 15 : i == 9 ? 4 : 0 };
         }
@@ -44,10 +44,7 @@ namespace iDBFShow.Database.DBF
                     d.ConvertBytes(j, src[j] < 0 ? "" : GetValue(r, src[j])).CopyTo(rec, d.columns[j].pos);
                 d.fileStreamDB.Write(rec, 0, rec.Length);
             }
-            d.fileStreamDB.WriteByte(0x1A);
-            d.header.recordsCount = countRows;
-            d.fileStreamDB.Seek(0, SeekOrigin.Begin);
-            d.fileStreamDB.Write(ToBytes(d.header), 0, 32);
+            d.Truncate(countRows);
             d.Close();
 
             bool self = string.Compare(Path.GetFullPath(file), Path.GetFullPath(fileName), true) == 0;

@@ -19,7 +19,6 @@ namespace iDBFShow.Database.DBF
         public TypeDbf typeDbf;
         public string fileName;
         public MemoType memoType = MemoType.None;
-        public MemoFileState memoState = MemoFileState.MEMO_GOOD;
         public FileStream memoStream = null;
         public int memoBlockSize = 512;
 
@@ -28,11 +27,17 @@ namespace iDBFShow.Database.DBF
             0x64, 852, 0x65, 866, 0x66, 865, 0x67, 861, 0x6A, 737, 0x6B, 857, 0x78, 950, 0x79, 949, 0x7A, 936, 0x7B, 932, 0x7C, 874, 0x7D, 1255,
             0x7E, 1256, 0x96, 10007, 0xC8, 1250, 0xC9, 1251, 0xCA, 1254, 0xCB, 1253, 0xCC, 1257, 0xFE, 65001 };
 
-        public static int CodePageByByte(byte b)
+        //буквы типов полей и их имена из GetColumnType (DOUBLE - O и B)
+        const string tips = "CNFDLMIOBYT";
+        static readonly string[] typeNames = { "CHAR", "NUMERIC", "FLOAT", "DATE", "BOOL", "MEMO", "INTEGER", "DOUBLE", "DOUBLE", "CURRENCY", "DATETIME" };
+
+        //по байту заголовка (byByte) кодовая страница, иначе байт (последний: 0x65 для 866, 0xC9 для 1251); нет в списке - 866 и 0
+        public static int CodePageLookup(int value, bool byByte)
         {
-            for (int i = 0; i < codePages.Length; i += 2)
-                if (codePages[i] == b) return codePages[i + 1];
-            return 866;
+            int k = byByte ? 0 : 1;
+            for (int i = codePages.Length - 2; i >= 0; i -= 2)
+                if (codePages[i + k] == value) return codePages[i + 1 - k];
+            return byByte ? 866 : 0;
         }
 
         public static T ToStruct<T>(byte[] b)
@@ -71,6 +76,28 @@ namespace iDBFShow.Database.DBF
             return e.GetString(b, 0, 11).Split('\0')[0].PadRight(11, '\0').ToCharArray();
         }
 
+        //описание поля с именем до 10 байт, остальное нули
+        static byte[] NameBytes(string name)
+        {
+            byte[] b = new byte[32], e = Encoding.GetEncoding(CodePageFromName(OptionsValue.codePageHeaderName, 866)).GetBytes(name);
+            Array.Copy(e, b, Math.Min(e.Length, 10));
+            return b;
+        }
+
+        //начало записей: заголовок, поля, 0x0D (у Visual FoxPro ещё 263 байта)
+        static int HeaderSize(int fields, bool fox)
+        {
+            return 33 + 32 * fields + (fox ? 263 : 0);
+        }
+
+        //байты e в поле размера size, остаток - пробелы
+        public static byte[] Padded(byte[] e, int size)
+        {
+            byte[] b = new byte[size];
+            for (int i = 0; i < size; i++) b[i] = i < e.Length ? e[i] : (byte)0x20;
+            return b;
+        }
+
         public override void OpenFile(string FileName)
         {
             fileName = FileName;
@@ -91,7 +118,7 @@ namespace iDBFShow.Database.DBF
             byte v = header.byte1;
             typeDbf = v >= 0x30 && v <= 0x32 ? TypeDbf.VisualFoxPro : "\u0004\u0043\u0063\u008B\u00CB".IndexOf((char)v) >= 0 ? TypeDbf.DbaseIV : TypeDbf.DbaseIII;
             List<Column> list = new List<Column>();
-            int p = 32, disp = 1;
+            int disp = 1;
             while (fileStreamDB.Read(b, 0, 32) == 32 && b[0] != 0x0D)
             {
                 Column c = ToStruct<Column>(b);
@@ -99,15 +126,13 @@ namespace iDBFShow.Database.DBF
                 c.pos = disp;
                 disp += c.sizeBin;
                 list.Add(c);
-                p += 32;
             }
             columns = list.ToArray();
             countColumns = columns.Length;
-            // p - позиция 0x0D, за ним записи (у FoxPro ещё 263 байта)
-            headerSize = OptionsValue.useDefaultHeaderSize ? p + 1 + (typeDbf == TypeDbf.VisualFoxPro ? 263 : 0) : (ushort)header.headerSize;
+            headerSize = OptionsValue.useDefaultHeaderSize ? HeaderSize(countColumns, typeDbf == TypeDbf.VisualFoxPro) : (ushort)header.headerSize;
             recordSize = (ushort)header.recordSize;
             countRows = header.recordsCount;
-            if (!OptionsValue.optionsUseDefaultEncoding) codePage_ = CodePageByByte(header.codePage);
+            if (!OptionsValue.optionsUseDefaultEncoding) codePage_ = CodePageLookup(header.codePage, true);
         }
 
         /// <summary>
@@ -121,7 +146,6 @@ namespace iDBFShow.Database.DBF
             memoType = m == d ? MemoType.DBT : MemoType.MEMO;
             if (!File.Exists(m))
             {
-                memoState = MemoFileState.MEMO_FILE_NOT_EXIST;
                 if (!create) return;
                 byte[] h = new byte[512];
                 if (memoType == MemoType.MEMO)
@@ -136,7 +160,6 @@ namespace iDBFShow.Database.DBF
                     if (typeDbf == TypeDbf.DbaseIV) h[21] = 2;
                 }
                 File.WriteAllBytes(m, h);
-                memoState = MemoFileState.MEMO_GOOD;
             }
             memoStream = fileAccessMode == FileAccessMode.ReadWrite ? new FileStream(m, FileMode.Open, FileAccess.ReadWrite, FileShare.Read)
                 : new FileStream(m, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
@@ -167,11 +190,7 @@ namespace iDBFShow.Database.DBF
             }
             else
             {
-                if (off + 8 + len > memoStream.Length)
-                {
-                    memoState = MemoFileState.MEMO_CORRUPTED;
-                    return "";
-                }
+                if (off + 8 + len > memoStream.Length) return "";
                 b = new byte[len];
                 memoStream.Read(b, 0, len);
             }
@@ -262,8 +281,8 @@ namespace iDBFShow.Database.DBF
         public override string GetColumnType(int ColumnPosition)
         {
             if (ColumnPosition < 0 || ColumnPosition >= countColumns) return "ERR";
-            int i = "CNFDLMIBOYT".IndexOf(columns[ColumnPosition].tip);
-            return i < 0 ? "UNKNOWN" : new[] { "CHAR", "NUMERIC", "FLOAT", "DATE", "BOOL", "MEMO", "INTEGER", "DOUBLE", "DOUBLE", "CURRENCY", "DATETIME" }[i];
+            int i = tips.IndexOf(columns[ColumnPosition].tip);
+            return i < 0 ? "UNKNOWN" : typeNames[i];
         }
 
         public override int GetColumnSize(int ColumnPosition)
@@ -297,9 +316,7 @@ namespace iDBFShow.Database.DBF
 
         public override void SetColumnName(int ColumnPosition, string ColumnName)
         {
-            byte[] b = new byte[32];
-            byte[] e = Encoding.GetEncoding(CodePageFromName(OptionsValue.codePageHeaderName, 866)).GetBytes(ColumnName);
-            Array.Copy(e, b, Math.Min(e.Length, 10));
+            byte[] b = NameBytes(ColumnName);
             fileStreamDB.Seek(32 + 32 * ColumnPosition, SeekOrigin.Begin);
             fileStreamDB.Write(b, 0, 11);
             fileStreamDB.Flush();
@@ -387,13 +404,7 @@ namespace iDBFShow.Database.DBF
                     s = Value;
                     break;
             }
-            if (b == null)
-            {
-                byte[] e = Encoding.GetEncoding(codePage_).GetBytes(s);
-                b = new byte[c.sizeBin];
-                for (int i = 0; i < b.Length; i++) b[i] = i < e.Length ? e[i] : (byte)0x20;
-            }
-            return b;
+            return b ?? Padded(Encoding.GetEncoding(codePage_).GetBytes(s), c.sizeBin);
         }
 
         /// <summary>
@@ -421,21 +432,15 @@ namespace iDBFShow.Database.DBF
         }
 
         /// <summary>
-        /// Пустая запись в конец файла, счётчик записей в заголовке
+        /// Пустая запись в конец файла
         /// </summary>
         public override void AddRow()
         {
-            byte[] r = new byte[recordSize + 1];
-            for (int i = 0; i < recordSize; i++) r[i] = 0x20;
+            byte[] r = Padded(new byte[0], recordSize);
             foreach (Column c in columns)
                 if ("IBOYT".IndexOf(c.tip) >= 0 || (c.tip == 'M' && c.sizeBin == 4)) Array.Clear(r, c.pos, c.sizeBin);
-            r[recordSize] = 0x1A;
-            fileStreamDB.Seek(RecordOffset(countRows), SeekOrigin.Begin);
-            fileStreamDB.Write(r, 0, r.Length);
-            header.recordsCount = ++countRows;
-            fileStreamDB.Seek(4, SeekOrigin.Begin);
-            fileStreamDB.Write(BitConverter.GetBytes(countRows), 0, 4);
-            fileStreamDB.Flush();
+            WriteRecord(countRows, r);
+            Truncate(countRows + 1);
         }
 
         public override string GetVersion()
