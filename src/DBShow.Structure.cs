@@ -54,12 +54,12 @@ namespace iDBFShow
             d.Rewrite(currentFileName, d.typeDbf, c.ToArray(), src.ToArray());
         }
 
-        //описание поля: имя до 10 знаков, у типов постоянной длины размер по типу
+        //описание поля (имя режет Create), у типов постоянной длины размер по типу
         static Column NewColumn(DBF d, string name, char tip, int size, int zpt)
         {
             int[] l = DBF.Limits(tip, d.typeDbf == TypeDbf.VisualFoxPro);
             Column c = new Column();
-            c.name = (name.Length > 10 ? name.Substring(0, 10) : name).PadRight(11, '\0').ToCharArray();
+            c.name = name.ToCharArray();
             c.tip = tip;
             c.sizeBin = (byte)(l[0] == l[1] ? l[0] : size);
             c.zpt = (byte)zpt;

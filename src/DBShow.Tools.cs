@@ -30,22 +30,31 @@ namespace iDBFShow
             }
         }
 
+        //байты отмеченных полей каждой записи меняет change; all - все записи файла, иначе показанные
+        void ChangeFields(bool all, Action<byte[], Column> change)
+        {
+            DBF dbf = (DBF)db;
+            int[] cols = CheckedColumns();
+            count_modify_record_now = 0;
+            for (int row = 0; row < (all ? db.countRows : GetCurrentCountRows()); row++, count_modify_record_now++)
+            {
+                int rec = all ? row : GetRecordNumber(row);
+                byte[] r = dbf.ReadRecord(rec);
+                foreach (int c in cols) change(r, dbf.columns[c]);
+                dbf.WriteRecord(rec, r);
+            }
+        }
+
         /// <summary>
         /// Шифрование байтов отмеченных полей потоком из ключа; повтор с тем же ключом расшифровывает
         /// </summary>
         public void Crypt(string key)
         {
-            DBF dbf = (DBF)db;
-            byte[] stream = new Rfc2898DeriveBytes(key, new byte[8], 1000).GetBytes(dbf.recordSize);
-            int[] cols = CheckedColumns();
-            count_modify_record_now = 0;
-            for (int row = 0; row < GetCurrentCountRows(); row++, count_modify_record_now++)
+            byte[] stream = new Rfc2898DeriveBytes(key, new byte[8], 1000).GetBytes(((DBF)db).recordSize);
+            ChangeFields(false, (r, c) =>
             {
-                byte[] r = dbf.ReadRecord(GetRecordNumber(row));
-                foreach (int c in cols)
-                    for (int i = dbf.columns[c].pos; i < dbf.columns[c].pos + dbf.columns[c].sizeBin; i++) r[i] ^= stream[i];
-                dbf.WriteRecord(GetRecordNumber(row), r);
-            }
+                for (int i = c.pos; i < c.pos + c.sizeBin; i++) r[i] ^= stream[i];
+            });
         }
 
         /// <summary>
@@ -54,25 +63,12 @@ namespace iDBFShow
         /// </summary>
         public void ConvertCodePage()
         {
-            DBF dbf = (DBF)db;
             Encoding from = Encoding.GetEncoding(ConvertOptions.ActiveCodePage), to = Encoding.GetEncoding(ConvertOptions.NewCodePage);
-            int[] cols = CheckedColumns();
             bool all = ConvertOptions.ChangeFileEncode;
-            count_modify_record_now = 0;
-            for (int row = 0; row < (all ? db.countRows : GetCurrentCountRows()); row++, count_modify_record_now++)
-            {
-                int rec = all ? row : GetRecordNumber(row);
-                byte[] r = dbf.ReadRecord(rec);
-                foreach (int c in cols)
-                {
-                    Column col = dbf.columns[c];
-                    DBF.Padded(to.GetBytes(from.GetString(r, col.pos, col.sizeBin)), col.sizeBin).CopyTo(r, col.pos);
-                }
-                dbf.WriteRecord(rec, r);
-            }
+            ChangeFields(all, (r, c) => DBF.Padded(to.GetBytes(from.GetString(r, c.pos, c.sizeBin)), c.sizeBin).CopyTo(r, c.pos));
             // байт кодовой страницы; нет в таблице - байт прежний
             int k = DBF.CodePageLookup(ConvertOptions.NewCodePage, false);
-            if (all) SetCodePage(k != 0 ? k : dbf.header.codePage, ConvertOptions.NewCodePage);
+            if (all) SetCodePage(k != 0 ? k : ((DBF)db).header.codePage, ConvertOptions.NewCodePage);
         }
 
         /// <summary>
