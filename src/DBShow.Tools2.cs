@@ -154,7 +154,7 @@ namespace iDBFShow
         }
 
         //связь таблиц: записи, где колонка column равна value
-        public void FilterTable2(int column, string value, string type)
+        public void FilterTable2(int column, string value)
         {
             count_modify_record_now = 0;
             List<int> list = new List<int>();

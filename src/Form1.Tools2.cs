@@ -9,7 +9,7 @@ namespace iDBFShow
     public partial class Form1 : Form, IPluginHost
     {
         private int linkColumn, linkColumn2; // ключи таблиц
-        private string linkValue, linkType; // ключ, по которому отобран grid2
+        private string linkValue; // ключ, по которому отобран grid2
         private DBShow linkShow;
         private string sort2Name;
         private SortingType sort2Type = SortingType.NONE;
@@ -49,7 +49,6 @@ namespace iDBFShow
             string value = dbShow.GetValue(grid.CurrentCell.RowIndex, linkColumn);
             if (value == linkValue) return;
             linkValue = value;
-            linkType = dbShow.GetColumnType(linkColumn);
             grid2.RowCount = 0;
             worker.SetJobName = NameWorkForBackroundThread.filterTable2;
             worker.Run();

@@ -131,7 +131,7 @@ namespace iDBFShow
                     dbShow.CompareFieldRecords(dbShow2, compareField);
                     break;
                 case NameWorkForBackroundThread.filterTable2:
-                    dbShow2.FilterTable2(linkColumn2, linkValue, linkType);
+                    dbShow2.FilterTable2(linkColumn2, linkValue);
                     if (sort2Type != SortingType.NONE) dbShow2.SortValue(sort2Name, sort2Type);
                     break;
             }

@@ -15,10 +15,10 @@ namespace iDBFShow
     /// </summary>
     public static class UndoRedo
     {
-        public static bool undo = false;
-        public static bool redo = false;
         static Stack<Undo_record> undoStack = new Stack<Undo_record>();
         static Stack<Undo_record> redoStack = new Stack<Undo_record>();
+        public static bool undo { get { return undoStack.Count > 0; } }
+        public static bool redo { get { return redoStack.Count > 0; } }
 
         /// <summary>
         /// Запомнить старое значение: правка пользователя и повтор - в отмену, отмена - в повтор
@@ -27,7 +27,6 @@ namespace iDBFShow
         {
             if (type == UndoRedoEnum.Type) redoStack.Clear();
             (type == UndoRedoEnum.Undo ? redoStack : undoStack).Push(new Undo_record { row = row, column = column, value = value });
-            Check();
         }
 
         public static Undo_record Undo()
@@ -44,20 +43,11 @@ namespace iDBFShow
         {
             undoStack.Clear();
             redoStack.Clear();
-            Check();
         }
 
         static Undo_record Pop(Stack<Undo_record> stack)
         {
-            Undo_record r = stack.Count > 0 ? stack.Pop() : null;
-            Check();
-            return r;
-        }
-
-        static void Check()
-        {
-            undo = undoStack.Count > 0;
-            redo = redoStack.Count > 0;
+            return stack.Count > 0 ? stack.Pop() : null;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace iDBFShow
         private Form1 form;
         private Thread thread;
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-        private NameWorkForBackroundThread jobName = NameWorkForBackroundThread.none;
+        public NameWorkForBackroundThread SetJobName;
         public ThreadState ThreadState = ThreadState.Free;
 
         public Worker(Form1 form_)
@@ -22,12 +22,6 @@ namespace iDBFShow
             timer.Tick += delegate { form.ShowProgress(); };
         }
 
-        public NameWorkForBackroundThread SetJobName
-        {
-            get { return jobName; }
-            set { jobName = value; }
-        }
-
         /// <summary>
         /// Запуск работы в отдельном потоке
         /// </summary>
@@ -35,7 +29,7 @@ namespace iDBFShow
         {
             if (ThreadState == ThreadState.Busy) return;
             ThreadState = ThreadState.Busy;
-            NameWorkForBackroundThread job = jobName;
+            NameWorkForBackroundThread job = SetJobName;
             thread = new Thread(delegate ()
             {
                 string error = null;

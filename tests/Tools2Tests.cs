@@ -87,10 +87,10 @@ namespace DbfEditor.Tests
         {
             DBShow db2 = TestTables.Open(TestTables.Dbf(false, new[] { "CODE N 5 0", "NAME C 10 0" },
                 new[] { "1", "A" }, new[] { "2", "B" }, new[] { "1", "C" }));
-            db2.FilterTable2(0, "1.00", "NUMERIC");
+            db2.FilterTable2(0, "1.00");
             Assert.Equal(2, db2.GetCurrentCountRows());
             Assert.Equal("C", db2.GetValue(1, 1));
-            db2.FilterTable2(0, "5", "NUMERIC");
+            db2.FilterTable2(0, "5");
             Assert.Equal(0, db2.GetCurrentCountRows());
             db2.CloseDB();
         }

@@ -10,44 +10,37 @@ namespace XLSExportDemo
     {
         private BinaryWriter writer;
         private Encoding encoding;
-        private int codePage;
 
         public ExcelWriter(Stream stream, int codePage)
         {
             writer = new BinaryWriter(stream);
             encoding = Encoding.GetEncoding(codePage);
-            this.codePage = codePage;
         }
 
-        // запись BIFF: номер, длина, данные
-        private void WriteRecord(int id, params ushort[] data)
+        // запись BIFF: номер, длина, числа data, затем байты text
+        private void WriteRecord(int id, byte[] text, params ushort[] data)
         {
             writer.Write((ushort)id);
-            writer.Write((ushort)(data.Length * 2));
+            writer.Write((ushort)(data.Length * 2 + text.Length));
             foreach (ushort u in data) writer.Write(u);
+            writer.Write(text);
         }
 
         public void BeginWrite()
         {
-            WriteRecord(0x0809, 0x0500, 0x0010, 0, 0);
-            WriteRecord(0x0042, (ushort)codePage);
+            WriteRecord(0x0809, new byte[0], 0x0500, 0x0010, 0, 0);
+            WriteRecord(0x0042, new byte[0], (ushort)encoding.CodePage);
         }
 
         public void WriteCell(int row, int col, string value)
         {
             byte[] b = encoding.GetBytes(value);
-            writer.Write((ushort)0x0204);
-            writer.Write((ushort)(8 + b.Length));
-            writer.Write((ushort)row);
-            writer.Write((ushort)col);
-            writer.Write((ushort)0);
-            writer.Write((ushort)b.Length);
-            writer.Write(b);
+            WriteRecord(0x0204, b, (ushort)row, (ushort)col, 0, (ushort)b.Length);
         }
 
         public void EndWrite()
         {
-            WriteRecord(0x000A);
+            WriteRecord(0x000A, new byte[0]);
             writer.Flush();
         }
     }
