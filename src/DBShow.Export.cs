@@ -12,12 +12,6 @@ namespace iDBFShow
 {
     public partial class DBShow
     {
-
-        static IEnumerable<int> AllRows(DBShow table)
-        {
-            return Enumerable.Range(0, table.GetCurrentCountRows());
-        }
-
         /// <summary>
         /// Строки rows таблицы src добавляются в конец dst, значения по именам полей
         /// </summary>
@@ -47,8 +41,8 @@ namespace iDBFShow
                 other.LoadFile(file);
                 try
                 {
-                    if (toOthers) CopyRows(this, other, AllRows(this));
-                    else CopyRows(other, this, AllRows(other));
+                    if (toOthers) CopyRows(this, other, Enumerable.Range(0, GetCurrentCountRows()));
+                    else CopyRows(other, this, Enumerable.Range(0, other.GetCurrentCountRows()));
                 }
                 finally
                 {

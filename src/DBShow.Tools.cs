@@ -35,7 +35,6 @@ namespace iDBFShow
         {
             DBF dbf = (DBF)db;
             int[] cols = CheckedColumns();
-            count_modify_record_now = 0;
             for (int row = 0; row < (all ? db.countRows : GetCurrentCountRows()); row++, count_modify_record_now++)
             {
                 int rec = all ? row : GetRecordNumber(row);
@@ -81,7 +80,6 @@ namespace iDBFShow
             HashSet<string> keys = new HashSet<string>();
             List<string[]> kept = new List<string[]>();
             int count = 0;
-            count_modify_record_now = 0;
             for (int row = 0; row < GetCurrentCountRows(); row++, count_modify_record_now++)
             {
                 if (IsDeleted(row)) continue;

@@ -98,7 +98,6 @@ namespace iDBFShow
         /// </summary>
         public void Mathematic()
         {
-            count_modify_record_now = 0;
             MathematicsOperation m = mathematicsOperation;
             int target = GetColumnIndexByName(m.nameField), zpt = GetColumnZpt(target);
             for (int row = 0; row < GetCurrentCountRows(); row++)
@@ -120,7 +119,6 @@ namespace iDBFShow
         /// </summary>
         public void CompareFieldRecords(DBShow table2, CompareField cf)
         {
-            count_modify_record_now = 0;
             Type_CompareFiled type = CompareFieldOptions.type_compare;
             int field = type == Type_CompareFiled.Delete ? -1 : GetColumnIndexByName(CompareFieldOptions.field);
             string[][] v2 = new string[table2.GetCurrentCountRows()][];

@@ -265,9 +265,7 @@ namespace iDBFShow.Database.DBF
         public override void SetCodePage(int codePageByte, int codePage)
         {
             header.codePage = (byte)codePageByte;
-            fileStreamDB.Seek(29, SeekOrigin.Begin);
-            fileStreamDB.WriteByte(header.codePage);
-            fileStreamDB.Flush();
+            SaveHeader(header);
             codePage_ = codePage;
         }
 
