@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using iDBFShow.Database.DBF;
 using iDBFShow.Database.TXT;
@@ -61,10 +60,8 @@ namespace iDBFShow
         /// </summary>
         public void ShowDeleted(bool deleted)
         {
-            List<int> list = new List<int>();
-            for (int i = 0; i < db.countRows; i++, count_modify_record_now++)
-                if (db.IsDeleted(i) == deleted) list.Add(i);
-            filteredRecords = list;
+            filteredRecords = null;
+            FilterRows(r => db.IsDeleted(r) == deleted);
         }
 
         //сжатие, очистка (n = 0), усечение до n записей и перемешивание; после них показываются все записи

@@ -154,15 +154,9 @@ namespace iDBFShow
         //связь таблиц: записи, где колонка column равна value
         public void FilterTable2(int column, string value)
         {
-            count_modify_record_now = 0;
-            List<int> list = new List<int>();
             string t = GetColumnType(column);
-            for (int i = 0; i < db.countRows; i++)
-            {
-                if (CompareValue(value, db.GetValue(i, column), t) == 0) list.Add(i);
-                count_modify_record_now++;
-            }
-            filteredRecords = list;
+            filteredRecords = null;
+            FilterRows(r => CompareValue(value, db.GetValue(r, column), t) == 0);
         }
     }
 }
