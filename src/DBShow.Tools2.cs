@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using iDBFShow.Helper;
+using iDBFShow.Database;
 
 namespace iDBFShow
 {
@@ -77,7 +77,7 @@ namespace iDBFShow
                 else if (p < s.Length && char.IsDigit(s[p]))
                 {
                     while (p < s.Length && (char.IsDigit(s[p]) || s[p] == '.' || s[p] == ',')) p++;
-                    if (decimal.TryParse(s.Substring(b, p - b).Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out r)) return r;
+                    if (DB.TryNumber(s.Substring(b, p - b), out r)) return r;
                 }
                 else
                 {
@@ -98,7 +98,6 @@ namespace iDBFShow
         /// </summary>
         public void Mathematic()
         {
-            count_modify_record_now = 0;
             MathematicsOperation m = mathematicsOperation;
             int target = GetColumnIndexByName(m.nameField), zpt = GetColumnZpt(target);
             for (int row = 0; row < GetCurrentCountRows(); row++)
@@ -107,7 +106,7 @@ namespace iDBFShow
                 {
                     decimal v;
                     int i = Array.FindIndex(m.columnsName, x => string.Compare(x, name, true) == 0);
-                    decimal.TryParse(GetValue(row, m.columnsId[i]), NumberStyles.Float, CultureInfo.InvariantCulture, out v);
+                    DB.TryNumber(GetValue(row, m.columnsId[i]), out v);
                     return v;
                 });
                 SetValue(row, target, r == null ? "" : Math.Round(r.Value, zpt, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture));
@@ -120,7 +119,6 @@ namespace iDBFShow
         /// </summary>
         public void CompareFieldRecords(DBShow table2, CompareField cf)
         {
-            count_modify_record_now = 0;
             Type_CompareFiled type = CompareFieldOptions.type_compare;
             int field = type == Type_CompareFiled.Delete ? -1 : GetColumnIndexByName(CompareFieldOptions.field);
             string[][] v2 = new string[table2.GetCurrentCountRows()][];
@@ -153,24 +151,12 @@ namespace iDBFShow
             }
         }
 
-        //результат сравнения по знаку =, <>, >, <
-        static bool IsTrue(int c, string comparer)
-        {
-            return comparer == "=" ? c == 0 : comparer == "<>" ? c != 0 : comparer == ">" ? c > 0 : c < 0;
-        }
-
         //связь таблиц: записи, где колонка column равна value
-        public void FilterTable2(int column, string value, string type)
+        public void FilterTable2(int column, string value)
         {
-            count_modify_record_now = 0;
-            List<int> list = new List<int>();
             string t = GetColumnType(column);
-            for (int i = 0; i < db.countRows; i++)
-            {
-                if (CompareValue(value, db.GetValue(i, column), t) == 0) list.Add(i);
-                count_modify_record_now++;
-            }
-            filteredRecords = list;
+            filteredRecords = null;
+            FilterRows(r => CompareValue(value, db.GetValue(r, column), t) == 0);
         }
     }
 }
