@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using iDBFShow.Forms;
@@ -29,6 +30,17 @@ namespace iDBFShow
         /// </summary>
         private void grid_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
+            // отмена помнит строки экрана: после сортировки или фильтра прежние правки забываются
+            if (dbShow.filteredRecords != undoView)
+            {
+                undoView = dbShow.filteredRecords;
+                UndoRedo.Clear();
+                if (typeUndoRedo != UndoRedoEnum.Type)
+                {
+                    UpdateUndoRedo();
+                    return;
+                }
+            }
             string old = dbShow.GetValue(e.RowIndex, e.ColumnIndex);
             try
             {
@@ -42,6 +54,8 @@ namespace iDBFShow
             UndoRedo.Add(typeUndoRedo, e.RowIndex, e.ColumnIndex, old);
             UpdateUndoRedo();
         }
+
+        List<int> undoView;
 
         // доступность кнопок и пунктов Отмена / Повторить
         private void UpdateUndoRedo()

@@ -115,6 +115,22 @@ namespace DbfEditor.Tests
         }
 
         [Fact]
+        public void UndoAfterSortTouchesNoOtherRecord()
+        {
+            string path = TestTables.Dbf(false, new[] { "N C 1 0" }, new[] { "b" }, new[] { "a" });
+            using (Form1 form = Open(path))
+            {
+                Grid(form)[0, 0].Value = "c";
+                Call(form, "grid_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Call(form, "toolStripButtonUndo_Click");
+                Assert.False(UndoRedo.undo);
+            }
+            DBShow db = TestTables.Open(path);
+            Assert.Equal("c a", db.GetValue(0, 0) + " " + db.GetValue(1, 0));
+            db.CloseDB();
+        }
+
+        [Fact]
         public void AddAndDuplicateRecordsGrowFile()
         {
             string path = TestTables.Dbf(false, fields, new[] { "A", "1" }, new[] { "B", "2" });
