@@ -722,6 +722,7 @@ namespace iDBFShow
                 // Sorting ascending by the chosen column places equal values next to each other.
                 // That lets the loop open a new file only when the value changes.
                 dbShow.SortValue(grid.Columns[grid.SelectedCells[0].ColumnIndex].Name, SortingType.ASC);
+                grid.Refresh();
                 string name = dbShow.GetValue(0, ColIndexOld);
                 // Empty values get the name "NULL" plus the current millisecond. Two empty groups
                 // can therefore get different or colliding names.

@@ -23,7 +23,7 @@ namespace iDBFShow.Database.MEM
 
         public override string GetSupportMenu()
         {
-            return GetSupportMenuStandart() + "comparestruct;structfile;fill;modify;crypt;codepage;encoding";
+            return GetSupportMenuStandart() + "comparestruct;structfile;fill;modify;codepage";
         }
 
         #region MapFile
