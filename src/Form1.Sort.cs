@@ -66,7 +66,7 @@ namespace iDBFShow
 
         private void toolStripButtonSaveOrder_Click(object sender, EventArgs e)
         {
-            сохранитьСортировкуToolStripMenuItem_Click(sender, e);
+            if (dbShow != null && dbShow.FileType == FileType.DBF) сохранитьСортировкуToolStripMenuItem_Click(sender, e);
         }
 
         //колонка выделенной ячейки, -1 - нет выделения

@@ -131,6 +131,21 @@ namespace DbfEditor.Tests
         }
 
         [Fact]
+        public void SaveOrderButtonLeavesCsvAlone()
+        {
+            string path = TestTables.NewPath(".csv");
+            File.WriteAllText(path, "A\nb\na\n");
+            DBShow.txtColumnFormat = TXT_COLUMN_FORMAT.FirstRowIsHeader;
+            using (Form1 form = Open(path))
+            {
+                Call(form, "grid_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Call(form, "toolStripButtonSaveOrder_Click");
+                form.закрытьToolStripMenuItem_Click_1(null, null);
+            }
+            Assert.Equal("A\nb\na\n", File.ReadAllText(path));
+        }
+
+        [Fact]
         public void AddAndDuplicateRecordsGrowFile()
         {
             string path = TestTables.Dbf(false, fields, new[] { "A", "1" }, new[] { "B", "2" });
