@@ -105,9 +105,9 @@ namespace DbfEditor.Tests
         public void UndoAfterSortTouchesNoOtherRecord()
         {
             string path = TestTables.Dbf(false, new[] { "N C 1 0" }, new[] { "b" }, new[] { "a" });
-            using (Form1 form = Open(path))
+            using (Form1 form = TestTables.Form(path))
             {
-                Grid(form)[0, 0].Value = "c";
+                TestTables.Get<DataGridView>(form, "grid")[0, 0].Value = "c";
                 Call(form, "grid_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Call(form, "toolStripButtonUndo_Click");
                 Assert.False(UndoRedo.undo);
@@ -123,7 +123,7 @@ namespace DbfEditor.Tests
             string path = TestTables.NewPath(".csv");
             File.WriteAllText(path, "A\nb\na\n");
             DBShow.txtColumnFormat = TXT_COLUMN_FORMAT.FirstRowIsHeader;
-            using (Form1 form = Open(path))
+            using (Form1 form = TestTables.Form(path))
             {
                 Call(form, "grid_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Call(form, "toolStripButtonSaveOrder_Click");
