@@ -27,7 +27,8 @@ namespace iDBFShow
 
         private void grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            e.Cancel = NotEditable(dbShow);
+            // правая кнопка (меню ячеек) правку не начинает: иначе старый текст ячейки вернётся в файл
+            e.Cancel = NotEditable(dbShow) || Control.MouseButtons == MouseButtons.Right;
         }
 
         private void grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
