@@ -62,6 +62,7 @@ namespace iDBFShow
             menuItems.Add(new MenuItem("dublerecord", AccessType.RW));
             menuItems.Add(new MenuItem("fill", AccessType.RW));
             menuItems.Add(new MenuItem("addrecord", AccessType.RW));
+            menuItems.Add(new MenuItem("addrows", AccessType.RW));
             menuItems.Add(new MenuItem("zapfile", AccessType.RW));
             menuItems.Add(new MenuItem("recallrecord", AccessType.RW));
             menuItems.Add(new MenuItem("clearfile", AccessType.RW));
