@@ -11,5 +11,13 @@ namespace iDBFShow.Grid
         {
             DoubleBuffered = true;
         }
+
+        // правый щелчок по выделенной ячейке оставляет выделение для меню (Mono выделил бы одну ячейку)
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (e.Button == MouseButtons.Right && hit.Type == DataGridViewHitTestType.Cell && this[hit.ColumnIndex, hit.RowIndex].Selected) EndEdit();
+            else base.OnMouseDown(e);
+        }
     }
 }
