@@ -23,6 +23,7 @@ namespace iDBFShow
                 case FunctionForModify.Trim: return value.Trim();
                 case FunctionForModify.TrimEnd: return value.TrimEnd();
                 case FunctionForModify.TrimStart: return value.TrimStart();
+                case FunctionForModify.RemoveSpaces: return value.Replace(" ", "");
                 case FunctionForModify.Reverse:
                     char[] chars = value.TrimEnd().ToCharArray();
                     Array.Reverse(chars);

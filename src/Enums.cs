@@ -18,7 +18,7 @@ namespace iDBFShow
     public enum SortingType { ASC, DESC, NONE };
     public enum TYPE_SPLIT { Dbf, Xls };
     //Используется при замене значений в полях ВСЕХ записей, либо при Замене значений в выделенных полях
-    public enum FunctionForModify { RightAlign, Upper, Lower, Trim, TrimEnd, TrimStart, Reverse, ProperCase, Convert, Translit, Nothing }
+    public enum FunctionForModify { RightAlign, Upper, Lower, Trim, TrimEnd, TrimStart, RemoveSpaces, Reverse, ProperCase, Convert, Translit, Nothing }
     public enum UndoRedoEnum { Undo, Redo, Type }
     public enum STYLE_MEMO_DISPLAY { Empty, Number, Memo }
     /// <summary>

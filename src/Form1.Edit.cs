@@ -169,7 +169,7 @@ namespace iDBFShow
 
         private void удалитьВсепробелыToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ModifyCells(FunctionForModify.Trim);
+            ModifyCells(FunctionForModify.RemoveSpaces);
         }
 
         private void вВерхнийРегистрToolStripMenuItem_Click(object sender, EventArgs e)

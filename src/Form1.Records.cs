@@ -163,7 +163,7 @@ namespace iDBFShow
 
         private void удалитьВсеПробелыToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            RunBackgroundModifyProcess(FunctionForModify.Trim);
+            RunBackgroundModifyProcess(FunctionForModify.RemoveSpaces);
         }
 
         private void вВерхнийРегистрToolStripMenuItem1_Click(object sender, EventArgs e)

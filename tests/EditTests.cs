@@ -78,7 +78,7 @@ namespace DbfEditor.Tests
         [Fact]
         public void CopyPasteClearAndCellFunctions()
         {
-            string path = TestTables.Dbf(false, fields, new[] { "ab", "1" }, new[] { "cd", "2" }, new[] { "иван" });
+            string path = TestTables.Dbf(false, fields, new[] { "ab", "1" }, new[] { "cd", "2" }, new[] { " и ван" });
             using (Form1 form = TestTables.Form(path))
             {
                 DataGridView grid = TestTables.Get<DataGridView>(form, "grid");
@@ -94,6 +94,7 @@ namespace DbfEditor.Tests
                 Call(form, "очиститьToolStripMenuItem_Click");
                 grid.ClearSelection();
                 grid[0, 2].Selected = true;
+                Call(form, "удалитьВсепробелыToolStripMenuItem_Click");
                 Call(form, "вВерхнийРегистрToolStripMenuItem_Click");
                 Assert.Equal("ИВАН", grid[0, 2].Value);
                 Call(form, "транслитерацияToolStripMenuItem_Click");
