@@ -4,7 +4,7 @@ using System.Text;
 namespace XLSExportDemo
 {
     /// <summary>
-    /// Книга XLS (BIFF5) из одного листа: BOF, кодовая страница, ячейки-строки LABEL, EOF
+    /// Книга XLS из одного листа: BOF (версия 0: простые записи ячеек, не BIFF5), кодовая страница, ячейки-строки LABEL, EOF
     /// </summary>
     public class ExcelWriter
     {
@@ -28,7 +28,7 @@ namespace XLSExportDemo
 
         public void BeginWrite()
         {
-            WriteRecord(0x0809, new byte[0], 0x0500, 0x0010, 0, 0);
+            WriteRecord(0x0809, new byte[0], 0, 0x0010, 0, 0);
             WriteRecord(0x0042, new byte[0], (ushort)encoding.CodePage);
         }
 
