@@ -75,6 +75,8 @@ namespace iDBFShow
             menuItems.Add(new MenuItem("modify", AccessType.RW));
             menuItems.Add(new MenuItem("crypt", AccessType.RW));
             menuItems.Add(new MenuItem("editheader", AccessType.RW));
+            menuItems.Add(new MenuItem("mix", AccessType.RW));
+            menuItems.Add(new MenuItem("comparefield", AccessType.RW));
             menuItems.Add(new MenuItem("dublerecord", AccessType.RW));
         }
 
@@ -192,6 +194,7 @@ namespace iDBFShow
             {
                 редактироватьЗаписьToolStripMenuItem.Enabled = true;
                 изменитьФорматToolStripMenuItem.Enabled = true;
+                новаяКолонкаToolStripMenuItem.Enabled = true;
                 удалитьКолонкуToolStripMenuItem.Enabled = true;
                 очиститьToolStripMenuItem.Enabled = true;
                 вставитьToolStripMenuItem.Enabled = true;
@@ -203,6 +206,7 @@ namespace iDBFShow
             else
             {
                 изменитьФорматToolStripMenuItem.Enabled = false;
+                новаяКолонкаToolStripMenuItem.Enabled = false;
                 редактироватьЗаписьToolStripMenuItem.Enabled = false;
                 удалитьКолонкуToolStripMenuItem.Enabled = false;
                 очиститьToolStripMenuItem.Enabled = false;

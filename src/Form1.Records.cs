@@ -30,7 +30,7 @@ namespace iDBFShow
 
         private void grid_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete) toolStripButtonDelete_Click(sender, e);
+            if (e.KeyCode == Keys.Delete && toolStripButtonDelete.Enabled) toolStripButtonDelete_Click(sender, e);
         }
 
         /// <summary>

@@ -133,6 +133,21 @@ namespace DbfEditor.Tests
         }
 
         [Fact]
+        public void ReadOnlyTableDisablesWritingItemsAndDeleteKey()
+        {
+            string path = Ten();
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read)) // файл не открыть на запись
+            using (Form1 form = TestTables.Form(path))
+            {
+                foreach (string item in new[] { "перемешатьЗаписиToolStripMenuItem", "сравнитьСодержимоеToolStripMenuItem", "новаяКолонкаToolStripMenuItem" })
+                    Assert.False(TestTables.Get<ToolStripItem>(form, item).Enabled, item);
+                TestTables.Get<DataGridView>(form, "grid")[0, 0].Selected = true;
+                typeof(Form1).GetMethod("grid_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Delete) });
+                Assert.False(TestTables.Get<DBShow>(form, "dbShow").IsDeleted(0));
+            }
+        }
+
+        [Fact]
         public void ConditionRulesAndBadInput()
         {
             DBShow db = TestTables.Open(TestTables.Dbf(false, new[] { "S C 5 0", "N N 3 0", "D D 8 0" },
