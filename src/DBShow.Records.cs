@@ -53,6 +53,7 @@ namespace iDBFShow
             // TXT.DeleteRow считает строки с 1
             for (int i = rows.Length - 1; i >= 0; i--) db.DeleteRow(rows[i] + 1, false);
             filteredRecords = null;
+            UndoRedo.Clear();
         }
 
         /// <summary>
@@ -69,16 +70,19 @@ namespace iDBFShow
         {
             ((DBF)db).Pack();
             filteredRecords = null;
+            UndoRedo.Clear(); // записи сдвинуты: отмена попала бы в чужую запись
         }
 
         public void Truncate(int n)
         {
             ((DBF)db).Truncate(n);
             filteredRecords = null;
+            UndoRedo.Clear();
         }
 
         public void Mix()
         {
+            UndoRedo.Clear(); // и при отмене перемешивания на середине
             ((DBF)db).Mix(delegate { count_modify_record_now++; });
             filteredRecords = null;
         }

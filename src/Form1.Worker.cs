@@ -148,6 +148,7 @@ namespace iDBFShow
             grid.RowCount = dbShow.GetCurrentCountRows();
             grid.Refresh();
             UpdateStatus();
+            UpdateUndoRedo();
             switch (job)
             {
                 // записи

@@ -118,6 +118,18 @@ namespace DbfEditor.Tests
         }
 
         [Fact]
+        public void UndoForgottenAfterRecordsMove()
+        {
+            using (Form1 form = TestTables.Form(TestTables.Dbf(false, new[] { "N C 1 0" }, new[] { "a" }, new[] { "b" })))
+            {
+                TestTables.Get<DataGridView>(form, "grid")[0, 1].Value = "c";
+                form.DoWork(NameWorkForBackroundThread.mix);
+                form.WorkDone(NameWorkForBackroundThread.mix);
+                Assert.False(TestTables.Get<ToolStripItem>(form, "отменаToolStripMenuItem").Enabled);
+            }
+        }
+
+        [Fact]
         public void SaveOrderButtonLeavesCsvAlone()
         {
             string path = TestTables.NewPath(".csv");
