@@ -275,6 +275,8 @@ namespace iDBFShow
             }
             // The window title goes back to VERSION with no file name.
             Text = VERSION;
+            StatusLabelFileName.Text = StatusLabelCount.Text = StatusLabelCountCol.Text = toolStripFieldType.Text = "";
+            StatusLabelCodePage.Text = StatusLabelStateFile.Text = StatusFileType.Text = toolStripSelection.Text = "";
         }
 
         /// <summary>
