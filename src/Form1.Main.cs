@@ -150,6 +150,7 @@ namespace iDBFShow
             StatusLabelCount.Text = Convert.ToString(dbShow.GetCurrentCountRows());
             StatusLabelCountCol.Text = Convert.ToString(dbShow.GetCountColumns);
             StatusLabelCodePage.Text = dbShow.GetCodePage();
+            toolStripMenuItem2.SelectedIndex = toolStripMenuItem2.FindString(dbShow.CodePageID + " "); // список Кодировка - по таблице
             if (dbShow.GetFileAccesMode() == FileAccessMode.Read) StatusLabelStateFile.Text = "Только чтение";
             else StatusLabelStateFile.Text = "Чтение/запись";
             StatusFileType.Text = dbShow.GetVersion();
@@ -205,7 +206,7 @@ namespace iDBFShow
         /// </summary>
         private void toolStripMenuItem2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (dbShow == null) return;
+            if (dbShow == null || toolStripMenuItem2.SelectedIndex < 0) return; // -1: кодовой страницы таблицы нет в списке
             dbShow.ShowCodePage(Convert.ToInt32(toolStripMenuItem2.Text.Substring(0, toolStripMenuItem2.Text.IndexOf('-'))));
             grid.Refresh();
             UpdateStatus();
