@@ -726,11 +726,11 @@ namespace iDBFShow
                 dbShow.SortValue(grid.Columns[grid.SelectedCells[0].ColumnIndex].Name, SortingType.ASC);
                 grid.Refresh();
                 string name = dbShow.GetValue(0, ColIndexOld);
+                strOld = name.ToUpper(); // значение, а не имя файла из него
                 // Empty values get the name "NULL" plus the current millisecond. Two empty groups
                 // can therefore get different or colliding names.
                 if (name.Trim() == "") name = "NULL" + Convert.ToString(DateTime.Now.Millisecond);
                 name = ReplaceIllegalChar(name);
-                strOld = name.ToUpper();
                 string path = "";
                 // With no backslash in the table path, files are created relative to the working
                 // directory.
