@@ -337,7 +337,7 @@ namespace iDBFShow.Database.TXT
 
         /// <summary>
         /// Reads the bytes between this row's start and the next row's start, drops line feeds and
-        /// splits on the separator. A missing column returns "ERR".
+        /// carriage returns and splits on the separator. A missing column returns "ERR".
         /// </summary>
         public override string GetValue(int Row, int Column)
         {
@@ -350,7 +350,7 @@ namespace iDBFShow.Database.TXT
                 fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
                 fileStreamDB.Read(tmp_buf, 0, Convert.ToInt32(len));
                 tmp_line = Encoding.GetEncoding(codePage_).GetString(tmp_buf);
-                tmp_line = tmp_line.Replace("\n", "");
+                tmp_line = tmp_line.Replace("\n", "").Replace("\r", "");
                 tmp_lines = tmp_line.Split(separator);
                 if ((tmp_lines.Length - 1) >= Column)
                     return tmp_lines[Column];
