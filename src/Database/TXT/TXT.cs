@@ -100,7 +100,8 @@ namespace iDBFShow.Database.TXT
 
         /// <summary>
         /// Scans the whole file character by character and writes the offset after each line feed
-        /// that lies outside double quotes. This lets quoted fields hold line breaks.
+        /// that lies outside double quotes. This lets quoted fields hold line breaks. A last line
+        /// without a line feed ends at the end of the file.
         /// </summary>
         public void FindAllNewRowsSeparator()
         {
@@ -130,11 +131,12 @@ namespace iDBFShow.Database.TXT
             fileStreamDB.Seek(0, SeekOrigin.Begin);
             fileStreamDBTXT.DiscardBufferedData();
             long prevRow = 0;
+            int q = 10;
             while (fileStreamDBTXT.EndOfStream == false)
             {
                 // prevRow counts characters, not bytes. The stored offsets match byte positions
                 // only for single-byte encodings.
-                int q = (int)fileStreamDBTXT.Read();
+                q = (int)fileStreamDBTXT.Read();
                 prevRow++;
                 if (q == 34 && doublequotes == false) doublequotes = true;
                 else if (q == 34 & doublequotes == true) doublequotes = false;
@@ -147,6 +149,12 @@ namespace iDBFShow.Database.TXT
                         tmpl++;
                     }
                 }
+            }
+            if (q != 10) //последняя строка без перевода строки - тоже запись
+            {
+                buf = BitConverter.GetBytes(prevRow);
+                tmpfile.Write(buf, 0, 8);
+                tmpl++;
             }
             // Display is capped at 30,000,000 rows, while countRowsLow keeps the full count.
             // Example: with 30,000,005 entries, countRows is 30,000,000 and countRowsLow is
