@@ -9,10 +9,10 @@ namespace iDBFShow
 {
     public partial class Form1 : Form, IPluginHost
     {
-        // только чтение и MEM не правятся
+        // только чтение не правится
         static bool NotEditable(DBShow d)
         {
-            return d.GetFileAccesMode() == FileAccessMode.Read || d.FileType == FileType.MEM;
+            return d.GetFileAccesMode() == FileAccessMode.Read;
         }
 
         // размер поля ограничивает ввод там, где текст хранится как есть

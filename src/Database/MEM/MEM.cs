@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Text;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 
@@ -203,9 +205,44 @@ namespace iDBFShow.Database.MEM
             }
             return -1;
         }
+        /// <summary>
+        /// Writes the value in place over the variable's (or array element's) bytes in the form
+        /// ParseValue reads: text in the table's code page, zero-padded or cut to the variable's
+        /// length; a number as a double; a date as its Julian day in a double; a logical as 1 or 0.
+        /// Scalar columns ignore any row except 0, as GetValue returns "[NO]" there.
+        /// </summary>
         public override void SetValue(int Row, int Column, string Value, string ColumnType)
         {
-
+            if (columns[Column].tip != 'A' && Row != 0) return;
+            MEMColumn c = columns[Column].tip == 'A' ? columns[Column].array[Row] : columns[Column];
+            string t = Value == null ? "" : Value.Trim();
+            double d = 0;
+            DateTime dt = DateTime.MinValue;
+            byte[] b = new byte[c.sizeBin];
+            switch (c.tip)
+            {
+                case 'O':
+                    if (t != "" && !TryNumber(t, out d)) throw new FormatException("Значение не является числом");
+                    b = BitConverter.GetBytes(d);
+                    break;
+                case 'D':
+                    if (t != "" && !DateTime.TryParseExact(t, new[] { "dd.MM.yyyy", "d.M.yyyy", "yyyyMMdd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
+                        throw new FormatException("Неверная дата");
+                    b = BitConverter.GetBytes(t == "" ? 0.0 : DateToJulian(dt));
+                    break;
+                case 'L':
+                    int n = Array.IndexOf(new[] { "T", "TRUE", "Y", "Д", "F", "FALSE", "N", "Н", "" }, t.ToUpper());
+                    if (n < 0) throw new FormatException("Логическое значение: T или F");
+                    b[0] = (byte)(n < 4 ? 1 : 0);
+                    break;
+                default:
+                    byte[] e = Encoding.GetEncoding(codePage_).GetBytes(Value ?? "");
+                    Array.Copy(e, b, Math.Min(e.Length, b.Length));
+                    break;
+            }
+            fileStreamDB.Seek(c.pos, SeekOrigin.Begin);
+            fileStreamDB.Write(b, 0, c.sizeBin);
+            fileStreamDB.Flush();
         }
         public override void SetColumnName(int ColumnPosition, string ColumnName)
         {
