@@ -30,14 +30,20 @@ namespace iDBFShow
             }
         }
 
-        //байты отмеченных полей каждой записи меняет change; all - все записи файла, иначе показанные
-        void ChangeFields(bool all, Action<byte[], Column> change)
+        //байты отмеченных полей каждой записи меняет change, а в текстовых и MEM таблицах их текст - text;
+        //all - все записи файла, иначе показанные
+        void ChangeFields(bool all, Action<byte[], Column> change, Func<string, string> text)
         {
-            DBF dbf = (DBF)db;
+            DBF dbf = db as DBF;
             int[] cols = CheckedColumns();
             for (int row = 0; row < (all ? db.countRows : GetCurrentCountRows()); row++, count_modify_record_now++)
             {
                 int rec = all ? row : GetRecordNumber(row);
+                if (dbf == null)
+                {
+                    foreach (int c in cols) db.SetValue(rec, c, text(db.GetValue(rec, c)), db.GetColumnType(c));
+                    continue;
+                }
                 byte[] r = dbf.ReadRecord(rec);
                 foreach (int c in cols) change(r, dbf.columns[c]);
                 dbf.WriteRecord(rec, r);
@@ -45,15 +51,39 @@ namespace iDBFShow
         }
 
         /// <summary>
-        /// Шифрование байтов отмеченных полей потоком из ключа; повтор с тем же ключом расшифровывает
+        /// Шифрование байтов отмеченных полей потоком из ключа (в текстовых и MEM таблицах - знаков, CryptText);
+        /// повтор с тем же ключом расшифровывает
         /// </summary>
         public void Crypt(string key)
         {
-            byte[] stream = new Rfc2898DeriveBytes(key, new byte[8], 1000).GetBytes(((DBF)db).recordSize);
+            DBF dbf = db as DBF;
+            byte[] stream = new Rfc2898DeriveBytes(key, new byte[8], 1000).GetBytes(dbf != null ? dbf.recordSize : 256);
             ChangeFields(false, (r, c) =>
             {
                 for (int i = c.pos; i < c.pos + c.sizeBin; i++) r[i] ^= stream[i];
-            });
+            }, v => CryptText(v, stream));
+        }
+
+        //цифры, латиница и кириллица без Ё: каждый знак меняется внутри своего набора
+        static readonly string[] cryptSets = { "0123456789", "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz", "АБВГДЕЖЗИЙКЛМНОПРСТУФХЦЧШЩЪЫЬЭЮЯабвгдежзийклмнопрстуфхцчшщъыьэюя" };
+
+        /// <summary>
+        /// Шифрование текста: знак номер p набора длины n становится знаком (k + n - p) mod n, k - байт потока,
+        /// так что повтор с тем же ключом возвращает текст. Длина не меняется, прочие знаки (разделители,
+        /// кавычки, концы строк) остаются как есть
+        /// </summary>
+        static string CryptText(string v, byte[] stream)
+        {
+            char[] a = v.ToCharArray();
+            for (int i = 0; i < a.Length; i++)
+                foreach (string set in cryptSets)
+                {
+                    int p = set.IndexOf(a[i]);
+                    if (p < 0) continue;
+                    a[i] = set[(stream[i % stream.Length] + set.Length - p) % set.Length];
+                    break;
+                }
+            return new string(a);
         }
 
         /// <summary>
@@ -63,11 +93,13 @@ namespace iDBFShow
         public void ConvertCodePage()
         {
             Encoding from = Encoding.GetEncoding(ConvertOptions.ActiveCodePage), to = Encoding.GetEncoding(ConvertOptions.NewCodePage);
+            Encoding page = Encoding.GetEncoding(db.codePage_); // текст таблицы - байты файла в её кодовой странице
             bool all = ConvertOptions.ChangeFileEncode;
-            ChangeFields(all, (r, c) => DBF.Padded(to.GetBytes(from.GetString(r, c.pos, c.sizeBin)), c.sizeBin).CopyTo(r, c.pos));
+            ChangeFields(all, (r, c) => DBF.Padded(to.GetBytes(from.GetString(r, c.pos, c.sizeBin)), c.sizeBin).CopyTo(r, c.pos),
+                v => page.GetString(to.GetBytes(from.GetString(page.GetBytes(v)))));
             // байт кодовой страницы; нет в таблице - байт прежний
             int k = DBF.CodePageLookup(ConvertOptions.NewCodePage, false);
-            if (all) SetCodePage(k != 0 ? k : ((DBF)db).header.codePage, ConvertOptions.NewCodePage);
+            if (all) SetCodePage(k != 0 || !(db is DBF) ? k : ((DBF)db).header.codePage, ConvertOptions.NewCodePage);
         }
 
         /// <summary>

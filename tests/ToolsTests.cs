@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using iDBFShow;
 using Xunit;
@@ -63,6 +64,31 @@ namespace DbfEditor.Tests
             Assert.Equal(headerByte, b[29]);
             Assert.Contains("Москва", Encoding.GetEncoding(1251).GetString(b));
             Assert.Equal(!allFields, Encoding.GetEncoding(866).GetString(b).Contains("Иванов"));
+        }
+
+        [Fact]
+        public void TextTableCryptKeepsLayoutAndConvertReencodes()
+        {
+            string path = TestTables.NewPath(".csv"), text = "A;B\r\n\"Иван\";Ok 10\r\nОка;z";
+            Encoding win = Encoding.GetEncoding(1251);
+            File.WriteAllText(path, text, win);
+            DBShow.txtColumnFormat = TXT_COLUMN_FORMAT.FirstRowIsHeader;
+            DBShow db = Open(path, "A", "B");
+            db.Crypt("ключ");
+            string raw = File.ReadAllText(path, win);
+            Assert.DoesNotContain("Иван", raw);
+            Assert.Equal(Regex.Replace(text, "[^;\"\r\n ]", "."), Regex.Replace(raw, "[^;\"\r\n ]", "."));
+            db.Crypt("другой");
+            Assert.NotEqual(text, File.ReadAllText(path, win));
+            db.Crypt("другой");
+            db.Crypt("ключ");
+            Assert.Equal(text, File.ReadAllText(path, win));
+            ConvertOptions.ActiveCodePage = 1251;
+            ConvertOptions.NewCodePage = 866;
+            ConvertOptions.ChangeFileEncode = false;
+            db.ConvertCodePage();
+            db.CloseDB();
+            Assert.Equal(text, File.ReadAllText(path, Encoding.GetEncoding(866)));
         }
 
         [Fact]

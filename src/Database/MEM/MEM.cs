@@ -25,7 +25,7 @@ namespace iDBFShow.Database.MEM
 
         public override string GetSupportMenu()
         {
-            return GetSupportMenuStandart() + "comparestruct;structfile;fill;modify;codepage";
+            return GetSupportMenuStandart() + "comparestruct;structfile;fill;modify;crypt;codepage;encoding";
         }
 
         #region MapFile

@@ -47,7 +47,7 @@ namespace iDBFShow.Database.TXT
         }
         public override string GetSupportMenu()
         {
-            return GetSupportMenuStandart() + "comparestruct;structfile;fill;modify;codepage;export";
+            return GetSupportMenuStandart() + "comparestruct;structfile;fill;modify;crypt;codepage;encoding;export";
         }
 
         public TXT_COLUMN_FORMAT ColumnFormat { get { return this.columnFormat; } set { this.columnFormat = value; } }
