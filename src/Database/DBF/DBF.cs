@@ -103,6 +103,11 @@ namespace iDBFShow.Database.DBF
             fileName = FileName;
             InitFile(FileName);
             ReadHeader();
+            // не таблица: число записей, размер заголовка или записи невозможны, записи за концом файла
+            int fields = 1;
+            foreach (Column c in columns) fields += c.sizeBin;
+            if (countRows < 0 || recordSize < fields || headerSize < HeaderSize(countColumns, false) || RecordOffset(countRows) > fileStreamDB.Length)
+                throw new FormatException("Файл не является таблицей DBF");
             OpenMemo(false);
         }
 
