@@ -111,6 +111,30 @@ namespace DbfEditor.Tests
         }
 
         [Theory]
+        [InlineData(false, 0)]
+        [InlineData(true, 1)]
+        public void ReplaceEmptyTextOnlyStrictTakesEmptyValues(bool strict, int replaced)
+        {
+            DBShow db;
+            using (Form1 form = Open(out db))
+            using (ListView list = new ListView { CheckBoxes = true })
+            {
+                db.AddRow();
+                list.Items.Add("NAME").Checked = true;
+                db.collectionColumnsForModify = list.CheckedItems;
+                ReplaceOperation.findValue = "";
+                ReplaceOperation.ReplaceValue = "Z";
+                ReplaceOperation.useLike = !strict;
+                ReplaceOperation.useStrict = strict;
+                form.DoWork(NameWorkForBackroundThread.replace);
+                Assert.Equal(replaced, db.replaced);
+                Assert.Equal("Иванов", db.GetValue(0, 0));
+                Assert.Equal(strict ? "Z" : "", db.GetValue(4, 0));
+                db.CloseDB();
+            }
+        }
+
+        [Theory]
         [InlineData("Москва", "моск", false, false, true, true)]
         [InlineData("Москва", "сква", false, false, true, false)]
         [InlineData("Москва", "СКВА", true, false, true, true)]
