@@ -47,7 +47,13 @@ namespace iDBFShow
                 MessageBox.Show("Файл открыт в режиме: Только чтение");
                 return;
             }
-            formConvertCodePage.cbSelectCodePage.Text = dbShow.GetCodePage();
+            // строка списка с номером кодовой страницы таблицы; нет такой - её текст добавляется в оба списка
+            if (formConvertCodePage.cbSelectCodePage.FindString(dbShow.CodePageID + " - ") < 0)
+            {
+                formConvertCodePage.cbActiveCodePage.Items.Add(dbShow.GetCodePage());
+                formConvertCodePage.cbSelectCodePage.Items.Add(dbShow.GetCodePage());
+            }
+            formConvertCodePage.cbSelectCodePage.SelectedIndex = formConvertCodePage.cbSelectCodePage.FindString(dbShow.CodePageID + " - ");
 
             // The code page number is the text before the first '-' in the combo text. Text
             // without '-' makes Substring throw.

@@ -53,6 +53,7 @@ namespace iDBFShow.Forms
             Label label2 = new Label { Text = "В кодировку", Location = new Point(12, 42), AutoSize = true };
             cbActiveCodePage = new ComboBox { Location = new Point(110, 12), Size = new Size(230, 21) };
             cbSelectCodePage = new ComboBox { Location = new Point(110, 39), Size = new Size(230, 21) };
+            cbActiveCodePage.DropDownStyle = cbSelectCodePage.DropDownStyle = ComboBoxStyle.DropDownList; // только строки списка
             cbActiveCodePage.KeyPress += new KeyPressEventHandler(comboBox_KeyPress);
             cbSelectCodePage.KeyPress += new KeyPressEventHandler(comboBox_KeyPress);
             listFields = FormFind.AddFieldList(this, 68, 160);
