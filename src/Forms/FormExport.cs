@@ -105,6 +105,11 @@ namespace iDBFShow.Forms
                 MessageBox.Show("Не выбрано ни одной колонки");
                 return;
             }
+            if (tbFile.Text.Trim() == "")
+            {
+                MessageBox.Show("Не указан файл");
+                return;
+            }
             ExportOptions.FileName = tbFile.Text;
             ExportOptions.columnsList = columns.ToArray();
             ExportOptions.columnsType = types.ToArray();
