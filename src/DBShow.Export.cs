@@ -23,8 +23,16 @@ namespace iDBFShow
             {
                 dst.AddRow();
                 int row = dst.GetCurrentCountRows() - 1;
-                for (int j = 0; j < map.Length; j++)
-                    if (map[j] >= 0) dst.SetValue(row, j, src.GetValue(i, map[j]));
+                try
+                {
+                    for (int j = 0; j < map.Length; j++)
+                        if (map[j] >= 0) dst.SetValue(row, j, src.GetValue(i, map[j]));
+                }
+                catch (FormatException)
+                {
+                    dst.Truncate(dst.GetRecordNumber(row)); // недописанная запись не остаётся
+                    throw;
+                }
                 if (src.IsDeleted(i)) dst.DeleteRow(row, false);
                 count_modify_record_now++;
             }

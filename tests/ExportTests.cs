@@ -114,6 +114,21 @@ namespace DbfEditor.Tests
         }
 
         [Fact]
+        public void AppendValueThatDoesNotFitLeavesNoRecord()
+        {
+            string a = TestTables.Dbf(false, new[] { "NAME C 10 0", "SUM C 8 0" }, new[] { "Юрьев", "abc" });
+            DBShow db;
+            using (Form1 form = Open(out db))
+            {
+                db.appendFiles = new[] { a };
+                Assert.Throws<FormatException>(() => form.DoWork(NameWorkForBackroundThread.append));
+            }
+            db = TestTables.Open(db.GetDBFileName());
+            Assert.Equal(4, db.GetCurrentCountRows());
+            db.CloseDB();
+        }
+
+        [Fact]
         public void AppendToAddsThisTableToOtherFiles()
         {
             string other = TestTables.Dbf(true, new[] { "NAME C 5 0", "NOTE M 4 0" }, new[] { "X", "memo" });
