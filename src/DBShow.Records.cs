@@ -73,7 +73,7 @@ namespace iDBFShow
 
         public void Truncate(int n)
         {
-            ((DBF)db).Truncate(n);
+            ((DBF)db).Truncate(Math.Min(n, db.countRows)); // n - число записей файла, не показанных
             filteredRecords = null;
         }
 

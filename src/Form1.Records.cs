@@ -98,7 +98,12 @@ namespace iDBFShow
             f.label.Text = "Оставить записей:";
             f.ShowDialog();
             if (!f.goGo) return;
-            dbShow.Truncate(Math.Min(f.value, dbShow.GetCurrentCountRows()));
+            if (f.value < 1)
+            {
+                MessageBox.Show("Оставить можно не меньше одной записи", f.Text);
+                return;
+            }
+            dbShow.Truncate(f.value);
             WorkDone(NameWorkForBackroundThread.none);
         }
 

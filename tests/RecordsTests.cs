@@ -90,6 +90,19 @@ namespace DbfEditor.Tests
         }
 
         [Fact]
+        public void TruncateCountsFileRecordsWithDeletedHidden()
+        {
+            DBShow db = TestTables.Open(Ten());
+            foreach (int r in new[] { 0, 5, 9 }) db.DeleteRow(r, false);
+            db.ShowDeleted(false);
+            db.Truncate(9);
+            Assert.Equal(9, db.GetCurrentCountRows());
+            db.Truncate(20);
+            Assert.Equal(9, db.GetCurrentCountRows());
+            db.CloseDB();
+        }
+
+        [Fact]
         public void FillAndModifyColumn()
         {
             using (Form1 form = TestTables.Form(Ten()))
