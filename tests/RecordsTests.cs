@@ -117,6 +117,13 @@ namespace DbfEditor.Tests
             }
         }
 
+        [Fact]
+        public void FillDialogShowsOnEmptyTable()
+        {
+            using (iDBFShow.Forms.FormFill f = new iDBFShow.Forms.FormFill())
+                typeof(iDBFShow.Forms.FormFill).GetMethod("FormFill_Shown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+        }
+
         [Theory]
         [InlineData(".txt", "a\tb\n1\tx\n2\ty\n3\tz\n4\tw\n")]
         [InlineData(".dbf", null)]

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Globalization;
+using iDBFShow.Database.DBF;
 using iDBFShow.Properties;
 
 namespace iDBFShow.Forms
@@ -72,7 +74,8 @@ namespace iDBFShow.Forms
                 {
                     // The parse only validates and its result is discarded. An empty value passes
                     // unchecked.
-                    if (textValue.Text != "") DateTime.Parse(textValue.Text);
+                    if (textValue.Text != "") DateTime.ParseExact(textValue.Text.Trim(), columnType[columnsComboBox.SelectedIndex] == "DATE" ? DBF.dateForms : DBF.dateTimeForms,
+                        CultureInfo.InvariantCulture, DateTimeStyles.None);
                 }
                 catch (Exception)
                 {
@@ -184,8 +187,8 @@ namespace iDBFShow.Forms
             this.Icon = Resources._0553;
             // Maximum is raised before Value because a Value outside Minimum..Maximum throws. max
             // therefore acts as the upper bound when the form is shown.
-            this.numericEnd.Maximum = this.max;
-            this.numericEnd.Value = this.max;
+            this.numericEnd.Maximum = Math.Max(this.max, 1); // в пустой таблице - не ниже Minimum
+            this.numericEnd.Value = this.numericEnd.Maximum;
         }
 
         protected override void Dispose(bool disposing)

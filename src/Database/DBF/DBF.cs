@@ -31,6 +31,10 @@ namespace iDBFShow.Database.DBF
         const string tips = "CNFDLMIOBYT";
         static readonly string[] typeNames = { "CHAR", "NUMERIC", "FLOAT", "DATE", "BOOL", "MEMO", "INTEGER", "DOUBLE", "DOUBLE", "CURRENCY", "DATETIME" };
 
+        //виды даты и даты-времени, которые принимает запись поля (их же проверяет Заполнить)
+        public static readonly string[] dateForms = { "dd.MM.yyyy", "d.M.yyyy", "yyyyMMdd" },
+            dateTimeForms = { "dd.MM.yyyy HH:mm:ss", "dd.MM.yyyy H:mm:ss", "dd.MM.yyyy HH:mm", "dd.MM.yyyy", "d.M.yyyy" };
+
         //по байту заголовка (byByte) кодовая страница, иначе байт (последний: 0x65 для 866, 0xC9 для 1251); нет в списке - 866 и 0
         public static int CodePageLookup(int value, bool byByte)
         {
@@ -365,7 +369,7 @@ namespace iDBFShow.Database.DBF
                     s = s.PadLeft(c.sizeBin);
                     break;
                 case 'D':
-                    if (!empty && !DateTime.TryParseExact(t, new[] { "dd.MM.yyyy", "d.M.yyyy", "yyyyMMdd" }, ci, DateTimeStyles.None, out dt))
+                    if (!empty && !DateTime.TryParseExact(t, dateForms, ci, DateTimeStyles.None, out dt))
                         throw new FormatException("Неверная дата");
                     s = empty ? "" : dt.ToString("yyyyMMdd", ci);
                     break;
@@ -389,7 +393,7 @@ namespace iDBFShow.Database.DBF
                     b = BitConverter.GetBytes((long)Math.Round(m * 10000));
                     break;
                 case 'T':
-                    if (!empty && !DateTime.TryParseExact(t, new[] { "dd.MM.yyyy HH:mm:ss", "dd.MM.yyyy H:mm:ss", "dd.MM.yyyy HH:mm", "dd.MM.yyyy", "d.M.yyyy" }, ci, DateTimeStyles.None, out dt))
+                    if (!empty && !DateTime.TryParseExact(t, dateTimeForms, ci, DateTimeStyles.None, out dt))
                         throw new FormatException("Неверные дата и время");
                     b = new byte[8];
                     if (!empty)
