@@ -267,7 +267,6 @@ namespace iDBFShow
         /// </summary>
         public void закрытьToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            DeleteColumnsInGrid();
             if (dbShow != null)
             {
                 dbShow.CloseDB();
@@ -279,6 +278,7 @@ namespace iDBFShow
                 toolStripButtonFilter.Enabled = false;
                 FileNameArgs = "";
             }
+            DeleteColumnsInGrid(); // после закрытия таблицы: события грида её уже не читают
             // The window title goes back to VERSION with no file name.
             Text = VERSION;
         }

@@ -84,6 +84,20 @@ namespace DbfEditor.Tests
         }
 
         [Fact]
+        public void DeleteLastColumnWithCurrentCellInItReloadsGrid()
+        {
+            string path = Table(false);
+            using (Form1 form = TestTables.Form(path))
+            {
+                DataGridView grid = TestTables.Get<DataGridView>(form, "grid");
+                grid.CurrentCell = grid[2, 1];
+                TestTables.Get<DBShow>(form, "dbShow").DeleteColumn(2);
+                form.LoadFile(path);
+                Assert.Equal(2, grid.ColumnCount);
+            }
+        }
+
+        [Fact]
         public void SaveAsDbaseIVTurnsFoxProTypesIntoDbaseOnes()
         {
             string path = TestTables.Dbf(true, new[] { "N I 4 0", "T T 8 0", "NOTE M 4 0" }, new[] { "7", "01.02.2020 10:30:00", "текст" });
