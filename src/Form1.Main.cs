@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using iDBFShow.Forms;
@@ -134,6 +135,8 @@ namespace iDBFShow
         /// </summary>
         public void DeleteColumnsInGrid()
         {
+            // под Mono грид, прокрученный вправо, с меньшим числом колонок не рисуется: текущая ячейка - в первую колонку
+            if (grid.CurrentCell != null) grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, grid.CurrentCell.RowIndex];
             grid.RowCount = 0;
             grid.Columns.Clear();
             UndoRedo.Clear();
