@@ -47,7 +47,13 @@ namespace iDBFShow
                 MessageBox.Show("Файл открыт в режиме: Только чтение");
                 return;
             }
-            formConvertCodePage.cbSelectCodePage.Text = dbShow.GetCodePage();
+            // строка списка с номером кодовой страницы таблицы; нет такой - её текст добавляется в оба списка
+            if (formConvertCodePage.cbSelectCodePage.FindString(dbShow.CodePageID + " - ") < 0)
+            {
+                formConvertCodePage.cbActiveCodePage.Items.Add(dbShow.GetCodePage());
+                formConvertCodePage.cbSelectCodePage.Items.Add(dbShow.GetCodePage());
+            }
+            formConvertCodePage.cbSelectCodePage.SelectedIndex = formConvertCodePage.cbSelectCodePage.FindString(dbShow.CodePageID + " - ");
 
             // The code page number is the text before the first '-' in the combo text. Text
             // without '-' makes Substring throw.
@@ -261,7 +267,6 @@ namespace iDBFShow
         /// </summary>
         public void закрытьToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            DeleteColumnsInGrid();
             if (dbShow != null)
             {
                 dbShow.CloseDB();
@@ -273,6 +278,7 @@ namespace iDBFShow
                 toolStripButtonFilter.Enabled = false;
                 FileNameArgs = "";
             }
+            DeleteColumnsInGrid(); // после закрытия таблицы: события грида её уже не читают
             // The window title goes back to VERSION with no file name.
             Text = VERSION;
             StatusLabelFileName.Text = StatusLabelCount.Text = StatusLabelCountCol.Text = toolStripFieldType.Text = "";

@@ -90,6 +90,19 @@ namespace DbfEditor.Tests
         }
 
         [Fact]
+        public void TruncateCountsFileRecordsWithDeletedHidden()
+        {
+            DBShow db = TestTables.Open(Ten());
+            foreach (int r in new[] { 0, 5, 9 }) db.DeleteRow(r, false);
+            db.ShowDeleted(false);
+            db.Truncate(9);
+            Assert.Equal(9, db.GetCurrentCountRows());
+            db.Truncate(20);
+            Assert.Equal(9, db.GetCurrentCountRows());
+            db.CloseDB();
+        }
+
+        [Fact]
         public void FillAndModifyColumn()
         {
             using (Form1 form = TestTables.Form(Ten()))
@@ -102,6 +115,13 @@ namespace DbfEditor.Tests
                 Assert.Equal(new[] { "ИМЯ 1", "ИМЯ 2", "ИМЯ 3", "ИМЯ 8", "OK", "OK" }, new[] { 0, 1, 2, 7, 8, 9 }.Select(r => db.GetValue(r, 0)));
                 Assert.Equal(new[] { "2", "1", "2", "3", "6" }, Enumerable.Range(1, 5).Select(r => db.GetValue(r, 1)));
             }
+        }
+
+        [Fact]
+        public void FillDialogShowsOnEmptyTable()
+        {
+            using (iDBFShow.Forms.FormFill f = new iDBFShow.Forms.FormFill())
+                typeof(iDBFShow.Forms.FormFill).GetMethod("FormFill_Shown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
         }
 
         [Theory]
