@@ -88,6 +88,19 @@ namespace iDBFShow.Database
             return (d.Date - new DateTime(1970, 1, 1)).Days + 2440588;
         }
 
+        //виды даты и даты-времени, которые принимает запись поля DBF и MEM (их же проверяет Заполнить)
+        public static readonly string[] dateForms = { "dd.MM.yyyy", "d.M.yyyy", "yyyyMMdd" },
+            dateTimeForms = { "dd.MM.yyyy HH:mm:ss", "dd.MM.yyyy H:mm:ss", "dd.MM.yyyy HH:mm", "dd.MM.yyyy", "d.M.yyyy" };
+
+        //логическое значение из текста поля: T, Y, Д, TRUE - истина; F, N, Н, FALSE - ложь; пусто - null
+        public static bool? ParseLogical(string t)
+        {
+            string u = t.ToUpper();
+            int n = t == "" ? 6 : u == "TRUE" ? 0 : u == "FALSE" ? 3 : u.Length == 1 ? "TYДFNН".IndexOf(u[0]) : -1;
+            if (n < 0) throw new FormatException("Логическое значение: T или F");
+            return n < 3 ? true : n < 6 ? (bool?)false : null;
+        }
+
         /// <summary>
         /// Значение поля из байтов файла в текст
         /// </summary>

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Globalization;
-using iDBFShow.Database.DBF;
+using iDBFShow.Database;
 using iDBFShow.Properties;
 
 namespace iDBFShow.Forms
@@ -74,7 +74,7 @@ namespace iDBFShow.Forms
                 {
                     // The parse only validates and its result is discarded. An empty value passes
                     // unchecked.
-                    if (textValue.Text != "") DateTime.ParseExact(textValue.Text.Trim(), columnType[columnsComboBox.SelectedIndex] == "DATE" ? DBF.dateForms : DBF.dateTimeForms,
+                    if (textValue.Text != "") DateTime.ParseExact(textValue.Text.Trim(), columnType[columnsComboBox.SelectedIndex] == "DATE" ? DB.dateForms : DB.dateTimeForms,
                         CultureInfo.InvariantCulture, DateTimeStyles.None);
                 }
                 catch (Exception)

@@ -31,10 +31,6 @@ namespace iDBFShow.Database.DBF
         const string tips = "CNFDLMIOBYT";
         static readonly string[] typeNames = { "CHAR", "NUMERIC", "FLOAT", "DATE", "BOOL", "MEMO", "INTEGER", "DOUBLE", "DOUBLE", "CURRENCY", "DATETIME" };
 
-        //виды даты и даты-времени, которые принимает запись поля (их же проверяет Заполнить)
-        public static readonly string[] dateForms = { "dd.MM.yyyy", "d.M.yyyy", "yyyyMMdd" },
-            dateTimeForms = { "dd.MM.yyyy HH:mm:ss", "dd.MM.yyyy H:mm:ss", "dd.MM.yyyy HH:mm", "dd.MM.yyyy", "d.M.yyyy" };
-
         //по байту заголовка (byByte) кодовая страница, иначе байт (последний: 0x65 для 866, 0xC9 для 1251); нет в списке - 866 и 0
         public static int CodePageLookup(int value, bool byByte)
         {
@@ -374,10 +370,8 @@ namespace iDBFShow.Database.DBF
                     s = empty ? "" : dt.ToString("yyyyMMdd", ci);
                     break;
                 case 'L':
-                    string u = t.ToUpper();
-                    n = empty ? 6 : u == "TRUE" ? 0 : u == "FALSE" ? 3 : u.Length == 1 ? "TYДFNН".IndexOf(u[0]) : -1;
-                    if (n < 0) throw new FormatException("Логическое значение: T или F");
-                    s = n < 3 ? "T" : n < 6 ? "F" : " ";
+                    bool? l = ParseLogical(t);
+                    s = l == null ? " " : l.Value ? "T" : "F";
                     break;
                 case 'I':
                     if (!empty && !int.TryParse(t, NumberStyles.Integer, ci, out n)) throw new FormatException("Значение не является целым числом");

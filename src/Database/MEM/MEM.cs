@@ -226,14 +226,12 @@ namespace iDBFShow.Database.MEM
                     b = BitConverter.GetBytes(d);
                     break;
                 case 'D':
-                    if (t != "" && !DateTime.TryParseExact(t, new[] { "dd.MM.yyyy", "d.M.yyyy", "yyyyMMdd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
+                    if (t != "" && !DateTime.TryParseExact(t, dateForms, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
                         throw new FormatException("Неверная дата");
                     b = BitConverter.GetBytes(t == "" ? 0.0 : DateToJulian(dt));
                     break;
                 case 'L':
-                    int n = Array.IndexOf(new[] { "T", "TRUE", "Y", "Д", "F", "FALSE", "N", "Н", "" }, t.ToUpper());
-                    if (n < 0) throw new FormatException("Логическое значение: T или F");
-                    b[0] = (byte)(n < 4 ? 1 : 0);
+                    b[0] = (byte)(ParseLogical(t) == true ? 1 : 0);
                     break;
                 default:
                     byte[] e = Encoding.GetEncoding(codePage_).GetBytes(Value ?? "");
