@@ -163,17 +163,22 @@ namespace DbfEditor.Tests
             Assert.Equal(4, BitConverter.ToInt32(File.ReadAllBytes(path), 4));
         }
 
-        [Fact]
-        public void ShorterCsvValueShiftsRestOfFile()
+        // короче, длиннее, после пустого первого поля, поле, которого в строке нет
+        [Theory]
+        [InlineData("long;x", 0, "s", "s;x")]
+        [InlineData("Уфа;x\r", 0, "Санкт-Петербург", "Санкт-Петербург;x\r")]
+        [InlineData(";Омск;400", 1, "Орёл", ";Орёл;400")]
+        [InlineData("Петров;Казань", 2, "555", "Петров;Казань")]
+        public void CsvValueWrittenWholeInItsFieldAndRestOfFileKept(string line, int column, string value, string expected)
         {
             string path = TestTables.NewPath(".csv");
-            File.WriteAllText(path, "A;B\nlong;x\n2;y\n", Encoding.GetEncoding(1251));
+            File.WriteAllText(path, "A;B;C\n" + line + "\n2;y\n", Encoding.GetEncoding(1251));
             DBShow.txtColumnFormat = TXT_COLUMN_FORMAT.FirstRowIsHeader;
             DBShow db = TestTables.Open(path);
-            db.SetValue(0, 0, "s");
+            db.SetValue(0, column, value);
             Assert.Equal("y", db.GetValue(1, 1));
             db.CloseDB();
-            Assert.Equal("A;B\ns;x\n2;y\n", File.ReadAllText(path, Encoding.GetEncoding(1251)));
+            Assert.Equal("A;B;C\n" + expected + "\n2;y\n", File.ReadAllText(path, Encoding.GetEncoding(1251)));
         }
     }
 }

@@ -294,8 +294,8 @@ namespace iDBFShow.Database.TXT
         }
 
         /// <summary>
-        /// Overwrites one field in place. The new value is cut to the old field's length so the row
-        /// keeps its byte size and the stored offsets stay valid. A shorter value shrinks the row.
+        /// Replaces one field of the row with the whole new value. When the row's length changes, the
+        /// rest of the file is moved and the row index rebuilt. A field the row lacks is left alone.
         /// </summary>
         public override void SetValue(int Row, int Column, string Value, string ColumnType)
         {
@@ -304,22 +304,21 @@ namespace iDBFShow.Database.TXT
             fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
             fileStreamDB.Read(tmp_buf, 0, Convert.ToInt32(len));
             tmp_line = Encoding.GetEncoding(codePage_).GetString(tmp_buf);
-            int totalLen = 0;
-            // Walks to the separator that ends field Column-1. For column 0, totalLen stays 0.
+            int totalLen = -1;
+            // Walks to the separator that ends field Column-1 (it may stand at position 0). For column 0, totalLen becomes 0.
             for (int i = 1; i <= Column; i++)
             {
                 totalLen = tmp_line.IndexOf(separator, totalLen + 1);
+                if (totalLen < 0) return;
             }
-            if (totalLen != 0) totalLen++;
+            totalLen++;
             int endPos = tmp_line.IndexOf(separator, totalLen);
             // For the last field, the end is the line length with its CR and LF trimmed.
             if (endPos < 0) endPos = tmp_line.TrimEnd('\r', '\n').Length;
             int currLen = endPos - totalLen;
             tmp_line = tmp_line.Remove(totalLen, currLen);
-            if (Value.Length > currLen)
-                Value = Value.Substring(0, Convert.ToInt32(currLen));
             tmp_line = tmp_line.Insert(totalLen, Value);
-            // хвост файла за строкой сдвигается к укороченной строке
+            // хвост файла за строкой сдвигается к изменённой строке
             byte[] rest = new byte[fileStreamDB.Length - GetRow(Row) - len];
             fileStreamDB.Read(rest, 0, rest.Length);
             fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
