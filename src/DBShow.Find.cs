@@ -126,7 +126,7 @@ namespace iDBFShow
             Regex rule = TextRule(ReplaceOperation.findValue, ReplaceOperation.useLike, ReplaceOperation.useStrict, ReplaceOperation.ignoreCase);
             string with = ReplaceOperation.ReplaceValue.Replace("$", "$$");
             replaced = 0;
-            if (ReplaceOperation.findValue == "" && !ReplaceOperation.useStrict) return; // пустой текст подходит к любому значению
+            if (ReplaceOperation.findValue == "" && (!ReplaceOperation.useStrict || ReplaceOperation.useLike)) return; // пустой текст подходит к любому значению
             for (int r = 0; r < GetCurrentCountRows(); r++, count_modify_record_now = r)
                 foreach (ListViewItem item in collectionColumnsForModify)
                 {

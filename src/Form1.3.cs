@@ -77,6 +77,7 @@ namespace iDBFShow
             menuItems.Add(new MenuItem("editheader", AccessType.RW));
             menuItems.Add(new MenuItem("mix", AccessType.RW));
             menuItems.Add(new MenuItem("comparefield", AccessType.RW));
+            menuItems.Add(new MenuItem("replace", AccessType.RW));
             menuItems.Add(new MenuItem("dublerecord", AccessType.RW));
         }
 

@@ -136,7 +136,9 @@ namespace iDBFShow
         public void DeleteColumnsInGrid()
         {
             // под Mono грид, прокрученный вправо, с меньшим числом колонок не рисуется: текущая ячейка - в первую колонку
-            if (grid.CurrentCell != null) grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, grid.CurrentCell.RowIndex];
+            // (в таблице без записей ячеек нет: на это время одна строка)
+            if (grid.CurrentCell == null && grid.ColumnCount > 0) grid.RowCount = 1;
+            if (grid.RowCount > 0) grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, grid.CurrentCell == null ? 0 : grid.CurrentCell.RowIndex];
             grid.RowCount = 0;
             grid.Columns.Clear();
             UndoRedo.Clear();

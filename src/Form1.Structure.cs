@@ -41,7 +41,15 @@ namespace iDBFShow
             o.Filter = "DBF файл (*.dbf)|*.dbf";
             if (o.ShowDialog() != DialogResult.OK) return;
             DBShow d2 = new DBShow();
-            d2.LoadFile(o.FileName);
+            try
+            {
+                d2.LoadFile(o.FileName);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
             FormStructure f = NewFormStructure("Сравнение структур: " + Path.GetFileName(dbShow.GetDBFileName()) + " и " + Path.GetFileName(o.FileName),
                 "Имя", "Тип", "Размер", "Знаки", "Имя 2", "Тип 2", "Размер 2", "Знаки 2", "Различие");
             for (int i = 0; i < dbShow.GetCountColumns; i++) AddCompareRow(f, dbShow, i, d2, d2.GetColumnIndexByName(dbShow.GetColumnName(i)));

@@ -675,7 +675,7 @@ namespace iDBFShow
                             grid.FirstDisplayedScrollingColumnIndex = i;//перемещаемся на найденную колонку
                             // The current row is kept and only the column moves. The scroll is set
                             // again after CurrentCell, which can scroll the grid by itself.
-                            grid.CurrentCell = grid[i, grid.CurrentCell.RowIndex];
+                            if (grid.CurrentCell != null) grid.CurrentCell = grid[i, grid.CurrentCell.RowIndex];
                             grid.FirstDisplayedScrollingColumnIndex = i;
                             break;
                         }

@@ -111,9 +111,10 @@ namespace DbfEditor.Tests
         }
 
         [Theory]
-        [InlineData(false, 0)]
-        [InlineData(true, 1)]
-        public void ReplaceEmptyTextOnlyStrictTakesEmptyValues(bool strict, int replaced)
+        [InlineData(true, false, 0)]
+        [InlineData(false, true, 1)]
+        [InlineData(true, true, 0)] // строгий при "вхождении" не действует
+        public void ReplaceEmptyTextOnlyStrictTakesEmptyValues(bool like, bool strict, int replaced)
         {
             DBShow db;
             using (Form1 form = Open(out db))
@@ -124,12 +125,12 @@ namespace DbfEditor.Tests
                 db.collectionColumnsForModify = list.CheckedItems;
                 ReplaceOperation.findValue = "";
                 ReplaceOperation.ReplaceValue = "Z";
-                ReplaceOperation.useLike = !strict;
+                ReplaceOperation.useLike = like;
                 ReplaceOperation.useStrict = strict;
                 form.DoWork(NameWorkForBackroundThread.replace);
                 Assert.Equal(replaced, db.replaced);
                 Assert.Equal("Иванов", db.GetValue(0, 0));
-                Assert.Equal(strict ? "Z" : "", db.GetValue(4, 0));
+                Assert.Equal(replaced == 1 ? "Z" : "", db.GetValue(4, 0));
                 db.CloseDB();
             }
         }

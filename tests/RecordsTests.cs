@@ -159,7 +159,7 @@ namespace DbfEditor.Tests
             using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read)) // файл не открыть на запись
             using (Form1 form = TestTables.Form(path))
             {
-                foreach (string item in new[] { "перемешатьЗаписиToolStripMenuItem", "сравнитьСодержимоеToolStripMenuItem", "новаяКолонкаToolStripMenuItem" })
+                foreach (string item in new[] { "перемешатьЗаписиToolStripMenuItem", "сравнитьСодержимоеToolStripMenuItem", "новаяКолонкаToolStripMenuItem", "заменитьToolStripMenuItem" })
                     Assert.False(TestTables.Get<ToolStripItem>(form, item).Enabled, item);
                 TestTables.Get<DataGridView>(form, "grid")[0, 0].Selected = true;
                 typeof(Form1).GetMethod("grid_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Delete) });

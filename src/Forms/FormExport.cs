@@ -110,6 +110,11 @@ namespace iDBFShow.Forms
                 MessageBox.Show("Не указан файл");
                 return;
             }
+            if (cbSeparator.Text == "")
+            {
+                MessageBox.Show("Не указан разделитель");
+                return;
+            }
             ExportOptions.FileName = tbFile.Text;
             ExportOptions.columnsList = columns.ToArray();
             ExportOptions.columnsType = types.ToArray();
