@@ -32,7 +32,7 @@ namespace iDBFShow.Database
         public int reserved;
         public byte sizeBin;
         public byte zpt;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 13)]
         public char[] reserved2;
         public byte plus;
     }

@@ -27,8 +27,8 @@ namespace iDBFShow.Database.CDX
     }
 
     /// <summary>
-    /// The restOfKey array is a reference field, so this layout cannot be filled from raw bytes the
-    /// way the header is.
+    /// restOfKey is marshalled in place as the rest of the 511-byte node read after N, A and C, so
+    /// this layout is filled from raw bytes the way the header is.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct ExteriorNodeRecord
@@ -41,12 +41,13 @@ namespace iDBFShow.Database.CDX
         public byte C;
         //1 байт - Содержит номер записи
         //Последующие байты содержат байты, не относящиеся к последующей записи
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 508)]
         public byte[] restOfKey;
     }
 
     /// <summary>
-    /// Reads the index header, then the node at pointerRoot, and restores the stream position
-    /// afterwards.
+    /// Reads the index header, then the node at pointerRoot, restores the stream position
+    /// afterwards and closes the file.
     /// </summary>
     class CDX
     {
@@ -63,29 +64,31 @@ namespace iDBFShow.Database.CDX
 
         public void load(string filename)
         {
-            fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            cdxHeader = new CDXHeader();
-            exterirorNodeRecord = new ExteriorNodeRecord();
-            // 1023 bytes are read, enough to cover the CDXHeader fields at the start.
-            header = new byte[1023];
-            externalNode = new byte[511];
+            using (fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read))
+            {
+                cdxHeader = new CDXHeader();
+                exterirorNodeRecord = new ExteriorNodeRecord();
+                // 1023 bytes are read, enough to cover the CDXHeader fields at the start.
+                header = new byte[1023];
+                externalNode = new byte[511];
 
-            long currentPosition = fileStream.Position;
+                long currentPosition = fileStream.Position;
 
-            fileStream.Read(header, 0, 1023);
-            // The buffer is pinned so that Marshal can read the struct straight from its address.
-            GCHandle handle = GCHandle.Alloc(header, GCHandleType.Pinned);
-            cdxHeader = (CDXHeader)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(CDXHeader));
-            handle.Free();
+                fileStream.Read(header, 0, 1023);
+                // The buffer is pinned so that Marshal can read the struct straight from its address.
+                GCHandle handle = GCHandle.Alloc(header, GCHandleType.Pinned);
+                cdxHeader = (CDXHeader)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(CDXHeader));
+                handle.Free();
 
 
-            fileStream.Seek(cdxHeader.pointerRoot, SeekOrigin.Begin);
-            fileStream.Read(externalNode, 0, 511);
-            handle = GCHandle.Alloc(externalNode, GCHandleType.Pinned);
-            exterirorNodeRecord = (ExteriorNodeRecord)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(ExteriorNodeRecord));
-            handle.Free();
+                fileStream.Seek(cdxHeader.pointerRoot, SeekOrigin.Begin);
+                fileStream.Read(externalNode, 0, 511);
+                handle = GCHandle.Alloc(externalNode, GCHandleType.Pinned);
+                exterirorNodeRecord = (ExteriorNodeRecord)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(ExteriorNodeRecord));
+                handle.Free();
 
-            fileStream.Position = currentPosition;
+                fileStream.Position = currentPosition;
+            }
         }
     }
 }

@@ -51,7 +51,7 @@ namespace iDBFShow.Database.MEM
         /// </summary>
         public string RemoveNullInString(string value)
         {
-            string r = value.Remove(0);
+            string r = value.Replace("\0", "");
 
             return r;
         }
@@ -209,11 +209,11 @@ namespace iDBFShow.Database.MEM
         /// Writes the value in place over the variable's (or array element's) bytes in the form
         /// ParseValue reads: text in the table's code page, zero-padded or cut to the variable's
         /// length; a number as a double; a date as its Julian day in a double; a logical as 1 or 0.
-        /// Scalar columns ignore any row except 0, as GetValue returns "[NO]" there.
+        /// Scalar columns ignore any row except 0, and arrays a row past their end, as GetValue returns "[NO]" there.
         /// </summary>
         public override void SetValue(int Row, int Column, string Value, string ColumnType)
         {
-            if (columns[Column].tip != 'A' && Row != 0) return;
+            if (columns[Column].tip != 'A' ? Row != 0 : Row >= columns[Column].array.Count) return;
             MEMColumn c = columns[Column].tip == 'A' ? columns[Column].array[Row] : columns[Column];
             string t = Value == null ? "" : Value.Trim();
             double d = 0;
@@ -251,13 +251,14 @@ namespace iDBFShow.Database.MEM
             return columns[ColumnPosition].name;
         }
         /// <summary>
-        /// For array columns, Row indexes into the elements and must be below the array length.
-        /// Scalar columns return "[NO]" for any row except 0.
+        /// For array columns, Row indexes into the elements; a row past a shorter (or empty) array
+        /// returns "[NO]", as scalar columns do for any row except 0.
         /// </summary>
         public override string GetValue(int Row, int Column)
         {
             if (columns[Column].tip == 'A')
             {
+                if (Row >= columns[Column].array.Count) return "[NO]";
                 byte[] dataval = new byte[(int)columns[Column].array[Row].sizeBin];
                 fileStreamDB.Seek(columns[Column].array[Row].pos, SeekOrigin.Begin);
                 fileStreamDB.Read(dataval, 0, (int)columns[Column].array[Row].sizeBin);

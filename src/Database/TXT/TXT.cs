@@ -65,7 +65,7 @@ namespace iDBFShow.Database.TXT
             if (codepage == TXT_CODEPAGE.UTF8)
                 fileStreamDBTXT = new StreamReader(fileStreamDB, System.Text.Encoding.UTF8);
             else if (codepage == TXT_CODEPAGE.KOI8)
-                fileStreamDBTXT = new StreamReader(fileStreamDB, Encoding.GetEncoding(866));
+                fileStreamDBTXT = new StreamReader(fileStreamDB, Encoding.GetEncoding(20866));
             else
                 fileStreamDBTXT = new StreamReader(fileStreamDB, Encoding.GetEncoding(1251));
             ReadFile();
@@ -79,7 +79,7 @@ namespace iDBFShow.Database.TXT
         {
             string[] firstRow;
             string tmpRow = "";
-            tmpRow = fileStreamDBTXT.ReadLine();
+            tmpRow = fileStreamDBTXT.ReadLine() ?? ""; //пустой файл - одна пустая колонка
             firstRow = tmpRow.Split(separator);
             countColumns = firstRow.Length;
             columns = new string[firstRow.Length];
@@ -132,12 +132,14 @@ namespace iDBFShow.Database.TXT
             fileStreamDBTXT.DiscardBufferedData();
             long prevRow = 0;
             int q = 10;
+            char[] one = new char[1];
             while (fileStreamDBTXT.EndOfStream == false)
             {
-                // prevRow counts characters, not bytes. The stored offsets match byte positions
-                // only for single-byte encodings.
+                // prevRow counts bytes: each character adds its length in the reader's encoding
+                // (a surrogate pair is 4 bytes in UTF-8, 2 for each half), a BOM included.
                 q = (int)fileStreamDBTXT.Read();
-                prevRow++;
+                one[0] = (char)q;
+                prevRow += char.IsSurrogate(one[0]) ? 2 : fileStreamDBTXT.CurrentEncoding.GetByteCount(one);
                 if (q == 34 && doublequotes == false) doublequotes = true;
                 else if (q == 34 & doublequotes == true) doublequotes = false;
                 if (q == 10)
@@ -150,7 +152,7 @@ namespace iDBFShow.Database.TXT
                     }
                 }
             }
-            if (q != 10) //последняя строка без перевода строки - тоже запись
+            if (q != 10 || tmpl == 0) //последняя строка без перевода строки - тоже запись; у пустого файла - конец строки заголовка
             {
                 buf = BitConverter.GetBytes(prevRow);
                 tmpfile.Write(buf, 0, 8);
