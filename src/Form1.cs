@@ -485,9 +485,9 @@ namespace iDBFShow
                 for (int i = 0; i < formAddRecord.value; i++)
                     dbShow.AddRow();
                  
+                // The grid grows by the dialog value only when the records were added.
+                grid.RowCount += formAddRecord.value ;
             }
-            // The grid grows by the dialog value even when the dialog was cancelled.
-            grid.RowCount += formAddRecord.value ;
         }
 
         /// <summary>
@@ -926,13 +926,13 @@ namespace iDBFShow
                 if (dbShow.GetFileAccesMode() != FileAccessMode.Read)
                 {
                     // 65001 is the UTF-8 code page. It is changed only when the file is not
-                    // read-only, and any exception is swallowed.
+                    // read-only; a failure is shown and the code page stays as it was.
                     dbShow.SetCodePage(254, 65001);
                 }
                 grid.Refresh();
                 UpdateStatus();
             }
-            catch (Exception){ }
+            catch (Exception ex) { MessageBox.Show("Кодировка не изменена\n" + ex.Message); }
         }
 
         /// <summary>

@@ -86,6 +86,7 @@ namespace iDBFShow
                     if (name == optionsName)
 			        {
                         int start = line.IndexOf('=') + 1;
+                        OptionsValue.reader.Close();
                         return line.Substring(start, line.Length - line.IndexOf('=') - 1);                        
                     }
                 }
@@ -94,6 +95,7 @@ namespace iDBFShow
                     fend = true;
                 }
             }        
+            OptionsValue.reader.Close();
             return "";
 
         }

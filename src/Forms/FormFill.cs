@@ -79,6 +79,7 @@ namespace iDBFShow.Forms
                 }
                 catch (Exception)
                 {
+                    this.goFill = false; // закрытие окна после отказа ничего не заполняет
                     MessageBox.Show("Не корректный формат даты");
                     return;
                 }

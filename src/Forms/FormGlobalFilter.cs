@@ -195,6 +195,7 @@ namespace iDBFShow.Forms
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Глобальный фильтр";
             this.Shown += new EventHandler(this.FormPoisk_Shown);
+            this.KeyPreview = true;
             this.KeyDown += new KeyEventHandler(this.FormPoisk_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
