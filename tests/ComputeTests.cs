@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DbfEditor.Tests
 {
-    public class Tools2Tests
+    public class ComputeTests
     {
         static string Orders()
         {
