@@ -34,8 +34,8 @@ namespace iDBFShow
             }
             
             // The icon shows whether columns are currently hidden.
-            if (useVisibleColumns) toolStripVisibleColumns.Image = iDBFShow.Properties.Resources.glaz_use;
-            else toolStripVisibleColumns.Image = iDBFShow.Properties.Resources.glaz;
+            if (useVisibleColumns) toolStripVisibleColumns.Image = Properties.Resources.glaz_use;
+            else toolStripVisibleColumns.Image = Properties.Resources.glaz;
         }
         
         private void grid_RowLeave(object sender, DataGridViewCellEventArgs e)
@@ -75,7 +75,7 @@ namespace iDBFShow
             {
                 fsort.listFields.Items.Add(dbShow.GetColumnName(i));
                 // Item i was just added, so its index matches column i.
-                fsort.listFields.Items[i].ForeColor = iDBFShow.Helper.Design.GetColorByTypeColumn(dbShow.GetColumnType(i));
+                fsort.listFields.Items[i].ForeColor = Design.GetColorByTypeColumn(dbShow.GetColumnType(i));
             }
             fsort.Text = "Множественная групировка";
             fsort.ShowDialog();

@@ -85,7 +85,7 @@ namespace iDBFShow
         /// Получить уровень доступа к пункту меню по tag
         /// </summary>
         /// <param name="name">тэг (id) пункта меню</param>
-        /// <returns>[MenuItem]</returns>
+        /// <returns>[AccessType]</returns>
         public AccessType GetAccesFileOnMenuItem(string name)
         {
             // Find returns default(MenuItem) on a miss, so an unknown tag yields AccessType.R
@@ -170,7 +170,7 @@ namespace iDBFShow
             закрытьToolStripMenuItem.Enabled = true;
         }
 
-        public bool canVisibleColumns; // переменная для отображения/скрытия заголовка в режиме редактирования записи
+        public bool canVisibleColumns; // есть ли рядом с таблицей список скрываемых колонок (.dbfshowv)
         /// <summary>
         /// Проверка доступа к полям панели инструментов и контекстного меню
         /// </summary>
@@ -232,7 +232,7 @@ namespace iDBFShow
                     {
                         if (mi.DropDown.Items[i].Tag != null)
                         {
-                            if (!(dbShow.GetSupportedMenu().IndexOf((string)mi.DropDown.Items[i].Tag) < 0))
+                            if (dbShow.GetSupportedMenu().IndexOf((string)mi.DropDown.Items[i].Tag) >= 0)
                                 mi.DropDown.Items[i].Visible = true;
                             else mi.DropDown.Items[i].Visible = false;
                         }

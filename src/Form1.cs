@@ -58,17 +58,17 @@ namespace iDBFShow
             // The code page number is the text before the first '-' in the combo text. Text
             // without '-' makes Substring throw.
             int codePage = Convert.ToInt32(formConvertCodePage.cbSelectCodePage.Text.Substring(0, formConvertCodePage.cbSelectCodePage.Text.IndexOf('-')));//кодовая старница из строки
-            int s = 0;
+            int listed = 0;
             //заполняем форму колонками CHAR
             for (int i = 0; i <= dbShow.GetCountColumns - 1; i++)
             {
                 if (dbShow.GetColumnType(i) == "CHAR")
                 {
                     formConvertCodePage.listFields.Items.Add(dbShow.GetColumnName(i));
-                    formConvertCodePage.listFields.Items[s].ForeColor = Design.GetColorByTypeColumn(dbShow.GetColumnType(i));
-                    formConvertCodePage.listFields.Items[s].SubItems.Add(dbShow.GetColumnType(i));
-                    formConvertCodePage.listFields.Items[s].Checked = true;
-                    s++;
+                    formConvertCodePage.listFields.Items[listed].ForeColor = Design.GetColorByTypeColumn(dbShow.GetColumnType(i));
+                    formConvertCodePage.listFields.Items[listed].SubItems.Add(dbShow.GetColumnType(i));
+                    formConvertCodePage.listFields.Items[listed].Checked = true;
+                    listed++;
                 }
             }
             formConvertCodePage.ShowDialog();
@@ -130,10 +130,10 @@ namespace iDBFShow
             formCreate.ShowDialog();
             if (formCreate.goCreateDBF)
             {
-                string find1;
-                string find2;
-                string find3;
-                string find4;
+                string fieldName;
+                string fieldType;
+                string fieldSize;
+                string fieldDecimals;
                 TypeDbf typeDBF = formCreate.typeDBF;
                 if (dbShow == null) dbShow = new DBShow();
                 
@@ -147,7 +147,7 @@ namespace iDBFShow
                         FileMode.Create, FileAccess.Write, FileShare.None);
                     //пишем заголовок в файл (32 байта)
                     byte[] arrHeader = new byte[32];
-                    byte[] arrColumn = new byte[40];
+                    byte[] arrColumn;
 
                     // dBase III and dBase IV get the same header with first byte 0x03. Visual
                     // FoxPro gets 0x30. Any other type keeps the 32 zero bytes.
@@ -177,52 +177,50 @@ namespace iDBFShow
 
                     fileStreamDB.Write(arrHeader, 0, arrHeader.Length);//пишем заголовок
                     int lengthHeader = 32;//длина заголовка
-                    int tmpLength = arrHeader.Length;//длина записанных данных
                     int recordLength = 0;//длина записи 
 
                     //для каждой строчки выше формируем колонку
                     for (int j = 0; j <= formCreate.listView1.Items.Count - 1; j++)//размер файла, формируем dbf файл
                     {
                         //создаем колонку
-                        find1 = formCreate.listView1.Items[j].SubItems[1].Text;
+                        fieldName = formCreate.listView1.Items[j].SubItems[1].Text;
                         // Names are cut to 10 characters so the copy below fills at most the first
                         // 10 slots of the 11-character name array, and the last slot stays zero.
-                        if (find1.Length > 10) find1 = find1.Substring(0, 10);//если название больше 10 сумволов то отрезаем
-                        find2 = formCreate.listView1.Items[j].SubItems[2].Text;
-                        find3 = formCreate.listView1.Items[j].SubItems[3].Text;
-                        find4 = formCreate.listView1.Items[j].SubItems[4].Text;
+                        if (fieldName.Length > 10) fieldName = fieldName.Substring(0, 10);//если название больше 10 сумволов то отрезаем
+                        fieldType = formCreate.listView1.Items[j].SubItems[2].Text;
+                        fieldSize = formCreate.listView1.Items[j].SubItems[3].Text;
+                        fieldDecimals = formCreate.listView1.Items[j].SubItems[4].Text;
                         Column column = new Column();
-                        column.name = new char[0xb]; // название колонки
+                        column.name = new char[11]; // название колонки
                         for (int i = 0; i <= 11; i++)
                         {
-                            if (i < find1.Length)//записываем название колонки
-                                column.name[i] = find1[i];
+                            if (i < fieldName.Length)//записываем название колонки
+                                column.name[i] = fieldName[i];
                         }
                         
                         //добавление в таблицу новых колонок, размер колонок и название
-                        if (find2 == "CHAR") find2 = "C";
-                        if (find2 == "LOGICAL") find2 = "L";
-                        if (find2 == "NUMERIC") find2 = "N";
-                        if (find2 == "MEMO") find2 = "M";
-                        if (find2 == "FLOAT") find2 = "F";
-                        if (find2 == "DATETIME") find2 = "T";
-                        if (find2 == "INTEGER") find2 = "I";
-                        if (find2 == "CURRENCY") find2 = "Y";
-                        if (find2 == "DATE") find2 = "D";
-                        if (find2 == "DOUBLE") find2 = "O";
+                        if (fieldType == "CHAR") fieldType = "C";
+                        if (fieldType == "LOGICAL") fieldType = "L";
+                        if (fieldType == "NUMERIC") fieldType = "N";
+                        if (fieldType == "MEMO") fieldType = "M";
+                        if (fieldType == "FLOAT") fieldType = "F";
+                        if (fieldType == "DATETIME") fieldType = "T";
+                        if (fieldType == "INTEGER") fieldType = "I";
+                        if (fieldType == "CURRENCY") fieldType = "Y";
+                        if (fieldType == "DATE") fieldType = "D";
+                        if (fieldType == "DOUBLE") fieldType = "O";
 
                         // Convert.ToByte throws for sizes or decimal counts outside 0..255 and for
                         // non-numeric text.
-                        column.sizeBin = Convert.ToByte(find3);//размер колонки
-                        column.zpt = Convert.ToByte(find4);//знаки после запятой
-                        column.tip = Convert.ToChar(find2);//тип колонки
+                        column.sizeBin = Convert.ToByte(fieldSize);//размер колонки
+                        column.zpt = Convert.ToByte(fieldDecimals);//знаки после запятой
+                        column.tip = Convert.ToChar(fieldType);//тип колонки
                         // Each column descriptor adds 32 bytes to the header length, whatever
                         // arrColumn.Length turns out to be.
                         lengthHeader += 32;
                         recordLength += column.sizeBin;
                         arrColumn = StructToBuff<Column>(column);
                         fileStreamDB.Write(arrColumn, 0, arrColumn.Length);
-                        tmpLength += arrColumn.Length;
                     }
                     // The 0x0D byte ends the list of column descriptors.
                     fileStreamDB.WriteByte(0xD);
@@ -389,8 +387,7 @@ namespace iDBFShow
         /// </summary>
         private void toolStripButtonUndo_Click(object sender, EventArgs e)
         {
-            Undo_record ur = new Undo_record();
-            ur = UndoRedo.Undo();
+            Undo_record ur = UndoRedo.Undo();
             // typeUndoRedo is Undo while the grid cell is set, so code that reads it can tell this
             // edit apart from typing. It is set back to Type right after.
             typeUndoRedo = UndoRedoEnum.Undo;
@@ -420,8 +417,7 @@ namespace iDBFShow
         /// </summary>
         private void toolStripButtonRedo_Click(object sender, EventArgs e)
         {
-            Undo_record ur = new Undo_record();
-            ur = UndoRedo.Redo();
+            Undo_record ur = UndoRedo.Redo();
             // Same flag handling as Undo, so the restored value is not recorded as a new user
             // edit.
             typeUndoRedo = UndoRedoEnum.Redo;
@@ -536,9 +532,9 @@ namespace iDBFShow
             if (dbShow.GetVersion().IndexOf("Visual") >= 0) 
                 formMathematic.visualFox = true;
             
-            int h = 0;
-            // Only numeric column types (NUMERIC, FLOAT, DOUBLE, INTEGER, CURRENCY) are listed. h
-            // indexes the listed items, not the table columns.
+            int listed = 0;
+            // Only numeric column types (NUMERIC, FLOAT, DOUBLE, INTEGER, CURRENCY) are listed, and
+            // listed indexes the list items, not the table columns.
             for (int i = 0; i <= dbShow.GetCountColumns - 1; i++)
             {
                 //числовые
@@ -547,18 +543,18 @@ namespace iDBFShow
                     dbShow.GetColumnType(i) == "CURRENCY")
                 {
                     formMathematic.listFields.Items.Add(dbShow.GetColumnName(i));
-                    formMathematic.listFields.Items[h].SubItems.Add(dbShow.GetColumnType(i));
-                    formMathematic.listFields.Items[h].ForeColor = Design.GetColorByTypeColumn(dbShow.GetColumnType(i));
+                    formMathematic.listFields.Items[listed].SubItems.Add(dbShow.GetColumnType(i));
+                    formMathematic.listFields.Items[listed].ForeColor = Design.GetColorByTypeColumn(dbShow.GetColumnType(i));
 
                     formMathematic.cbNameField.Items.Add(dbShow.GetColumnName(i));
-                    h++;
+                    listed++;
                 }
             }
             formMathematic.fileName = dbShow.GetDBFileName();
             formMathematic.ShowDialog();
             if (formMathematic.goMath)//делаем математические операции
             {
-                if (formMathematic.radioButton1.Checked == true)
+                if (formMathematic.radioButton1.Checked)
                 {
                     columnsDescription[] columnsDescription = new columnsDescription[1];
                     columnsDescription[0].name = formMathematic.tNameField.Text;
@@ -720,19 +716,18 @@ namespace iDBFShow
                 "будут созданы файлы xls с именами значений из выделенной колонки\n Продолжать?","Внимание", MessageBoxButtons.YesNo)==DialogResult.Yes)
             {
 
-                int RowIndex = 0;
-                int ColIndex = 0;
+                int rowsInFile = 0;
                 FileStream fs = null;
                 ExcelWriter excel = null;
-                string str = "";
-                string strOld = "";
-                int ColIndexOld = dbShow.GetColumnIndexByName(grid.Columns[grid.SelectedCells[0].ColumnIndex].Name);
+                string value = "";
+                string groupValue = "";
+                int groupColumn = dbShow.GetColumnIndexByName(grid.Columns[grid.SelectedCells[0].ColumnIndex].Name);
                 // Sorting ascending by the chosen column places equal values next to each other.
                 // That lets the loop open a new file only when the value changes.
                 dbShow.SortValue(grid.Columns[grid.SelectedCells[0].ColumnIndex].Name, SortingType.ASC);
                 grid.Refresh();
-                string name = dbShow.GetValue(0, ColIndexOld);
-                strOld = name.ToUpper(); // значение, а не имя файла из него
+                string name = dbShow.GetValue(0, groupColumn);
+                groupValue = name.ToUpper(); // значение, а не имя файла из него
                 // Empty values get the name "NULL" plus the current millisecond. Two empty groups
                 // can therefore get different or colliding names.
                 if (name.Trim() == "") name = "NULL" + Convert.ToString(DateTime.Now.Millisecond);
@@ -744,9 +739,8 @@ namespace iDBFShow
                     path = dbShow.GetDBFileName().Substring(0, dbShow.GetDBFileName().LastIndexOf(Path.DirectorySeparatorChar)) + Path.DirectorySeparatorChar;
                 // Row 0 of each file holds the column names, and data rows start at 1.
                 fs = new FileStream(path+ name+ ".xls", FileMode.Create);
-                excel = new ExcelWriter(fs, Convert.ToInt32(dbShow.CodePageID));
+                excel = new ExcelWriter(fs, dbShow.CodePageID);
                 excel.BeginWrite();
-                RowIndex = 0;
                 for (int j = 0; j <= dbShow.GetCountColumns - 1; j++)
                     excel.WriteCell(0, j, dbShow.GetColumnName(j));
 
@@ -754,36 +748,34 @@ namespace iDBFShow
                 {
                     // Values are compared in upper case, so values that differ only in case go to
                     // the same file.
-                    str = dbShow.GetValue(i,ColIndexOld).ToUpper();
-                    if (strOld != str)
+                    value = dbShow.GetValue(i,groupColumn).ToUpper();
+                    if (groupValue != value)
                     {
-                        RowIndex++;
-                        ColIndex = 0;
+                        rowsInFile = 0;
                         excel.EndWrite();
                         fs.Close();
                         // The file name is cleaned, but the group key stays the unmodified
                         // upper-cased value.
-                        name = ReplaceIllegalChar(str);
+                        name = ReplaceIllegalChar(value);
                         if (name.Trim() == "") name = "NULL" + Convert.ToString(DateTime.Now.Millisecond);
                         fs = new FileStream(path + name + ".xls", FileMode.Create);
-                        excel = new ExcelWriter(fs, Convert.ToInt32(dbShow.CodePageID));
+                        excel = new ExcelWriter(fs, dbShow.CodePageID);
                         excel.BeginWrite();
-                        strOld = str;
+                        groupValue = value;
                         for (int j = 0; j <= dbShow.GetCountColumns - 1; j++)
                             excel.WriteCell(0, j, dbShow.GetColumnName(j
                                 ));
                     }
                     
                     for (int j = 0; j <= dbShow.GetCountColumns - 1; j++)
-                        excel.WriteCell(ColIndex + 1, j, dbShow.GetValue(i, j));
-                    // ColIndex counts the data rows written to the current file. It is reset
-                    // whenever a new file starts.
-                    ColIndex++;
+                        excel.WriteCell(rowsInFile + 1, j, dbShow.GetValue(i, j));
+                    // rowsInFile is reset whenever a new file starts.
+                    rowsInFile++;
                 }
                 // Closes the last open file after the loop.
-                if (strOld != str || ColIndex != 0)
+                if (groupValue != value || rowsInFile != 0)
                 {
-                    ColIndex = 0;
+                    rowsInFile = 0;
                     excel.EndWrite();
                     fs.Close();
                 }
