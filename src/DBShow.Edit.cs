@@ -46,7 +46,7 @@ namespace iDBFShow
         /// <summary>
         /// Транслитерация значения ячейки
         /// </summary>
-        public void Translit_(int row, int column)
+        public void Translit(int row, int column)
         {
             SetValue(row, column, ModifyValue(GetValue(row, column), FunctionForModify.Translit, GetColumnSize(column)));
         }

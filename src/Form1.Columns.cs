@@ -55,7 +55,7 @@ namespace iDBFShow
             string type = dbShow.GetColumnType(dbShow.GetColumnIndexByName(grid.Columns[grid.SelectedCells[0].ColumnIndex].Name));
             if (type != "CHAR") return;
             // Only the first selected cell is changed, even when several are selected.
-            dbShow.Translit_(grid.SelectedCells[0].RowIndex, grid.SelectedCells[0].ColumnIndex);
+            dbShow.Translit(grid.SelectedCells[0].RowIndex, grid.SelectedCells[0].ColumnIndex);
             grid.Refresh();
         }
         

@@ -13,7 +13,7 @@ namespace iDBFShow.Database.MEM
     /// </summary>
     class MEM : DB
     {
-        StreamReader fileStreamDBMEM = null;
+        StreamReader reader = null;
 
         byte[] header;
         byte[] buffer;
@@ -51,9 +51,7 @@ namespace iDBFShow.Database.MEM
         /// </summary>
         public string RemoveNullInString(string value)
         {
-            string r = value.Replace("\0", "");
-
-            return r;
+            return value.Replace("\0", "");
         }
         /// <summary>
         /// Reads 32-byte variable headers and their values until the end of the file or a 0x1A
@@ -64,7 +62,6 @@ namespace iDBFShow.Database.MEM
             countRows = 0;
             int maxi = 1;
             bool stopIt = false;
-            long p = fileStreamDB.Position;
             while (!stopIt)
             {
                 fileStreamDB.Read(header, 0, 32);
@@ -85,7 +82,6 @@ namespace iDBFShow.Database.MEM
                 //Переопределение по материалам в интернете
                 if (column.tip == 'D')
                 {
-                    column.tip = 'D';
                     column.sizeBin = 8;
                 }
                 if (column.tip == 'A')
@@ -262,8 +258,7 @@ namespace iDBFShow.Database.MEM
                 byte[] dataval = new byte[(int)columns[Column].array[Row].sizeBin];
                 fileStreamDB.Seek(columns[Column].array[Row].pos, SeekOrigin.Begin);
                 fileStreamDB.Read(dataval, 0, (int)columns[Column].array[Row].sizeBin);
-                string result2 = ParseValue(columns[Column].array[Row].tip, dataval, columns[Column].array[Row].sizeBin);
-                return result2;
+                return ParseValue(columns[Column].array[Row].tip, dataval, columns[Column].array[Row].sizeBin);
             }
             else
             {
@@ -271,8 +266,7 @@ namespace iDBFShow.Database.MEM
                 byte[] dataval = new byte[(int)columns[Column].sizeBin];
                 fileStreamDB.Seek(columns[Column].pos, SeekOrigin.Begin);
                 fileStreamDB.Read(dataval, 0, (int)columns[Column].sizeBin);
-                string result = ParseValue(columns[Column].tip, dataval, columns[Column].sizeBin);
-                return result;
+                return ParseValue(columns[Column].tip, dataval, columns[Column].sizeBin);
             }
         }
 

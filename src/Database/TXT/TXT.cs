@@ -13,7 +13,7 @@ namespace iDBFShow.Database.TXT
     {
         public bool cheeter = false;
 
-        StreamReader fileStreamDBTXT = null;
+        StreamReader reader = null;
 
         byte[] tmp_buf = null;
         private char separator = '\u0009';   //TAB
@@ -30,16 +30,16 @@ namespace iDBFShow.Database.TXT
         /// Index file of row start offsets. Slot i holds the 64-bit offset where row i begins, and
         /// the next slot marks where it ends.
         /// </summary>
-        FileStream tmpfile = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\dbfileStreamDBShowtxt.tmp", System.IO.FileMode.Create);
+        FileStream tmpfile = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\dbfShowtxt.tmp", System.IO.FileMode.Create);
         private byte[] buf = new byte[7];
 
         /// <summary>
         /// Returns the start offset of row index from the temp index. An index past the end of that
         /// file gives 0.
         /// </summary>
-        public long GetRow(int index)
+        public long RowOffset(int index)
         {
-            if ((8) * index > tmpfile.Length) { return 0; }
+            if (8 * index > tmpfile.Length) { return 0; }
             tmpfile.Seek(8 * index, SeekOrigin.Begin);
             // Only the low four bytes are decoded, so offsets of 4 GB or more come back truncated.
             tmpfile.Read(buf, 0, 7);
@@ -63,11 +63,11 @@ namespace iDBFShow.Database.TXT
 
             //выяснить кодировку файла, по-умолчанию 1251
             if (codepage == TXT_CODEPAGE.UTF8)
-                fileStreamDBTXT = new StreamReader(fileStreamDB, System.Text.Encoding.UTF8);
+                reader = new StreamReader(fileStreamDB, System.Text.Encoding.UTF8);
             else if (codepage == TXT_CODEPAGE.KOI8)
-                fileStreamDBTXT = new StreamReader(fileStreamDB, Encoding.GetEncoding(20866));
+                reader = new StreamReader(fileStreamDB, Encoding.GetEncoding(20866));
             else
-                fileStreamDBTXT = new StreamReader(fileStreamDB, Encoding.GetEncoding(1251));
+                reader = new StreamReader(fileStreamDB, Encoding.GetEncoding(1251));
             ReadFile();
         }
 
@@ -78,8 +78,7 @@ namespace iDBFShow.Database.TXT
         public void ReadFile()
         {
             string[] firstRow;
-            string tmpRow = "";
-            tmpRow = fileStreamDBTXT.ReadLine() ?? ""; //пустой файл - одна пустая колонка
+            string tmpRow = reader.ReadLine() ?? ""; //пустой файл - одна пустая колонка
             firstRow = tmpRow.Split(separator);
             countColumns = firstRow.Length;
             columns = new string[firstRow.Length];
@@ -106,16 +105,16 @@ namespace iDBFShow.Database.TXT
         public void FindAllNewRowsSeparator()
         {
             bool doublequotes = false;
-            int tmpl = 0;
+            int offsetCount = 0;
             // Without a header, offset 0 is written first so that the first line becomes row 0.
             if (columnFormat != TXT_COLUMN_FORMAT.FirstRowIsHeader)
             {
                 buf = BitConverter.GetBytes((long)0);
                 tmpfile.Write(buf, 0, 8);
-                tmpl++;
+                offsetCount++;
             }
             fileStreamDB.Seek(0, SeekOrigin.Begin);
-            fileStreamDBTXT.DiscardBufferedData();
+            reader.DiscardBufferedData();
             int rw = 0;
 
             while (fileStreamDB.Position < fileStreamDB.Length)
@@ -129,17 +128,17 @@ namespace iDBFShow.Database.TXT
             }
 
             fileStreamDB.Seek(0, SeekOrigin.Begin);
-            fileStreamDBTXT.DiscardBufferedData();
+            reader.DiscardBufferedData();
             long prevRow = 0;
             int q = 10;
             char[] one = new char[1];
-            while (fileStreamDBTXT.EndOfStream == false)
+            while (reader.EndOfStream == false)
             {
                 // prevRow counts bytes: each character adds its length in the reader's encoding
                 // (a surrogate pair is 4 bytes in UTF-8, 2 for each half), a BOM included.
-                q = (int)fileStreamDBTXT.Read();
+                q = reader.Read();
                 one[0] = (char)q;
-                prevRow += char.IsSurrogate(one[0]) ? 2 : fileStreamDBTXT.CurrentEncoding.GetByteCount(one);
+                prevRow += char.IsSurrogate(one[0]) ? 2 : reader.CurrentEncoding.GetByteCount(one);
                 if (q == 34 && doublequotes == false) doublequotes = true;
                 else if (q == 34 & doublequotes == true) doublequotes = false;
                 if (q == 10)
@@ -148,39 +147,39 @@ namespace iDBFShow.Database.TXT
                     {
                         buf = BitConverter.GetBytes(prevRow);
                         tmpfile.Write(buf, 0, 8);
-                        tmpl++;
+                        offsetCount++;
                     }
                 }
             }
-            if (q != 10 || tmpl == 0) //последняя строка без перевода строки - тоже запись; у пустого файла - конец строки заголовка
+            if (q != 10 || offsetCount == 0) //последняя строка без перевода строки - тоже запись; у пустого файла - конец строки заголовка
             {
                 buf = BitConverter.GetBytes(prevRow);
                 tmpfile.Write(buf, 0, 8);
-                tmpl++;
+                offsetCount++;
             }
             // Display is capped at 30,000,000 rows, while countRowsLow keeps the full count.
             // Example: with 30,000,005 entries, countRows is 30,000,000 and countRowsLow is
             // 30,000,004.
-            if (tmpl > 30000000)
+            if (offsetCount > 30000000)
             {
-                System.Windows.Forms.MessageBox.Show("В файле обнаружено " + tmpl + " что слишком много. Будет отображено всего 30 000 000 записей.\nВсе манипулции проводимые с файлом (в т.ч. и экспорт) производятся над всеми записями в файле, а не только над теми что на экране");
-                countRowsLow = tmpl - 1;
+                System.Windows.Forms.MessageBox.Show("В файле обнаружено " + offsetCount + " что слишком много. Будет отображено всего 30 000 000 записей.\nВсе манипулции проводимые с файлом (в т.ч. и экспорт) производятся над всеми записями в файле, а не только над теми что на экране");
+                countRowsLow = offsetCount - 1;
                 countRows = 30000000;
             }
-            else countRows = tmpl - 1;
+            else countRows = offsetCount - 1;
         }
 
         public void FindAllNewRowsSeparatorOld()
         {
-            int tmpl = 0;
+            int offsetCount = 0;
             if (columnFormat != TXT_COLUMN_FORMAT.FirstRowIsHeader)
             {
                 buf = BitConverter.GetBytes((long)0);
                 tmpfile.Write(buf, 0, 8);
-                tmpl++;
+                offsetCount++;
             }
             fileStreamDB.Seek(0, SeekOrigin.Begin);
-            fileStreamDBTXT.DiscardBufferedData();
+            reader.DiscardBufferedData();
             int br = 0;
 
             while (fileStreamDB.Position < fileStreamDB.Length)
@@ -194,36 +193,36 @@ namespace iDBFShow.Database.TXT
             }
 
             fileStreamDB.Seek(0, SeekOrigin.Begin);
-            fileStreamDBTXT.DiscardBufferedData();
+            reader.DiscardBufferedData();
             long prevRow = 0;
             string tmpRow = "";
-            while (fileStreamDBTXT.EndOfStream == false)
+            while (reader.EndOfStream == false)
             {
-                tmpRow = fileStreamDBTXT.ReadLine();
+                tmpRow = reader.ReadLine();
                 prevRow += tmpRow.Length + br;
                 buf = BitConverter.GetBytes(prevRow);
                 tmpfile.Write(buf, 0, 8);
-                tmpl++;
+                offsetCount++;
 
             }
-            if (tmpl > 30000000)
+            if (offsetCount > 30000000)
             {
-                System.Windows.Forms.MessageBox.Show("В файле обнаружено " + tmpl + " что слишком много. Будет отображено всего 30 000 000 записей.\nВсе манипулции проводимые с файлом (в т.ч. и экспорт) производятся над всеми записями в файле, а не только над теми что на экране");
-                countRowsLow = tmpl - 1;
+                System.Windows.Forms.MessageBox.Show("В файле обнаружено " + offsetCount + " что слишком много. Будет отображено всего 30 000 000 записей.\nВсе манипулции проводимые с файлом (в т.ч. и экспорт) производятся над всеми записями в файле, а не только над теми что на экране");
+                countRowsLow = offsetCount - 1;
                 countRows = 30000000;
             }
-            else countRows = tmpl - 1;
+            else countRows = offsetCount - 1;
         }
         public void FindAllNewRowsSeparator2()
         {
             fileStreamDB.Seek(0, SeekOrigin.Begin);
-            int tmpl = 0;
+            int offsetCount = 0;
             bool flag = false;
             if (columnFormat != TXT_COLUMN_FORMAT.FirstRowIsHeader)
             {
                 buf = BitConverter.GetBytes((long)0);
                 tmpfile.Write(buf, 0, 8);
-                tmpl++;
+                offsetCount++;
             }
             while (fileStreamDB.Position < fileStreamDB.Length)
             {
@@ -231,24 +230,24 @@ namespace iDBFShow.Database.TXT
                 {
                     if ((columnFormat != TXT_COLUMN_FORMAT.FirstRowIsHeader) || ((columnFormat == TXT_COLUMN_FORMAT.FirstRowIsHeader) & (flag == true)))
                     {
-                        buf = BitConverter.GetBytes((long)fileStreamDB.Position);
+                        buf = BitConverter.GetBytes(fileStreamDB.Position);
                         tmpfile.Write(buf, 0, 8);
-                        tmpl++;
+                        offsetCount++;
                     }
                     else if ((columnFormat == TXT_COLUMN_FORMAT.FirstRowIsHeader) && (flag == false))
                     {
-                        buf = BitConverter.GetBytes((long)fileStreamDB.Position);
-                        tmpfile.Write(buf, tmpl * 8, 8);
+                        buf = BitConverter.GetBytes(fileStreamDB.Position);
+                        tmpfile.Write(buf, offsetCount * 8, 8);
                         flag = true;
                     }
                 }
             }
-            if (tmpl > 30000000)
+            if (offsetCount > 30000000)
             {
-                System.Windows.Forms.MessageBox.Show("В файле обнаружено " + tmpl + " что слишком много. Будет отображено всего 30 000 000 записей.\nВсе манипулции проводимые с файлом (в т.ч. и экспорт) производятся над всеми записями в файле, а не только над теми что на экране");
+                System.Windows.Forms.MessageBox.Show("В файле обнаружено " + offsetCount + " что слишком много. Будет отображено всего 30 000 000 записей.\nВсе манипулции проводимые с файлом (в т.ч. и экспорт) производятся над всеми записями в файле, а не только над теми что на экране");
                 countRows = 30000000;
             }
-            else countRows = tmpl - 1;
+            else countRows = offsetCount - 1;
         }
 
         public override string GetColumnType(int ColumnPosition)
@@ -266,16 +265,16 @@ namespace iDBFShow.Database.TXT
                 tmpfile.Dispose();
                 tmpfile = null;
             }
-            if (fileStreamDBTXT != null)
+            if (reader != null)
             {
-                fileStreamDBTXT.Close();
+                reader.Close();
                 try
                 {
-                    fileStreamDBTXT.DiscardBufferedData();
+                    reader.DiscardBufferedData();
                 }
                 catch (Exception) { }
-                fileStreamDBTXT.Dispose();
-                fileStreamDBTXT = null;
+                reader.Dispose();
+                reader = null;
             }
             if (fileStreamDB != null)
             {
@@ -301,29 +300,29 @@ namespace iDBFShow.Database.TXT
         /// </summary>
         public override void SetValue(int Row, int Column, string Value, string ColumnType)
         {
-            long len = GetRow(Row + 1) - GetRow(Row);
+            long len = RowOffset(Row + 1) - RowOffset(Row);
             tmp_buf = new byte[len];
-            fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
+            fileStreamDB.Seek(RowOffset(Row), SeekOrigin.Begin);
             fileStreamDB.Read(tmp_buf, 0, Convert.ToInt32(len));
             tmp_line = Encoding.GetEncoding(codePage_).GetString(tmp_buf);
-            int totalLen = -1;
-            // Walks to the separator that ends field Column-1 (it may stand at position 0). For column 0, totalLen becomes 0.
+            int fieldStart = -1;
+            // Walks to the separator that ends field Column-1 (it may stand at position 0). For column 0, fieldStart becomes 0.
             for (int i = 1; i <= Column; i++)
             {
-                totalLen = tmp_line.IndexOf(separator, totalLen + 1);
-                if (totalLen < 0) return;
+                fieldStart = tmp_line.IndexOf(separator, fieldStart + 1);
+                if (fieldStart < 0) return;
             }
-            totalLen++;
-            int endPos = tmp_line.IndexOf(separator, totalLen);
+            fieldStart++;
+            int fieldEnd = tmp_line.IndexOf(separator, fieldStart);
             // For the last field, the end is the line length with its CR and LF trimmed.
-            if (endPos < 0) endPos = tmp_line.TrimEnd('\r', '\n').Length;
-            int currLen = endPos - totalLen;
-            tmp_line = tmp_line.Remove(totalLen, currLen);
-            tmp_line = tmp_line.Insert(totalLen, Value);
+            if (fieldEnd < 0) fieldEnd = tmp_line.TrimEnd('\r', '\n').Length;
+            int fieldLength = fieldEnd - fieldStart;
+            tmp_line = tmp_line.Remove(fieldStart, fieldLength);
+            tmp_line = tmp_line.Insert(fieldStart, Value);
             // хвост файла за строкой сдвигается к изменённой строке
-            byte[] rest = new byte[fileStreamDB.Length - GetRow(Row) - len];
+            byte[] rest = new byte[fileStreamDB.Length - RowOffset(Row) - len];
             fileStreamDB.Read(rest, 0, rest.Length);
-            fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
+            fileStreamDB.Seek(RowOffset(Row), SeekOrigin.Begin);
             tmp_buf = Encoding.GetEncoding(codePage_).GetBytes(tmp_line);
             fileStreamDB.Write(tmp_buf, 0, tmp_buf.Length);
             fileStreamDB.Write(rest, 0, rest.Length);
@@ -350,13 +349,13 @@ namespace iDBFShow.Database.TXT
         /// </summary>
         public override string GetValue(int Row, int Column)
         {
-            long len = GetRow(Row + 1) - GetRow(Row);
+            long len = RowOffset(Row + 1) - RowOffset(Row);
             if (len < 0)
                 return "";
             else
             {
                 tmp_buf = new byte[len];
-                fileStreamDB.Seek(GetRow(Row), SeekOrigin.Begin);
+                fileStreamDB.Seek(RowOffset(Row), SeekOrigin.Begin);
                 fileStreamDB.Read(tmp_buf, 0, Convert.ToInt32(len));
                 tmp_line = Encoding.GetEncoding(codePage_).GetString(tmp_buf);
                 tmp_line = tmp_line.Replace("\n", "").Replace("\r", "");
@@ -380,15 +379,15 @@ namespace iDBFShow.Database.TXT
         {
             if (RowIndex != countRows)
             {
-                long l = fileStreamDB.Length - GetRow(RowIndex);
+                long l = fileStreamDB.Length - RowOffset(RowIndex);
                 tmp_buf = new byte[l];
-                fileStreamDB.Seek(GetRow(RowIndex), SeekOrigin.Begin);
+                fileStreamDB.Seek(RowOffset(RowIndex), SeekOrigin.Begin);
                 fileStreamDB.Read(tmp_buf, 0, Convert.ToInt32(l));
-                fileStreamDB.Seek(GetRow(RowIndex - 1), SeekOrigin.Begin);
+                fileStreamDB.Seek(RowOffset(RowIndex - 1), SeekOrigin.Begin);
                 fileStreamDB.Write(tmp_buf, 0, tmp_buf.Length);
-                fileStreamDB.SetLength(GetRow(RowIndex - 1) + l);
+                fileStreamDB.SetLength(RowOffset(RowIndex - 1) + l);
             }
-            else fileStreamDB.SetLength(GetRow(RowIndex - 1));
+            else fileStreamDB.SetLength(RowOffset(RowIndex - 1));
             fileStreamDB.Flush();
             countRows--;
             tmpfile.SetLength(0); // индекс строк пишется заново
