@@ -880,7 +880,7 @@ namespace iDBFShow
             formNewField.nSizeField.Value = Convert.ToInt32(columnsDescription[0].old_Size);
             formNewField.nPrecField.Value = Convert.ToInt32(columnsDescription[0].old_Zpt);
             formNewField.ShowDialog();
-            if (formNewField.goAddRecord)//изменяем формат
+            if (formNewField.goAddField)//изменяем формат
             {
                 columnsDescription[0].name = formNewField.tbNameField.Text;
                 columnsDescription[0].type = formNewField.cbTypeField.Text;
@@ -936,7 +936,7 @@ namespace iDBFShow
             formNewField.Text = "Новая колонка...";
             if (dbShow.GetVersion().IndexOf("Visual") >= 0) formNewField.typeDBF = TypeDbf.VisualFoxPro;
             formNewField.ShowDialog();
-            if (formNewField.goAddRecord)
+            if (formNewField.goAddField)
             {
                 if (dbShow.GetColumnIndexByName(formNewField.tbNameField.Text) >= 0)
                 {

@@ -27,9 +27,9 @@ namespace iDBFShow.Forms
             FormNewField f = new FormNewField();
             f.typeDBF = (TypeDbf)(cbType.SelectedIndex + 1);
             f.ShowDialog();
-            if (!f.goAddRecord) return;
-            foreach (ListViewItem i in listView1.Items)
-                if (string.Compare(i.SubItems[1].Text, f.tbNameField.Text, true) == 0)
+            if (!f.goAddField) return;
+            foreach (ListViewItem item in listView1.Items)
+                if (string.Compare(item.SubItems[1].Text, f.tbNameField.Text, true) == 0)
                 {
                     MessageBox.Show("Колонка " + f.tbNameField.Text + " уже есть");
                     return;
@@ -40,8 +40,8 @@ namespace iDBFShow.Forms
 
         private void buttonDelete_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem i in listView1.SelectedItems) listView1.Items.Remove(i);
-            foreach (ListViewItem i in listView1.Items) i.Text = (i.Index + 1).ToString();
+            foreach (ListViewItem item in listView1.SelectedItems) listView1.Items.Remove(item);
+            foreach (ListViewItem item in listView1.Items) item.Text = (item.Index + 1).ToString();
         }
 
         //типы Visual FoxPro только в нём, размер memo по виду таблицы
@@ -54,15 +54,15 @@ namespace iDBFShow.Forms
                 MessageBox.Show("Добавьте колонки");
                 return;
             }
-            foreach (ListViewItem i in listView1.Items)
+            foreach (ListViewItem item in listView1.Items)
             {
-                char t = DBF.TypeChar(i.SubItems[2].Text);
+                char t = DBF.TypeChar(item.SubItems[2].Text);
                 if (!vfp && "IOYT".IndexOf(t) >= 0)
                 {
-                    MessageBox.Show("Тип " + i.SubItems[2].Text + " есть только в Visual FoxPro");
+                    MessageBox.Show("Тип " + item.SubItems[2].Text + " есть только в Visual FoxPro");
                     return;
                 }
-                if (t == 'M') i.SubItems[3].Text = vfp ? "4" : "10";
+                if (t == 'M') item.SubItems[3].Text = vfp ? "4" : "10";
             }
             goCreateDBF = true;
             Close();

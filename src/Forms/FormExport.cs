@@ -51,10 +51,10 @@ namespace iDBFShow.Forms
         {
             if (listColumns.SelectedItems.Count <= 0) return;
             ListViewItem item = listColumns.SelectedItems[0];
-            int t = item.Index + step;
-            if (t < 0 || t >= listColumns.Items.Count) return;
+            int target = item.Index + step;
+            if (target < 0 || target >= listColumns.Items.Count) return;
             listColumns.Items.Remove(item);
-            listColumns.Items.Insert(t, item);
+            listColumns.Items.Insert(target, item);
             item.Selected = true;
         }
 
@@ -77,13 +77,13 @@ namespace iDBFShow.Forms
             if (dialog.ShowDialog() != DialogResult.OK) return;
             ExportOptions.FilterName = dialog.FileName;
             foreach (ListViewItem item in listColumns.Items) item.Checked = false;
-            int t = 0;
+            int position = 0;
             foreach (string name in File.ReadAllLines(dialog.FileName))
                 foreach (ListViewItem item in listColumns.Items)
                     if (!item.Checked && string.Compare(item.Text, name.Trim(), true) == 0)
                     {
                         listColumns.Items.Remove(item);
-                        listColumns.Items.Insert(t++, item);
+                        listColumns.Items.Insert(position++, item);
                         item.Checked = true;
                         break;
                     }

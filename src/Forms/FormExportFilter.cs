@@ -61,13 +61,13 @@ namespace iDBFShow.Forms
             // The first item has nowhere to go, so index 0 is left as is.
             if (listFields.SelectedItems[0].Index <= 0) return;
 
-            string str = listFields.SelectedItems[0].Text;
-            int t = listFields.SelectedItems[0].Index;
+            string name = listFields.SelectedItems[0].Text;
+            int index = listFields.SelectedItems[0].Index;
             // Removing the item drops its selection, so the moved copy is selected again
             // afterwards to keep repeated clicks working.
-            listFields.Items.RemoveAt(t);
-            listFields.Items.Insert(t-1, str);
-            listFields.Items[t - 1].Selected = true;
+            listFields.Items.RemoveAt(index);
+            listFields.Items.Insert(index-1, name);
+            listFields.Items[index - 1].Selected = true;
         }
 
         private void button6_Click(object sender, EventArgs e)
@@ -76,13 +76,13 @@ namespace iDBFShow.Forms
             // The last item cannot move down.
             if (listFields.SelectedItems[0].Index >= listFields.Items.Count - 1) return;
 
-            string str = listFields.SelectedItems[0].Text;
-            int t = listFields.SelectedItems[0].Index;
-            // The insert index is valid after removal. With 4 items and t = 2, removal leaves 3
+            string name = listFields.SelectedItems[0].Text;
+            int index = listFields.SelectedItems[0].Index;
+            // The insert index is valid after removal. With 4 items and index = 2, removal leaves 3
             // items and the insert at 3 appends at the end.
-            listFields.Items.RemoveAt(t);
-            listFields.Items.Insert(t + 1, str);
-            listFields.Items[t + 1].Selected = true;
+            listFields.Items.RemoveAt(index);
+            listFields.Items.Insert(index + 1, name);
+            listFields.Items[index + 1].Selected = true;
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -13,7 +13,7 @@ namespace iDBFShow.Forms
     public class FormGlobalFilter : Form
     {
         public bool goFind = false;
-        public String @field;
+        public String field;
         public String uslovie;
         public String value;
         public CheckBox useLike;

@@ -72,14 +72,14 @@ namespace iDBFShow.Forms
 
         private void UpdateControls(object sender, EventArgs e)
         {
-            bool n = radioButton1.Checked;
-            int t = cbType.SelectedIndex; // NUMERIC, FLOAT, DOUBLE, INTEGER, CURRENCY
-            cbNameField.Enabled = !n;
-            tNameField.Enabled = cbType.Enabled = n;
-            nSize.Enabled = n && t < 2;
-            nPrec.Enabled = n && t < 3;
-            if (t >= 2) nSize.Value = t == 3 ? 4 : 8;
-            if (t >= 3) nPrec.Value = t == 3 ? 0 : 4;
+            bool newColumn = radioButton1.Checked;
+            int typeIndex = cbType.SelectedIndex; // NUMERIC, FLOAT, DOUBLE, INTEGER, CURRENCY
+            cbNameField.Enabled = !newColumn;
+            tNameField.Enabled = cbType.Enabled = newColumn;
+            nSize.Enabled = newColumn && typeIndex < 2;
+            nPrec.Enabled = newColumn && typeIndex < 3;
+            if (typeIndex >= 2) nSize.Value = typeIndex == 3 ? 4 : 8;
+            if (typeIndex >= 3) nPrec.Value = typeIndex == 3 ? 0 : 4;
         }
 
         private void FormMathematic_Shown(object sender, EventArgs e)

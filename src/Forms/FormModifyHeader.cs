@@ -12,7 +12,7 @@ namespace iDBFShow.Forms
     {
         public iDBFShow.Database.Header header;
         public bool goChange = false;
-        private NumericUpDown[] n = new NumericUpDown[8];
+        private NumericUpDown[] numbers = new NumericUpDown[8];
         private DateTimePicker date;
 
         public FormModifyHeader()
@@ -23,8 +23,8 @@ namespace iDBFShow.Forms
         private void FormModifyHeader_Shown(object sender, EventArgs e)
         {
             Icon = Resources._0553;
-            int[] v = { header.byte1, header.recordsCount, (ushort)header.headerSize, (ushort)header.recordSize, header.codePage, header.haveIndex, header.crypt, header.openTransaction };
-            for (int i = 0; i < 8; i++) n[i].Value = v[i];
+            int[] values = { header.byte1, header.recordsCount, (ushort)header.headerSize, (ushort)header.recordSize, header.codePage, header.haveIndex, header.crypt, header.openTransaction };
+            for (int i = 0; i < 8; i++) numbers[i].Value = values[i];
             // год - от 1900
             try
             {
@@ -35,14 +35,14 @@ namespace iDBFShow.Forms
 
         private void button1_Click(object sender, EventArgs e)
         {
-            header.byte1 = (byte)n[0].Value;
-            header.recordsCount = (int)n[1].Value;
-            header.headerSize = (short)(ushort)n[2].Value;
-            header.recordSize = (short)(ushort)n[3].Value;
-            header.codePage = (byte)n[4].Value;
-            header.haveIndex = (byte)n[5].Value;
-            header.crypt = (byte)n[6].Value;
-            header.openTransaction = (byte)n[7].Value;
+            header.byte1 = (byte)numbers[0].Value;
+            header.recordsCount = (int)numbers[1].Value;
+            header.headerSize = (short)(ushort)numbers[2].Value;
+            header.recordSize = (short)(ushort)numbers[3].Value;
+            header.codePage = (byte)numbers[4].Value;
+            header.haveIndex = (byte)numbers[5].Value;
+            header.crypt = (byte)numbers[6].Value;
+            header.openTransaction = (byte)numbers[7].Value;
             header.yy = (byte)(date.Value.Year - 1900);
             header.mm = (byte)date.Value.Month;
             header.dd = (byte)date.Value.Day;
@@ -60,7 +60,7 @@ namespace iDBFShow.Forms
             for (int i = 0; i < 9; i++)
             {
                 Controls.Add(new Label { Text = labels[i], Location = new Point(12, 15 + 28 * i), AutoSize = true });
-                Control c = i < 8 ? n[i] = new NumericUpDown { Maximum = max[i] } : (Control)date;
+                Control c = i < 8 ? numbers[i] = new NumericUpDown { Maximum = max[i] } : (Control)date;
                 c.Location = new Point(180, 12 + 28 * i);
                 c.Size = new Size(120, 20);
                 Controls.Add(c);

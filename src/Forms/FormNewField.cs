@@ -16,7 +16,7 @@ namespace iDBFShow.Forms
         public NumericUpDown nSizeField;
         public NumericUpDown nPrecField;
         public TypeDbf typeDBF = TypeDbf.DbaseIII;
-        public bool goAddRecord = false;
+        public bool goAddField = false;
 
         public FormNewField()
         {
@@ -31,27 +31,27 @@ namespace iDBFShow.Forms
         //размер по типу; постоянный размер и знаки не правятся
         public void cbTypeField_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int[] l = Limits();
-            nSizeField.Value = l[0] == l[1] ? l[0] : 10;
-            nSizeField.Enabled = l[0] != l[1];
+            int[] limits = Limits();
+            nSizeField.Value = limits[0] == limits[1] ? limits[0] : 10;
+            nSizeField.Enabled = limits[0] != limits[1];
             nPrecField.Value = 0;
-            nPrecField.Enabled = l[2] > 0;
+            nPrecField.Enabled = limits[2] > 0;
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
-            int[] l = Limits();
+            int[] limits = Limits();
             if (tbNameField.Text.Trim() == "")
             {
                 MessageBox.Show("Укажите имя колонки");
                 return;
             }
-            if (nSizeField.Value < l[0] || nSizeField.Value > l[1] || nPrecField.Value > l[2] || nPrecField.Value > 0 && nPrecField.Value > nSizeField.Value - 2)
+            if (nSizeField.Value < limits[0] || nSizeField.Value > limits[1] || nPrecField.Value > limits[2] || nPrecField.Value > 0 && nPrecField.Value > nSizeField.Value - 2)
             {
-                MessageBox.Show("Размер колонки " + cbTypeField.Text + ": от " + l[0] + " до " + l[1] + (l[2] > 0 ? ", знаков после запятой до " + l[2] + ", не больше размера без двух" : ""));
+                MessageBox.Show("Размер колонки " + cbTypeField.Text + ": от " + limits[0] + " до " + limits[1] + (limits[2] > 0 ? ", знаков после запятой до " + limits[2] + ", не больше размера без двух" : ""));
                 return;
             }
-            goAddRecord = true;
+            goAddField = true;
             Close();
         }
 
