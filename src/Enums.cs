@@ -22,7 +22,7 @@ namespace iDBFShow
     public enum UndoRedoEnum { Undo, Redo, Type }
     public enum STYLE_MEMO_DISPLAY { Empty, Number, Memo }
     /// <summary>
-    /// Text-file encoding. TXT maps KOI8 to code page 866, not to a KOI8 encoding.
+    /// Text-file encoding. TXT reads KOI8 as KOI8-R (code page 20866).
     /// </summary>
     public enum TXT_CODEPAGE { Win1251, KOI8, UTF8 }
     /// <summary>

@@ -12,7 +12,7 @@ namespace iDBFShow
             if (value == null)
                 return true;
 
-            if (value.Trim().TrimStart(null).TrimEnd(null) == "")
+            if (value.Trim() == "")
                 return true;
 
             return false;

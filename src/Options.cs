@@ -227,8 +227,7 @@ namespace iDBFShow
             {
                 //Считываем цвет
                 String[] buf = value.Split(',');                
-                Color Value = Color.FromArgb(Convert.ToByte(buf[3]), Convert.ToByte(buf[0]), Convert.ToByte(buf[1]), Convert.ToByte(buf[2]));
-                return Value;
+                return Color.FromArgb(Convert.ToByte(buf[3]), Convert.ToByte(buf[0]), Convert.ToByte(buf[1]), Convert.ToByte(buf[2]));
             }
             catch (Exception)
             {

@@ -53,7 +53,7 @@ namespace iDBFShow
         /// <summary>
         /// The three column arrays are null until assigned.
         /// </summary>
-        public static int[] columnsList; // список названий колонок
+        public static int[] columnsList; // список номеров колонок
         public static int[] columnsSize; // список размера колонок
         public static string[] columnsType; // список типов колонок
         /// <summary>

@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in update server (stub, not the real one) for the update, site and message jobs.
+"""Stand-in update server (stub, not the real one) for the update check, the site link and messages to the author.
 
 Serves files (version.txt, DbfEditor.exe, ...) from the folder given at start and appends each
 message posted to /message to messages.txt in that folder.
